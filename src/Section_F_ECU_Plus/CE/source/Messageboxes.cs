@@ -1,0 +1,40 @@
+using System;
+
+namespace NsModbus
+{
+    public class ModBus : NsCYNOREN_modbus.GACmodbus
+    {
+        private static volatile ModBus instance=null;
+        private static object syncRoot = new Object();
+
+        private ModBus(ushort my_address) : base(my_address)
+        {
+        
+        }
+
+
+        public static ModBus Instance
+        {
+            get
+            {
+                if (instance == null)
+                {
+                    lock (syncRoot)
+                    {
+                        if (instance == null)
+                        
+                            instance = new ModBus(10);
+                    }
+                }
+
+                return instance;
+            }
+        }
+
+        public int getSomeint()
+        {
+            return 10;
+        }
+
+    }
+}
