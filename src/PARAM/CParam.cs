@@ -154,6 +154,7 @@ namespace Param
             WriteOnly = 0x02,
             ReadWrite = 0x04,
             NeedUpdates = 0x08,
+            Tunable = 0x10,
         }
 
 

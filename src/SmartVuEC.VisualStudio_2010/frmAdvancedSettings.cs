@@ -1463,7 +1463,7 @@ namespace SmartVuEC
 			}
 
 			try {
-				if (NsCommon.Common.UpdateStatusBarCommStatus(this.StatusBar1) == CYNOREN_RS232.BaseComm.eCommStats.OK) {
+				if (NsCommon.Common.UpdateStatusBarCommStatus(this.StatusBar1) == 0) {
 					turnMeON();
 				} else {
 					return;

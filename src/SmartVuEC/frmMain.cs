@@ -10,9 +10,7 @@ using NsCommon;
 using NsRegisterDisplay;
 using NsRegLabel;
 using NsRegNumericUpDown;
-using NsRegScrollBar;
 using NsRegTextBox;
-using NsSerialPort;
 
 namespace SmartVuEC
 {
@@ -66,13 +64,6 @@ namespace SmartVuEC
         #endregion
 
         #region Variables
-
-        private enum ePotCalState
-        {
-            IDLE,
-            CW,
-            CCW
-        }
 
         private ePotCalState PotCalState = ePotCalState.IDLE;
 

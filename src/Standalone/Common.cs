@@ -1,4 +1,3 @@
-using AFR201Mobile;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -219,7 +218,8 @@ namespace NsCommon
             ICM_TABLE_1_VALUE = 0x66,
             ICM_TABLE_2_LOAD = 200,
             ICM_TABLE_2_ERPM = 0xc9,
-            ICM_TABLE_2_VALUE = 0xca
+            ICM_TABLE_2_VALUE = 0xca,
+            Local
         }
 
         public enum eTempUnit : int
@@ -306,10 +306,15 @@ namespace NsCommon
         #endregion "Common Setup and Shutdown"
 
         #region "Aping"
-        public static ushort SaveToAPing(AFR201Mobile.AFR201Regs.ePingVal value)
+        public static ushort SaveToAPing(AFR201Regs.ePingVal value)
         {
             ushort u = SaveToAPing((ushort)value);
             return u;
+        }
+
+        public static ushort SaveToAPing(uint value)
+        {
+            return SaveToAPing((ushort)value);
         }
 
         public static ushort SaveToAPing(ushort value)
@@ -972,10 +977,10 @@ namespace NsCommon
             //Waits for "Delay" milliseconds
         {
             int pauseTime = 0;
-            int StartTime = GetTickCount();
+            int StartTime = Environment.TickCount;
             do
             {
-                pauseTime = GetTickCount();
+                pauseTime = Environment.TickCount;
             } while (pauseTime <= StartTime + Delay);
         }
 
@@ -1136,6 +1141,18 @@ namespace NsCommon
             }
             DeviceComm.WriteMulitRegisters(BaseReg, Password);
         }
+        public static K GetMapKey<K, V>(Dictionary<K, V> map, V value)
+        {
+            foreach (KeyValuePair<K, V> entry in map)
+            {
+                if (EqualityComparer<V>.Default.Equals(entry.Value, value))
+                {
+                    return entry.Key;
+                }
+            }
+            return default(K);
+        }
+
         public static string GetStringValue(System.Enum value)
         {
             string output = null; // Name of enum

@@ -7,26 +7,26 @@ public class AFR201Regs : BaseRegs
 {
     private static readonly UInt16 INTERFACE_DEVICE_ID = (0);
     #region // Program BOARD - Control Set Up (A)
-		public static readonly UInt16 XA_SoftwareVersionID = (AFR201Regs.INTERFACE_DEVICE_ID + 1);
-		public static readonly UInt16 XA_BuildDateID = (AFR201Regs.XA_SoftwareVersionID + 1);
-		public static readonly UInt16 XA_SerialNumberID = (AFR201Regs.XA_BuildDateID + 1);
-		public static readonly UInt16 XA_PasswordID = (AFR201Regs.XA_SerialNumberID + 1);
+		public static readonly UInt16 XA_SoftwareVersionID = (UInt16)(AFR201Regs.INTERFACE_DEVICE_ID + 1);
+		public static readonly UInt16 XA_BuildDateID = (UInt16)(AFR201Regs.XA_SoftwareVersionID + 1);
+		public static readonly UInt16 XA_SerialNumberID = (UInt16)(AFR201Regs.XA_BuildDateID + 1);
+		public static readonly UInt16 XA_PasswordID = (UInt16)(AFR201Regs.XA_SerialNumberID + 1);
 
         public const UInt16 XA_SoftwareVersionMIN = 0;		public const UInt16 XA_SoftwareVersionMAX = 65535;
         public const UInt16 XA_BuildDateMIN = 0;		public const UInt16 XA_BuildDateMAX = 65535;
         public const UInt16 XA_SerialNumberMIN = 0;		public const UInt16 XA_SerialNumberMAX = 65535;
         public const UInt16 XA_PasswordMIN = 0;		public const UInt16 XA_PasswordMAX = 65535;
-		public static readonly UInt16 XA_TeethID = (AFR201Regs.XA_PasswordID + 1);
+		public static readonly UInt16 XA_TeethID = (UInt16)(AFR201Regs.XA_PasswordID + 1);
 		
-		public static readonly UInt16 XA_FixedSpeed1ID = (AFR201Regs.XA_TeethID + 1);
+		public static readonly UInt16 XA_FixedSpeed1ID = (UInt16)(AFR201Regs.XA_TeethID + 1);
 		
-		public static readonly UInt16 XA_FixedSpeed2ID = (AFR201Regs.XA_FixedSpeed1ID + 1);
+		public static readonly UInt16 XA_FixedSpeed2ID = (UInt16)(AFR201Regs.XA_FixedSpeed1ID + 1);
 		
-		public static readonly UInt16 XA_FixedSpeed3ID = (AFR201Regs.XA_FixedSpeed2ID + 1);
+		public static readonly UInt16 XA_FixedSpeed3ID = (UInt16)(AFR201Regs.XA_FixedSpeed2ID + 1);
 		
-		public static readonly UInt16 XA_OverspeedID = (AFR201Regs.XA_FixedSpeed3ID + 1);
+		public static readonly UInt16 XA_OverspeedID = (UInt16)(AFR201Regs.XA_FixedSpeed3ID + 1);
 		
-		public static readonly UInt16 XA_StabilityID = (AFR201Regs.XA_OverspeedID + 1);
+		public static readonly UInt16 XA_StabilityID = (UInt16)(AFR201Regs.XA_OverspeedID + 1);
         public const UInt16 XA_TeethMIN = 50;		public const UInt16 XA_TeethMAX = 250;
         
 		public const UInt16 XA_FixedSpeed1MIN = 0;		public const UInt16 XA_FixedSpeed1MAX = 18000;
@@ -38,26 +38,26 @@ public class AFR201Regs : BaseRegs
 		public const UInt16 XA_OverspeedMIN = 0;		public const UInt16 XA_OverspeedMAX = 18000;
         
 		public const UInt16 XA_StabilityMIN = 1;		public const UInt16 XA_StabilityMAX = 254;
-		public static readonly UInt16 XA_DroopVarSpeedID = (AFR201Regs.XA_StabilityID + 1);
+		public static readonly UInt16 XA_DroopVarSpeedID = (UInt16)(AFR201Regs.XA_StabilityID + 1);
 		
-		public static readonly UInt16 XA_CrankTerminationID = (AFR201Regs.XA_DroopVarSpeedID + 1);
+		public static readonly UInt16 XA_CrankTerminationID = (UInt16)(AFR201Regs.XA_DroopVarSpeedID + 1);
 		
-		public static readonly UInt16 XA_StartingFuelRampID = (AFR201Regs.XA_CrankTerminationID + 1);
+		public static readonly UInt16 XA_StartingFuelRampID = (UInt16)(AFR201Regs.XA_CrankTerminationID + 1);
         
 		public const UInt16 XA_DroopVarSpeedMIN = 0;		public const UInt16 XA_DroopVarSpeedMAX = 20;
         
 		public const UInt16 XA_CrankTerminationMIN = 0;		public const UInt16 XA_CrankTerminationMAX = 4000;
         
 		public const UInt16 XA_StartingFuelRampMIN = 0;		public const UInt16 XA_StartingFuelRampMAX = 960;
-		public static readonly UInt16 XA_SpeedRampUpID = (AFR201Regs.XA_StartingFuelRampID + 1);
+		public static readonly UInt16 XA_SpeedRampUpID = (UInt16)(AFR201Regs.XA_StartingFuelRampID + 1);
 		
-		public static readonly UInt16 XA_RPMminID = (AFR201Regs.XA_SpeedRampUpID + 1);
+		public static readonly UInt16 XA_RPMminID = (UInt16)(AFR201Regs.XA_SpeedRampUpID + 1);
 		
-		public static readonly UInt16 XA_RPMmaxID = (AFR201Regs.XA_RPMminID + 1);
+		public static readonly UInt16 XA_RPMmaxID = (UInt16)(AFR201Regs.XA_RPMminID + 1);
 		
-		public static readonly UInt16 XA_ADCminID = (AFR201Regs.XA_RPMmaxID + 1);
+		public static readonly UInt16 XA_ADCminID = (UInt16)(AFR201Regs.XA_RPMmaxID + 1);
 		
-		public static readonly UInt16 XA_ADCmaxID = (AFR201Regs.XA_ADCminID + 1);
+		public static readonly UInt16 XA_ADCmaxID = (UInt16)(AFR201Regs.XA_ADCminID + 1);
         
 		public const UInt16 XA_SpeedRampUpMIN = 0;		public const UInt16 XA_SpeedRampUpMAX = 1791;
         
@@ -68,24 +68,24 @@ public class AFR201Regs : BaseRegs
 		public const UInt16 XA_ADCminMIN = 0;		public const UInt16 XA_ADCminMAX = 1023;
         
 		public const UInt16 XA_ADCmaxMIN = 0;		public const UInt16 XA_ADCmaxMAX = 1023;
-		public static readonly UInt16 PING = (AFR201Regs.XA_ADCmaxID + 1);
+		public static readonly UInt16 PING = (UInt16)(AFR201Regs.XA_ADCmaxID + 1);
 	// AFR MAP
     
 		public const UInt16 XA_ActuatorCodeMIN = 0;		public const UInt16 XA_ActuatorCodeMAX = 255;
-		public static readonly UInt16 XA_Droop1ID = (AFR201Regs.PING + 1);
+		public static readonly UInt16 XA_Droop1ID = (UInt16)(AFR201Regs.PING + 1);
 		
-		public static readonly UInt16 XA_Droop2ID = (AFR201Regs.XA_Droop1ID + 1);
+		public static readonly UInt16 XA_Droop2ID = (UInt16)(AFR201Regs.XA_Droop1ID + 1);
 		
-		public static readonly UInt16 XA_Droop3ID = (AFR201Regs.XA_Droop2ID + 1);
+		public static readonly UInt16 XA_Droop3ID = (UInt16)(AFR201Regs.XA_Droop2ID + 1);
 		
-		public static readonly UInt16 XA_GainID = (AFR201Regs.XA_Droop3ID + 1);
-		public static readonly UInt16 XA_DerivativeID = (AFR201Regs.XA_GainID + 1);
+		public static readonly UInt16 XA_GainID = (UInt16)(AFR201Regs.XA_Droop3ID + 1);
+		public static readonly UInt16 XA_DerivativeID = (UInt16)(AFR201Regs.XA_GainID + 1);
 		
-		public static readonly UInt16 XA_FuelLimitID = (AFR201Regs.XA_DerivativeID + 1);
+		public static readonly UInt16 XA_FuelLimitID = (UInt16)(AFR201Regs.XA_DerivativeID + 1);
 		
-		public static readonly UInt16 XA_StartingFuelStartPointID = (AFR201Regs.XA_FuelLimitID + 1);
+		public static readonly UInt16 XA_StartingFuelStartPointID = (UInt16)(AFR201Regs.XA_FuelLimitID + 1);
 		
-		public static readonly UInt16 XA_SpeedRampDownID = (AFR201Regs.XA_StartingFuelStartPointID + 1);
+		public static readonly UInt16 XA_SpeedRampDownID = (UInt16)(AFR201Regs.XA_StartingFuelStartPointID + 1);
         
 		public const UInt16 XA_Droop1MIN = 0;		public const UInt16 XA_Droop1MAX = 20;
         
@@ -100,18 +100,18 @@ public class AFR201Regs : BaseRegs
 		public const UInt16 XA_FuelLimitMIN = 0;		public const UInt16 XA_FuelLimitMAX = 4095;
         
 		public const UInt16 XA_StartingFuelStartPointMIN = 0;		public const UInt16 XA_StartingFuelStartPointMAX = 255;
-		public static readonly UInt16 XA_Gain_ENABLE = (AFR201Regs.XA_SpeedRampDownID + 1);        
+		public static readonly UInt16 XA_Gain_ENABLE = (UInt16)(AFR201Regs.XA_SpeedRampDownID + 1);        
 		public const UInt16 XA_Gain_ENABLE_MIN = 0;		public const UInt16 XA_Gaine_ENABLE_MAX = 1;
 			
-		public static readonly UInt16 XA_SpeedRequestID = (AFR201Regs.XA_Gain_ENABLE + 1);
+		public static readonly UInt16 XA_SpeedRequestID = (UInt16)(AFR201Regs.XA_Gain_ENABLE + 1);
     
 
-		public static readonly UInt16 XA_TotalGainID = (AFR201Regs.XA_SpeedRequestID + 1);
+		public static readonly UInt16 XA_TotalGainID = (UInt16)(AFR201Regs.XA_SpeedRequestID + 1);
         
 		public const UInt16 XA_SpeedRampDownMIN = 0;		public const UInt16 XA_SpeedRampDownMAX = 1791;        
-		public static readonly UInt16 XA_VelocityID = (AFR201Regs.XA_TotalGainID + 1);
+		public static readonly UInt16 XA_VelocityID = (UInt16)(AFR201Regs.XA_TotalGainID + 1);
 
-		public static readonly UInt16 XA_Speed_1 = (AFR201Regs.XA_VelocityID + 1);
+		public static readonly UInt16 XA_Speed_1 = (UInt16)(AFR201Regs.XA_VelocityID + 1);
         
 		public const UInt16 XA_VelocityMIN = 0;		public const UInt16 XA_VelocityMAX = 18000;
         
@@ -120,151 +120,151 @@ public class AFR201Regs : BaseRegs
 		public const UInt16 XA_TotalGainMIN = 0;		public const UInt16 XA_TotalGainMAX = 255;
 
     public static readonly UInt16 CURRENT_TABLE_LOCATION = 33;
-    public static readonly UInt16 XA_Stepper_Value = (AFR201Regs.XA_Speed_1 + 1);
+    public static readonly UInt16 XA_Stepper_Value = (UInt16)(AFR201Regs.XA_Speed_1 + 1);
 
     public static readonly UInt16 LOOKUP_LOAD_INDEX_LOCATION = 34;
-    public static readonly UInt16 XA_Load_Index = (AFR201Regs.XA_Stepper_Value+1);
-    public static readonly UInt16 XA_Speed_Index = (AFR201Regs.XA_Load_Index+1);
-    public static readonly UInt16 XA_Dither = (AFR201Regs.XA_Speed_Index+1);
+    public static readonly UInt16 XA_Load_Index = (UInt16)(AFR201Regs.XA_Stepper_Value+1);
+    public static readonly UInt16 XA_Speed_Index = (UInt16)(AFR201Regs.XA_Load_Index+1);
+    public static readonly UInt16 XA_Dither = (UInt16)(AFR201Regs.XA_Speed_Index+1);
 
-    public static readonly UInt16 CURRENT_LOAD_INDEX_LOC = (AFR201Regs.XA_Dither + 1);
-    public static readonly UInt16 CURRENT_SPEED_INDEX_LOC = (AFR201Regs.CURRENT_LOAD_INDEX_LOC + 1);
+    public static readonly UInt16 CURRENT_LOAD_INDEX_LOC = (UInt16)(AFR201Regs.XA_Dither + 1);
+    public static readonly UInt16 CURRENT_SPEED_INDEX_LOC = (UInt16)(AFR201Regs.CURRENT_LOAD_INDEX_LOC + 1);
 
-    public static readonly UInt16 O2_SENSOR_LOCATION = (AFR201Regs.CURRENT_SPEED_INDEX_LOC + 1);
-    public static readonly UInt16 MAP_SENSOR_LOCATION = (AFR201Regs.O2_SENSOR_LOCATION + 1);
-    public static readonly UInt16 AFR_Total_Steps = (AFR201Regs.MAP_SENSOR_LOCATION + 1);
-    public static readonly UInt16 AFR_PID_P = (AFR201Regs.AFR_Total_Steps + 1);
-    public static readonly UInt16 AFR_PID_I = (AFR201Regs.AFR_PID_P + 1);
-    public static readonly UInt16 TEST_LOCATION = (AFR201Regs.AFR_PID_I + 1);
-    public static readonly UInt16 AFR_Step_Offset = (AFR201Regs.TEST_LOCATION + 1);
-    public static readonly UInt16 Short_Term_Offset = (AFR201Regs.AFR_Step_Offset + 1);
-    public static readonly UInt16 Target_O2_Voltage = (AFR201Regs.Short_Term_Offset + 1);
-    public static readonly UInt16 Cranking_Steps = (AFR201Regs.Target_O2_Voltage + 1);
-    public static readonly UInt16 COUNTS_INDEX = (AFR201Regs.Cranking_Steps + 1);
-    public static readonly UInt16 UPPER_TIMER_VALUE = (AFR201Regs.COUNTS_INDEX + 1);
-    public static readonly UInt16 LOWER_TIMER_VALUE = (AFR201Regs.UPPER_TIMER_VALUE + 1);
-    public static readonly UInt16 EVENTS_INDEX = (AFR201Regs.LOWER_TIMER_VALUE + 1);
-    public static readonly UInt16 EVENTS = (AFR201Regs.EVENTS_INDEX + 1);
-    public static readonly UInt16 EVENT_ID = (AFR201Regs.EVENTS + 1);
-    public static readonly UInt16 CONFIGURATION = (AFR201Regs.EVENT_ID + 1);
-    public static readonly UInt16 POST_O2_SENSOR = (AFR201Regs.CONFIGURATION + 1);
-    public static readonly UInt16 HORSE_POWER_LOCATION = (AFR201Regs.POST_O2_SENSOR + 1);
-    public static readonly UInt16 OIL_PRESSURE_LOCATION = (AFR201Regs.HORSE_POWER_LOCATION + 1);
+    public static readonly UInt16 O2_SENSOR_LOCATION = (UInt16)(AFR201Regs.CURRENT_SPEED_INDEX_LOC + 1);
+    public static readonly UInt16 MAP_SENSOR_LOCATION = (UInt16)(AFR201Regs.O2_SENSOR_LOCATION + 1);
+    public static readonly UInt16 AFR_Total_Steps = (UInt16)(AFR201Regs.MAP_SENSOR_LOCATION + 1);
+    public static readonly UInt16 AFR_PID_P = (UInt16)(AFR201Regs.AFR_Total_Steps + 1);
+    public static readonly UInt16 AFR_PID_I = (UInt16)(AFR201Regs.AFR_PID_P + 1);
+    public static readonly UInt16 TEST_LOCATION = (UInt16)(AFR201Regs.AFR_PID_I + 1);
+    public static readonly UInt16 AFR_Step_Offset = (UInt16)(AFR201Regs.TEST_LOCATION + 1);
+    public static readonly UInt16 Short_Term_Offset = (UInt16)(AFR201Regs.AFR_Step_Offset + 1);
+    public static readonly UInt16 Target_O2_Voltage = (UInt16)(AFR201Regs.Short_Term_Offset + 1);
+    public static readonly UInt16 Cranking_Steps = (UInt16)(AFR201Regs.Target_O2_Voltage + 1);
+    public static readonly UInt16 COUNTS_INDEX = (UInt16)(AFR201Regs.Cranking_Steps + 1);
+    public static readonly UInt16 UPPER_TIMER_VALUE = (UInt16)(AFR201Regs.COUNTS_INDEX + 1);
+    public static readonly UInt16 LOWER_TIMER_VALUE = (UInt16)(AFR201Regs.UPPER_TIMER_VALUE + 1);
+    public static readonly UInt16 EVENTS_INDEX = (UInt16)(AFR201Regs.LOWER_TIMER_VALUE + 1);
+    public static readonly UInt16 EVENTS = (UInt16)(AFR201Regs.EVENTS_INDEX + 1);
+    public static readonly UInt16 EVENT_ID = (UInt16)(AFR201Regs.EVENTS + 1);
+    public static readonly UInt16 CONFIGURATION = (UInt16)(AFR201Regs.EVENT_ID + 1);
+    public static readonly UInt16 POST_O2_SENSOR = (UInt16)(AFR201Regs.CONFIGURATION + 1);
+    public static readonly UInt16 HORSE_POWER_LOCATION = (UInt16)(AFR201Regs.POST_O2_SENSOR + 1);
+    public static readonly UInt16 OIL_PRESSURE_LOCATION = (UInt16)(AFR201Regs.HORSE_POWER_LOCATION + 1);
     
     public static readonly UInt16 INTERFACE_GRAPH_P = 65;
-    public static readonly UInt16 INTERFACE_GRAPH_I = (AFR201Regs.INTERFACE_GRAPH_P + 1);
-    public static readonly UInt16 INTERFACE_GRAPH_D = (AFR201Regs.INTERFACE_GRAPH_I + 1);
-    public static readonly UInt16 INTERFACE_GRAPH_DUTY_CYCLE = (AFR201Regs.INTERFACE_GRAPH_D + 1);
-    public static readonly UInt16 INTERFACE_GRAPH_SPEED = (AFR201Regs.INTERFACE_GRAPH_DUTY_CYCLE + 1);
-    public static readonly UInt16 INTERFACE_GRAPH_PRE_O2 = (AFR201Regs.INTERFACE_GRAPH_SPEED + 1);
-    public static readonly UInt16 INTERFACE_GRAPH_STEPPER = (AFR201Regs.INTERFACE_GRAPH_PRE_O2 + 1);
-    public static readonly UInt16 INTERFACE_GRAPH_POST_O2 = (AFR201Regs.INTERFACE_GRAPH_STEPPER + 1);
+    public static readonly UInt16 INTERFACE_GRAPH_I = (UInt16)(AFR201Regs.INTERFACE_GRAPH_P + 1);
+    public static readonly UInt16 INTERFACE_GRAPH_D = (UInt16)(AFR201Regs.INTERFACE_GRAPH_I + 1);
+    public static readonly UInt16 INTERFACE_GRAPH_DUTY_CYCLE = (UInt16)(AFR201Regs.INTERFACE_GRAPH_D + 1);
+    public static readonly UInt16 INTERFACE_GRAPH_SPEED = (UInt16)(AFR201Regs.INTERFACE_GRAPH_DUTY_CYCLE + 1);
+    public static readonly UInt16 INTERFACE_GRAPH_PRE_O2 = (UInt16)(AFR201Regs.INTERFACE_GRAPH_SPEED + 1);
+    public static readonly UInt16 INTERFACE_GRAPH_STEPPER = (UInt16)(AFR201Regs.INTERFACE_GRAPH_PRE_O2 + 1);
+    public static readonly UInt16 INTERFACE_GRAPH_POST_O2 = (UInt16)(AFR201Regs.INTERFACE_GRAPH_STEPPER + 1);
 
     public static readonly UInt16 INTERFACE_CRANK_TERMINATION = 75;
-    public static readonly UInt16 INTERFACE_FUEL_RAMP = (AFR201Regs.INTERFACE_CRANK_TERMINATION + 1);
-    public static readonly UInt16 INTERFACE_FUEL_BEGIN_PERCENT = (AFR201Regs.INTERFACE_FUEL_RAMP + 1);
-    public static readonly UInt16 INTERFACE_OVERSPEED = (AFR201Regs.INTERFACE_FUEL_BEGIN_PERCENT + 1);
-    public static readonly UInt16 INTERFACE_TEETH = (AFR201Regs.INTERFACE_OVERSPEED + 1);
-    public static readonly UInt16 INTERFACE_FIXEDSPEED_ONE = (AFR201Regs.INTERFACE_TEETH + 1);
-    public static readonly UInt16 INTERFACE_DROOP_ONE = (AFR201Regs.INTERFACE_FIXEDSPEED_ONE + 1);
-    public static readonly UInt16 INTERFACE_FIXEDSPEED_TWO = (AFR201Regs.INTERFACE_DROOP_ONE + 1);
-    public static readonly UInt16 INTERFACE_DROOP_TWO = (AFR201Regs.INTERFACE_FIXEDSPEED_TWO + 1);
-    public static readonly UInt16 INTERFACE_FIXEDSPEED_THREE = (AFR201Regs.INTERFACE_DROOP_TWO + 1);
-    public static readonly UInt16 INTERFACE_DROOP_THREE = (AFR201Regs.INTERFACE_FIXEDSPEED_THREE + 1);
-    public static readonly UInt16 INTERFACE_VAR_SPEED_MIN = (AFR201Regs.INTERFACE_DROOP_THREE + 1);
-    public static readonly UInt16 INTERFACE_VAR_SPEED_MAX = (AFR201Regs.INTERFACE_VAR_SPEED_MIN + 1);
-    public static readonly UInt16 INTERFACE_POT_MIN = (AFR201Regs.INTERFACE_VAR_SPEED_MAX + 1);
-    public static readonly UInt16 INTERFACE_POT_MAX = (AFR201Regs.INTERFACE_POT_MIN + 1);
-    public static readonly UInt16 INTERFACE_VAR_SPD_DROOP = (AFR201Regs.INTERFACE_POT_MAX + 1);
-    public static readonly UInt16 INTERFACE_P = (AFR201Regs.INTERFACE_VAR_SPD_DROOP + 1);
-    public static readonly UInt16 INTERFACE_I = (AFR201Regs.INTERFACE_P + 1);
-    public static readonly UInt16 INTERFACE_D = (AFR201Regs.INTERFACE_I + 1);
-    public static readonly UInt16 INTERFACE_RAMP_UP = (AFR201Regs.INTERFACE_D + 1);
-    public static readonly UInt16 INTERFACE_RAMP_DOWN = (AFR201Regs.INTERFACE_RAMP_UP + 1);
-    public static readonly UInt16 INTERFACE_DITHER = (AFR201Regs.INTERFACE_RAMP_DOWN + 1);
-    public static readonly UInt16 INTERFACE_TOTAL_GAIN = (AFR201Regs.INTERFACE_DITHER + 1);
-    public static readonly UInt16 INTERFACE_THROTTLE_LIMIT = (AFR201Regs.INTERFACE_TOTAL_GAIN + 1);
-    public static readonly UInt16 INTERFACE_SPEED_REQUEST = (AFR201Regs.INTERFACE_THROTTLE_LIMIT + 1);
-    public static readonly UInt16 INTERFACE_PID_UPDATE_TIME = (AFR201Regs.INTERFACE_SPEED_REQUEST + 1);
-    public static readonly UInt16 INTERFACE_PID_ALLOWABLE_CHANGE = (AFR201Regs.INTERFACE_PID_UPDATE_TIME + 1);
-    public static readonly UInt16 INTERFACE_SPEED = (AFR201Regs.INTERFACE_PID_ALLOWABLE_CHANGE + 1);
-    public static readonly UInt16 INTERFACE_DUTY_CYCLE = (AFR201Regs.INTERFACE_SPEED + 1);
-    public static readonly UInt16 INTERFACE_P_SCALE = (AFR201Regs.INTERFACE_DUTY_CYCLE + 1);
-    public static readonly UInt16 INTERFACE_I_SCALE = (AFR201Regs.INTERFACE_P_SCALE + 1);
-    public static readonly UInt16 INTERFACE_D_SCALE = (AFR201Regs.INTERFACE_I_SCALE + 1);
-    public static readonly UInt16 INTERFACE_LSS_FUNC = (AFR201Regs.INTERFACE_D_SCALE + 1);
-    public static readonly UInt16 INTERFACE_LSS_UPPER = (AFR201Regs.INTERFACE_LSS_FUNC + 1);
-    public static readonly UInt16 INTERFACE_LSS_LOWER = (AFR201Regs.INTERFACE_LSS_UPPER + 1);
-    public static readonly UInt16 INTERFACE_SPECIAL_FUNCTION_REG = (AFR201Regs.INTERFACE_LSS_LOWER + 1);
-    public static readonly UInt16 INTERFACE_FILTER_SAMPLES = (AFR201Regs.INTERFACE_SPECIAL_FUNCTION_REG + 1);
-    public static readonly UInt16 INTERFACE_GOVERNOR_FLAGS = (AFR201Regs.INTERFACE_FILTER_SAMPLES + 1);
-    public static readonly UInt16 INTERFACE_CURRENT_SETTINGS = (AFR201Regs.INTERFACE_GOVERNOR_FLAGS + 1);
-    public static readonly UInt16 INTERFACE_CURRENT_READ = (AFR201Regs.INTERFACE_CURRENT_SETTINGS + 1);
-    public static readonly UInt16 SPEED_INC_MIN = (AFR201Regs.INTERFACE_CURRENT_READ + 1);
-    public static readonly UInt16 SPEED_INC_MAX = (AFR201Regs.SPEED_INC_MIN + 1);
+    public static readonly UInt16 INTERFACE_FUEL_RAMP = (UInt16)(AFR201Regs.INTERFACE_CRANK_TERMINATION + 1);
+    public static readonly UInt16 INTERFACE_FUEL_BEGIN_PERCENT = (UInt16)(AFR201Regs.INTERFACE_FUEL_RAMP + 1);
+    public static readonly UInt16 INTERFACE_OVERSPEED = (UInt16)(AFR201Regs.INTERFACE_FUEL_BEGIN_PERCENT + 1);
+    public static readonly UInt16 INTERFACE_TEETH = (UInt16)(AFR201Regs.INTERFACE_OVERSPEED + 1);
+    public static readonly UInt16 INTERFACE_FIXEDSPEED_ONE = (UInt16)(AFR201Regs.INTERFACE_TEETH + 1);
+    public static readonly UInt16 INTERFACE_DROOP_ONE = (UInt16)(AFR201Regs.INTERFACE_FIXEDSPEED_ONE + 1);
+    public static readonly UInt16 INTERFACE_FIXEDSPEED_TWO = (UInt16)(AFR201Regs.INTERFACE_DROOP_ONE + 1);
+    public static readonly UInt16 INTERFACE_DROOP_TWO = (UInt16)(AFR201Regs.INTERFACE_FIXEDSPEED_TWO + 1);
+    public static readonly UInt16 INTERFACE_FIXEDSPEED_THREE = (UInt16)(AFR201Regs.INTERFACE_DROOP_TWO + 1);
+    public static readonly UInt16 INTERFACE_DROOP_THREE = (UInt16)(AFR201Regs.INTERFACE_FIXEDSPEED_THREE + 1);
+    public static readonly UInt16 INTERFACE_VAR_SPEED_MIN = (UInt16)(AFR201Regs.INTERFACE_DROOP_THREE + 1);
+    public static readonly UInt16 INTERFACE_VAR_SPEED_MAX = (UInt16)(AFR201Regs.INTERFACE_VAR_SPEED_MIN + 1);
+    public static readonly UInt16 INTERFACE_POT_MIN = (UInt16)(AFR201Regs.INTERFACE_VAR_SPEED_MAX + 1);
+    public static readonly UInt16 INTERFACE_POT_MAX = (UInt16)(AFR201Regs.INTERFACE_POT_MIN + 1);
+    public static readonly UInt16 INTERFACE_VAR_SPD_DROOP = (UInt16)(AFR201Regs.INTERFACE_POT_MAX + 1);
+    public static readonly UInt16 INTERFACE_P = (UInt16)(AFR201Regs.INTERFACE_VAR_SPD_DROOP + 1);
+    public static readonly UInt16 INTERFACE_I = (UInt16)(AFR201Regs.INTERFACE_P + 1);
+    public static readonly UInt16 INTERFACE_D = (UInt16)(AFR201Regs.INTERFACE_I + 1);
+    public static readonly UInt16 INTERFACE_RAMP_UP = (UInt16)(AFR201Regs.INTERFACE_D + 1);
+    public static readonly UInt16 INTERFACE_RAMP_DOWN = (UInt16)(AFR201Regs.INTERFACE_RAMP_UP + 1);
+    public static readonly UInt16 INTERFACE_DITHER = (UInt16)(AFR201Regs.INTERFACE_RAMP_DOWN + 1);
+    public static readonly UInt16 INTERFACE_TOTAL_GAIN = (UInt16)(AFR201Regs.INTERFACE_DITHER + 1);
+    public static readonly UInt16 INTERFACE_THROTTLE_LIMIT = (UInt16)(AFR201Regs.INTERFACE_TOTAL_GAIN + 1);
+    public static readonly UInt16 INTERFACE_SPEED_REQUEST = (UInt16)(AFR201Regs.INTERFACE_THROTTLE_LIMIT + 1);
+    public static readonly UInt16 INTERFACE_PID_UPDATE_TIME = (UInt16)(AFR201Regs.INTERFACE_SPEED_REQUEST + 1);
+    public static readonly UInt16 INTERFACE_PID_ALLOWABLE_CHANGE = (UInt16)(AFR201Regs.INTERFACE_PID_UPDATE_TIME + 1);
+    public static readonly UInt16 INTERFACE_SPEED = (UInt16)(AFR201Regs.INTERFACE_PID_ALLOWABLE_CHANGE + 1);
+    public static readonly UInt16 INTERFACE_DUTY_CYCLE = (UInt16)(AFR201Regs.INTERFACE_SPEED + 1);
+    public static readonly UInt16 INTERFACE_P_SCALE = (UInt16)(AFR201Regs.INTERFACE_DUTY_CYCLE + 1);
+    public static readonly UInt16 INTERFACE_I_SCALE = (UInt16)(AFR201Regs.INTERFACE_P_SCALE + 1);
+    public static readonly UInt16 INTERFACE_D_SCALE = (UInt16)(AFR201Regs.INTERFACE_I_SCALE + 1);
+    public static readonly UInt16 INTERFACE_LSS_FUNC = (UInt16)(AFR201Regs.INTERFACE_D_SCALE + 1);
+    public static readonly UInt16 INTERFACE_LSS_UPPER = (UInt16)(AFR201Regs.INTERFACE_LSS_FUNC + 1);
+    public static readonly UInt16 INTERFACE_LSS_LOWER = (UInt16)(AFR201Regs.INTERFACE_LSS_UPPER + 1);
+    public static readonly UInt16 INTERFACE_SPECIAL_FUNCTION_REG = (UInt16)(AFR201Regs.INTERFACE_LSS_LOWER + 1);
+    public static readonly UInt16 INTERFACE_FILTER_SAMPLES = (UInt16)(AFR201Regs.INTERFACE_SPECIAL_FUNCTION_REG + 1);
+    public static readonly UInt16 INTERFACE_GOVERNOR_FLAGS = (UInt16)(AFR201Regs.INTERFACE_FILTER_SAMPLES + 1);
+    public static readonly UInt16 INTERFACE_CURRENT_SETTINGS = (UInt16)(AFR201Regs.INTERFACE_GOVERNOR_FLAGS + 1);
+    public static readonly UInt16 INTERFACE_CURRENT_READ = (UInt16)(AFR201Regs.INTERFACE_CURRENT_SETTINGS + 1);
+    public static readonly UInt16 SPEED_INC_MIN = (UInt16)(AFR201Regs.INTERFACE_CURRENT_READ + 1);
+    public static readonly UInt16 SPEED_INC_MAX = (UInt16)(AFR201Regs.SPEED_INC_MIN + 1);
 
     public static readonly UInt16 INTERFACE_TABLE_ADJUST_FLAGS = 149;
-    public static readonly UInt16 INTERFACE_STEPPER_POSITION = (AFR201Regs.INTERFACE_TABLE_ADJUST_FLAGS + 1);
-    public static readonly UInt16 INTERFACE_STEP_TABLE = (AFR201Regs.INTERFACE_STEPPER_POSITION + 1);
-    public static readonly UInt16 INTERFACE_AFR_P = (AFR201Regs.INTERFACE_STEP_TABLE + 1);
-    public static readonly UInt16 INTERFACE_AFR_I = (AFR201Regs.INTERFACE_AFR_P + 1);
-    public static readonly UInt16 INTERFACE_MAP_SENSOR = (AFR201Regs.INTERFACE_AFR_I + 1);
-    public static readonly UInt16 INTERFACE_PRE_O2_SENSOR = (AFR201Regs.INTERFACE_MAP_SENSOR + 1);
-    public static readonly UInt16 INTERFACE_POST_O2_SENSOR = (AFR201Regs.INTERFACE_PRE_O2_SENSOR + 1);
-    public static readonly UInt16 INTERFACE_O2_REQUEST_VOLTAGE = (AFR201Regs.INTERFACE_POST_O2_SENSOR + 1);
-    public static readonly UInt16 INTERFACE_OIL_PRESSURE = (AFR201Regs.INTERFACE_O2_REQUEST_VOLTAGE + 1);
-    public static readonly UInt16 INTERFACE_COOLANT_TEMP = (AFR201Regs.INTERFACE_OIL_PRESSURE + 1);
-    public static readonly UInt16 INTERFACE_STEPPER_OFFSET = (AFR201Regs.INTERFACE_COOLANT_TEMP + 1);
-    public static readonly UInt16 INTERFACE_CRANK_STEPS = (AFR201Regs.INTERFACE_STEPPER_OFFSET + 1);
-    public static readonly UInt16 INTERFACE_SPEED_CUT_OFF = (AFR201Regs.INTERFACE_CRANK_STEPS + 1);
+    public static readonly UInt16 INTERFACE_STEPPER_POSITION = (UInt16)(AFR201Regs.INTERFACE_TABLE_ADJUST_FLAGS + 1);
+    public static readonly UInt16 INTERFACE_STEP_TABLE = (UInt16)(AFR201Regs.INTERFACE_STEPPER_POSITION + 1);
+    public static readonly UInt16 INTERFACE_AFR_P = (UInt16)(AFR201Regs.INTERFACE_STEP_TABLE + 1);
+    public static readonly UInt16 INTERFACE_AFR_I = (UInt16)(AFR201Regs.INTERFACE_AFR_P + 1);
+    public static readonly UInt16 INTERFACE_MAP_SENSOR = (UInt16)(AFR201Regs.INTERFACE_AFR_I + 1);
+    public static readonly UInt16 INTERFACE_PRE_O2_SENSOR = (UInt16)(AFR201Regs.INTERFACE_MAP_SENSOR + 1);
+    public static readonly UInt16 INTERFACE_POST_O2_SENSOR = (UInt16)(AFR201Regs.INTERFACE_PRE_O2_SENSOR + 1);
+    public static readonly UInt16 INTERFACE_O2_REQUEST_VOLTAGE = (UInt16)(AFR201Regs.INTERFACE_POST_O2_SENSOR + 1);
+    public static readonly UInt16 INTERFACE_OIL_PRESSURE = (UInt16)(AFR201Regs.INTERFACE_O2_REQUEST_VOLTAGE + 1);
+    public static readonly UInt16 INTERFACE_COOLANT_TEMP = (UInt16)(AFR201Regs.INTERFACE_OIL_PRESSURE + 1);
+    public static readonly UInt16 INTERFACE_STEPPER_OFFSET = (UInt16)(AFR201Regs.INTERFACE_COOLANT_TEMP + 1);
+    public static readonly UInt16 INTERFACE_CRANK_STEPS = (UInt16)(AFR201Regs.INTERFACE_STEPPER_OFFSET + 1);
+    public static readonly UInt16 INTERFACE_SPEED_CUT_OFF = (UInt16)(AFR201Regs.INTERFACE_CRANK_STEPS + 1);
     
-    public static readonly UInt16 INTERFACE_LOAD_CUTT_OFF = (AFR201Regs.INTERFACE_SPEED_CUT_OFF + 1);
-    public static readonly UInt16 INTERFACE_AUTO_ADJUST_TIME = (AFR201Regs.INTERFACE_LOAD_CUTT_OFF + 1);
-    public static readonly UInt16 INTERFACE_ALLOWABLE_PID_STEPS = (AFR201Regs.INTERFACE_AUTO_ADJUST_TIME + 1);
-    public static readonly UInt16 INTERFACE_STEPPER_UPDATE_RATE = (AFR201Regs.INTERFACE_ALLOWABLE_PID_STEPS + 1);
-    public static readonly UInt16 INTERFACE_O2_UPPER_LIMIT = (AFR201Regs.INTERFACE_STEPPER_UPDATE_RATE + 1);
-    public static readonly UInt16 INTERFACE_O2_LOWER_LIMIT = (AFR201Regs.INTERFACE_O2_UPPER_LIMIT + 1);
-    public static readonly UInt16 INTERFACE_POST_O2_MAP_CUT_OFF = (AFR201Regs.INTERFACE_O2_LOWER_LIMIT + 1);
-    public static readonly UInt16 INTERFACE_THERMO_TIME_OUT = (AFR201Regs.INTERFACE_POST_O2_MAP_CUT_OFF + 1);
-    public static readonly UInt16 INTERFACE_THERMO_UPPER_LIMIT = (AFR201Regs.INTERFACE_THERMO_TIME_OUT + 1);
-    public static readonly UInt16 INTERFACE_THERMO_LOWER_LIMIT = (AFR201Regs.INTERFACE_THERMO_UPPER_LIMIT + 1);
-    public static readonly UInt16 INTERFACE_THERMO_PERCENTAGE = (AFR201Regs.INTERFACE_THERMO_LOWER_LIMIT + 1);
-    public static readonly UInt16 INTERFACE_THERMO_SENSOR_VALUE = (AFR201Regs.INTERFACE_THERMO_PERCENTAGE + 1);
-    public static readonly UInt16 INTERFACE_OVERHEATED_TIME_OUT = (AFR201Regs.INTERFACE_THERMO_SENSOR_VALUE + 1);
-    public static readonly UInt16 INTERFACE_CROSS_OVER_TIME_OUT = (AFR201Regs.INTERFACE_OVERHEATED_TIME_OUT + 1);
-    public static readonly UInt16 INTERFACE_CROSS_OVER_PER = (AFR201Regs.INTERFACE_CROSS_OVER_TIME_OUT + 1);
-    public static readonly UInt16 INTERFACE_TOTAL_CROSSOVERS = (AFR201Regs.INTERFACE_CROSS_OVER_PER + 1);
-    public static readonly UInt16 INTERFACE_OIL_PRESSURE_CUT_OFF = (AFR201Regs.INTERFACE_TOTAL_CROSSOVERS + 1);
-    public static readonly UInt16 INTERFACE_SENSORS = (AFR201Regs.INTERFACE_OIL_PRESSURE_CUT_OFF + 1);
-    public static readonly UInt16 INTERFACE_COOLANT_CUT_OFF = (AFR201Regs.INTERFACE_SENSORS + 1);
-    public static readonly UInt16 INTERFACE_MAX_STEPS = (AFR201Regs.INTERFACE_COOLANT_CUT_OFF + 1);
+    public static readonly UInt16 INTERFACE_LOAD_CUTT_OFF = (UInt16)(AFR201Regs.INTERFACE_SPEED_CUT_OFF + 1);
+    public static readonly UInt16 INTERFACE_AUTO_ADJUST_TIME = (UInt16)(AFR201Regs.INTERFACE_LOAD_CUTT_OFF + 1);
+    public static readonly UInt16 INTERFACE_ALLOWABLE_PID_STEPS = (UInt16)(AFR201Regs.INTERFACE_AUTO_ADJUST_TIME + 1);
+    public static readonly UInt16 INTERFACE_STEPPER_UPDATE_RATE = (UInt16)(AFR201Regs.INTERFACE_ALLOWABLE_PID_STEPS + 1);
+    public static readonly UInt16 INTERFACE_O2_UPPER_LIMIT = (UInt16)(AFR201Regs.INTERFACE_STEPPER_UPDATE_RATE + 1);
+    public static readonly UInt16 INTERFACE_O2_LOWER_LIMIT = (UInt16)(AFR201Regs.INTERFACE_O2_UPPER_LIMIT + 1);
+    public static readonly UInt16 INTERFACE_POST_O2_MAP_CUT_OFF = (UInt16)(AFR201Regs.INTERFACE_O2_LOWER_LIMIT + 1);
+    public static readonly UInt16 INTERFACE_THERMO_TIME_OUT = (UInt16)(AFR201Regs.INTERFACE_POST_O2_MAP_CUT_OFF + 1);
+    public static readonly UInt16 INTERFACE_THERMO_UPPER_LIMIT = (UInt16)(AFR201Regs.INTERFACE_THERMO_TIME_OUT + 1);
+    public static readonly UInt16 INTERFACE_THERMO_LOWER_LIMIT = (UInt16)(AFR201Regs.INTERFACE_THERMO_UPPER_LIMIT + 1);
+    public static readonly UInt16 INTERFACE_THERMO_PERCENTAGE = (UInt16)(AFR201Regs.INTERFACE_THERMO_LOWER_LIMIT + 1);
+    public static readonly UInt16 INTERFACE_THERMO_SENSOR_VALUE = (UInt16)(AFR201Regs.INTERFACE_THERMO_PERCENTAGE + 1);
+    public static readonly UInt16 INTERFACE_OVERHEATED_TIME_OUT = (UInt16)(AFR201Regs.INTERFACE_THERMO_SENSOR_VALUE + 1);
+    public static readonly UInt16 INTERFACE_CROSS_OVER_TIME_OUT = (UInt16)(AFR201Regs.INTERFACE_OVERHEATED_TIME_OUT + 1);
+    public static readonly UInt16 INTERFACE_CROSS_OVER_PER = (UInt16)(AFR201Regs.INTERFACE_CROSS_OVER_TIME_OUT + 1);
+    public static readonly UInt16 INTERFACE_TOTAL_CROSSOVERS = (UInt16)(AFR201Regs.INTERFACE_CROSS_OVER_PER + 1);
+    public static readonly UInt16 INTERFACE_OIL_PRESSURE_CUT_OFF = (UInt16)(AFR201Regs.INTERFACE_TOTAL_CROSSOVERS + 1);
+    public static readonly UInt16 INTERFACE_SENSORS = (UInt16)(AFR201Regs.INTERFACE_OIL_PRESSURE_CUT_OFF + 1);
+    public static readonly UInt16 INTERFACE_COOLANT_CUT_OFF = (UInt16)(AFR201Regs.INTERFACE_SENSORS + 1);
+    public static readonly UInt16 INTERFACE_MAX_STEPS = (UInt16)(AFR201Regs.INTERFACE_COOLANT_CUT_OFF + 1);
 
     public static readonly UInt16 INTERFACE_LOAD_INDEX = 190;
-    public static readonly UInt16 INTERFACE_SPEED_INDEX = (AFR201Regs.INTERFACE_LOAD_INDEX + 1);
-    public static readonly UInt16 INTERFACE_LU_LOAD_INDEX = (AFR201Regs.INTERFACE_SPEED_INDEX + 1);
-    public static readonly UInt16 INTERFACE_LU_SPEED_INDEX = (AFR201Regs.INTERFACE_LU_LOAD_INDEX + 1);
-    public static readonly UInt16 INTERFACE_CURRENT_TABLE = (AFR201Regs.INTERFACE_LU_SPEED_INDEX + 1);
+    public static readonly UInt16 INTERFACE_SPEED_INDEX = (UInt16)(AFR201Regs.INTERFACE_LOAD_INDEX + 1);
+    public static readonly UInt16 INTERFACE_LU_LOAD_INDEX = (UInt16)(AFR201Regs.INTERFACE_SPEED_INDEX + 1);
+    public static readonly UInt16 INTERFACE_LU_SPEED_INDEX = (UInt16)(AFR201Regs.INTERFACE_LU_LOAD_INDEX + 1);
+    public static readonly UInt16 INTERFACE_CURRENT_TABLE = (UInt16)(AFR201Regs.INTERFACE_LU_SPEED_INDEX + 1);
 
     public const UInt16 DUTY_CYCLE_LOCA = 32;
 
     public static readonly UInt16 MB_PW_ENTRY_1 = 201;
-    public static readonly UInt16 MB_PW_ENTRY_2 = (AFR201Regs.MB_PW_ENTRY_1 + 1);
-    public static readonly UInt16 MB_PW_ENTRY_3 = (AFR201Regs.MB_PW_ENTRY_2 + 2);
-    public static readonly UInt16 MB_PW_ENTRY_4 = (AFR201Regs.MB_PW_ENTRY_3 + 1);
-    public static readonly UInt16 MB_PW_ENTRY_5 = (AFR201Regs.MB_PW_ENTRY_4 + 1);
-    public static readonly UInt16 MB_PW_ENTRY_6 = (AFR201Regs.MB_PW_ENTRY_5 + 1);
+    public static readonly UInt16 MB_PW_ENTRY_2 = (UInt16)(AFR201Regs.MB_PW_ENTRY_1 + 1);
+    public static readonly UInt16 MB_PW_ENTRY_3 = (UInt16)(AFR201Regs.MB_PW_ENTRY_2 + 2);
+    public static readonly UInt16 MB_PW_ENTRY_4 = (UInt16)(AFR201Regs.MB_PW_ENTRY_3 + 1);
+    public static readonly UInt16 MB_PW_ENTRY_5 = (UInt16)(AFR201Regs.MB_PW_ENTRY_4 + 1);
+    public static readonly UInt16 MB_PW_ENTRY_6 = (UInt16)(AFR201Regs.MB_PW_ENTRY_5 + 1);
     public static readonly UInt16 MB_PW_ENTRY_7 = 208;
-    public static readonly UInt16 MB_PW_ENTRY_8 = (AFR201Regs.MB_PW_ENTRY_7 + 1);
-    public static readonly UInt16 MB_PW_ENTRY_9 = (AFR201Regs.MB_PW_ENTRY_8 + 1);
-    public static readonly UInt16 MB_PW_ENTRY_10 = (AFR201Regs.MB_PW_ENTRY_9 + 1);
+    public static readonly UInt16 MB_PW_ENTRY_8 = (UInt16)(AFR201Regs.MB_PW_ENTRY_7 + 1);
+    public static readonly UInt16 MB_PW_ENTRY_9 = (UInt16)(AFR201Regs.MB_PW_ENTRY_8 + 1);
+    public static readonly UInt16 MB_PW_ENTRY_10 = (UInt16)(AFR201Regs.MB_PW_ENTRY_9 + 1);
 
     public static readonly UInt16 INTERFACE_SYS_INFO_SOFTWARE_VERSION = 223;
-    public static readonly UInt16 INTERFACE_SYS_INFO_DEVICE_ID = (AFR201Regs.INTERFACE_SYS_INFO_SOFTWARE_VERSION+1);
-    public static readonly UInt16 INTERFACE_SYS_INFO_MONTH_SECOND_HALF = (AFR201Regs.INTERFACE_SYS_INFO_DEVICE_ID + 1);
-    public static readonly UInt16 INTERFACE_SYS_INFO_MONTH_FIRST_HALF = (AFR201Regs.INTERFACE_SYS_INFO_MONTH_SECOND_HALF + 1);
-    public static readonly UInt16 INTERFACE_SYS_INFO_DAY = (AFR201Regs.INTERFACE_SYS_INFO_MONTH_FIRST_HALF + 1);
-    public static readonly UInt16 INTERFACE_YEAR_SECOND_HALF = (AFR201Regs.INTERFACE_SYS_INFO_DAY + 1);
-    public static readonly UInt16 INTERFACE_YEAR_FIRST_HALF = (AFR201Regs.INTERFACE_YEAR_SECOND_HALF + 1);
+    public static readonly UInt16 INTERFACE_SYS_INFO_DEVICE_ID = (UInt16)(AFR201Regs.INTERFACE_SYS_INFO_SOFTWARE_VERSION+1);
+    public static readonly UInt16 INTERFACE_SYS_INFO_MONTH_SECOND_HALF = (UInt16)(AFR201Regs.INTERFACE_SYS_INFO_DEVICE_ID + 1);
+    public static readonly UInt16 INTERFACE_SYS_INFO_MONTH_FIRST_HALF = (UInt16)(AFR201Regs.INTERFACE_SYS_INFO_MONTH_SECOND_HALF + 1);
+    public static readonly UInt16 INTERFACE_SYS_INFO_DAY = (UInt16)(AFR201Regs.INTERFACE_SYS_INFO_MONTH_FIRST_HALF + 1);
+    public static readonly UInt16 INTERFACE_YEAR_SECOND_HALF = (UInt16)(AFR201Regs.INTERFACE_SYS_INFO_DAY + 1);
+    public static readonly UInt16 INTERFACE_YEAR_FIRST_HALF = (UInt16)(AFR201Regs.INTERFACE_YEAR_SECOND_HALF + 1);
 
     #endregion
 
@@ -361,7 +361,14 @@ public class AFR201Regs : BaseRegs
         // PROGRAM BOARD 
         CONFIG_DUMP_SET_UP_BUTTON = 6000,
 
-        SYSTEM_SHUT_DOWN_BUTTON = 0x5555
+        SYSTEM_SHUT_DOWN_BUTTON = 0x5555,
+        NOTIFER2 = 0x5556,
+        STOP_IT_ALL = 0x5557,
+        STOP = 0x5558,
+        StopEngine = 0x5559,
+        REREAD_GROUP_RW_REGISTERS = 0x5560,
+        READ_WRITE_ENABLE = 0x5561,
+        INPUT_TEST = 0x5562
     }
     #endregion
 

@@ -1,0 +1,7 @@
+namespace NsRegNumericUpDown
+{
+    public enum Units
+    {
+        None
+    }
+}

@@ -1,0 +1,14 @@
+namespace NsRegTextBox
+{
+    public enum Mask
+    {
+        None,
+        Decimal,
+        Digit
+    }
+
+    public enum Units
+    {
+        None
+    }
+}

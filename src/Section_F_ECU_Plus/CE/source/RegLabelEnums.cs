@@ -1,0 +1,14 @@
+namespace NsRegLabel
+{
+    public enum Mask
+    {
+        None,
+        Numeric,
+        Decimal
+    }
+
+    public enum Units
+    {
+        None
+    }
+}

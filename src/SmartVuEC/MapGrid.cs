@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace GridTest
+{
+    public class MapGrid : DataGridView
+    {
+    }
+}

@@ -1,0 +1,158 @@
+// Stand-in for an engine controller (not a copy of any firmware): the base of every simulated device.
+// A device is a register map (the registers it holds, with starting values), a few live values
+// computed from the simulated engine, and a handler for the commands written to its ping register.
+using System;
+using System.Collections.Generic;
+
+namespace DeviceSim
+{
+    public abstract class SimDevice
+    {
+        // Thread safety: the Modbus loop and the stdin reader both touch the device.
+        protected readonly object Sync = new object();
+
+        private readonly SortedDictionary<ushort, ushort> regs = new SortedDictionary<ushort, ushort>();
+        private Dictionary<ushort, ushort> startValues = new Dictionary<ushort, ushort>();
+        private Dictionary<ushort, ushort> savedValues = new Dictionary<ushort, ushort>();
+        private double rpm;
+
+        protected SimDevice(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; private set; }
+
+        /// <summary>The register that takes commands (writes to it are passed to OnCommand).</summary>
+        public abstract ushort PingRegister { get; }
+
+        /// <summary>Writes to stderr when set.</summary>
+        public Action<string> Log { get; set; }
+
+        /// <summary>Simulated engine speed in RPM (0 = stopped).</summary>
+        public double EngineRpm
+        {
+            get { lock (Sync) { return rpm; } }
+            set { lock (Sync) { rpm = Math.Max(0, value); } }
+        }
+
+        public bool Running { get { return EngineRpm > 0; } }
+
+        /// <summary>Adds the registers first..last (inclusive), each starting at value.</summary>
+        protected void Hold(ushort first, ushort last, ushort value)
+        {
+            for (int r = first; r <= last; r++)
+            {
+                regs[(ushort)r] = value;
+            }
+        }
+
+        /// <summary>Sets a held register's value directly (no command handling).</summary>
+        protected void Set(ushort reg, ushort value)
+        {
+            if (!regs.ContainsKey(reg))
+            {
+                throw new ArgumentException("register " + reg + " is not held");
+            }
+            regs[reg] = value;
+        }
+
+        protected ushort Get(ushort reg)
+        {
+            return regs[reg];
+        }
+
+        /// <summary>Call once the registers have their starting values: they become the defaults and the saved set.</summary>
+        protected void KeepStartValues()
+        {
+            startValues = new Dictionary<ushort, ushort>(regs);
+            savedValues = new Dictionary<ushort, ushort>(regs);
+        }
+
+        /// <summary>True when every register first..first+count-1 is held.</summary>
+        public bool HoldsAll(ushort first, int count)
+        {
+            lock (Sync)
+            {
+                for (int r = first; r < first + count; r++)
+                {
+                    if (r > ushort.MaxValue || !regs.ContainsKey((ushort)r))
+                    {
+                        return false;
+                    }
+                }
+                return true;
+            }
+        }
+
+        public ushort Read(ushort reg)
+        {
+            lock (Sync)
+            {
+                ushort? live = LiveValue(reg);
+                return live.HasValue ? live.Value : regs[reg];
+            }
+        }
+
+        public void Write(ushort reg, ushort value)
+        {
+            lock (Sync)
+            {
+                regs[reg] = value;
+                if (reg == PingRegister)
+                {
+                    OnCommand(value);
+                    regs[reg] = value; // reading the ping register back returns the value written
+                }
+            }
+        }
+
+        /// <summary>A value computed from the engine state instead of the stored one, or null.</summary>
+        protected virtual ushort? LiveValue(ushort reg)
+        {
+            return null;
+        }
+
+        /// <summary>Handles a command written to the ping register.</summary>
+        protected abstract void OnCommand(ushort command);
+
+        /// <summary>Keeps the current register values as the saved set.</summary>
+        protected void SaveCurrent()
+        {
+            savedValues = new Dictionary<ushort, ushort>(regs);
+            Say("saved the current values");
+        }
+
+        /// <summary>Puts back the starting values (the engine speed is not a register and is kept).</summary>
+        protected void RestoreStartValues()
+        {
+            foreach (KeyValuePair<ushort, ushort> kv in startValues)
+            {
+                regs[kv.Key] = kv.Value;
+            }
+            Say("restored the starting values");
+        }
+
+        protected void StopEngine()
+        {
+            rpm = 0;
+            Say("engine stopped");
+        }
+
+        protected void Say(string text)
+        {
+            Action<string> log = Log;
+            if (log != null)
+            {
+                log(Name + ": " + text);
+            }
+        }
+
+        /// <summary>A small, slow wobble (+-amplitude) for live sensor values.</summary>
+        protected static int Wobble(int amplitude, double periodSeconds)
+        {
+            double t = Environment.TickCount / 1000.0;
+            return (int)Math.Round(amplitude * Math.Sin(2 * Math.PI * t / periodSeconds));
+        }
+    }
+}
