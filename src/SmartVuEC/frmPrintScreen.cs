@@ -122,6 +122,9 @@ namespace SmartVuEC
             Common.printerArray[1] = (short)numCopies.Value;
             Common.printerArray[2] = (short)(optLandscape.Checked ? 2 : 1);
             Common.answerPrintScreen = true;
+            // Common.PrintScreen captures the screen next: let the windows under this dialog paint again first.
+            Hide();
+            Application.DoEvents();
             Close();
         }
 
