@@ -4,7 +4,7 @@ using System;
 
 namespace DeviceSim
 {
-    public class AfrDevice : SimDevice
+    public partial class AfrDevice : SimDevice
     {
         // Register numbers, as counted in AFR201Regs.cs (INTERFACE_DEVICE_ID = 0 and up).
         public const ushort DeviceId = 0;
@@ -178,6 +178,7 @@ namespace DeviceSim
             Set(229, Chars('2', '4'));
 
             KeepStartValues();
+            StartTimers();
         }
 
         public override ushort PingRegister { get { return Ping; } }
@@ -200,6 +201,10 @@ namespace DeviceSim
                     StopEngine();
                     break;
                 default:
+                    if (DiagnosticsCommand(command))
+                    {
+                        break;
+                    }
                     Say("command " + command + " accepted");
                     break;
             }
@@ -237,7 +242,7 @@ namespace DeviceSim
                 case ThermoSensorValue:
                     return (ushort)(running ? 450 + Wobble(2, 11) : 25);
                 default:
-                    return null;
+                    return DiagnosticsValue(reg);
             }
         }
 

@@ -2,10 +2,12 @@
 // on a pty so the program can be run without hardware. Not a copy of any firmware.
 //
 //   LD_PRELOAD=/path/to/libptyshim.so mono DeviceSim.exe --port <pty path> [--node 10] [--device AFR2X1]
-//        [--speed RPM] [--password TEXT] [--verbose]
+//        [--speed RPM] [--password TEXT] [--events ID@SECONDS,...] [--verbose]
 //
+// --events puts events into the device's event log: each an event id and the engine time (seconds) it was logged at.
 // A number typed on stdin sets the engine speed (RPM); "q" quits.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO.Ports;
 using System.Threading;
@@ -16,7 +18,7 @@ namespace DeviceSim
     {
         private const string Usage =
             "usage: mono DeviceSim.exe --port <pty path> [--node 10] [--device AFR2X1|AFR2X0|EDG6000] " +
-            "[--speed RPM] [--password TEXT] [--verbose]";
+            "[--speed RPM] [--password TEXT] [--events ID@SECONDS,...] [--verbose]";
 
         public static int Main(string[] args)
         {
@@ -26,6 +28,7 @@ namespace DeviceSim
             double speed = 1800;
             string password = null;
             bool verbose = false;
+            List<KeyValuePair<ushort, uint>> events = new List<KeyValuePair<ushort, uint>>();
 
             try
             {
@@ -39,6 +42,14 @@ namespace DeviceSim
                         case "--speed": speed = double.Parse(args[++i], CultureInfo.InvariantCulture); break;
                         case "--password": password = args[++i]; break;
                         case "--verbose": verbose = true; break;
+                        case "--events":
+                            foreach (string item in args[++i].Split(','))
+                            {
+                                string[] parts = item.Split('@');
+                                events.Add(new KeyValuePair<ushort, uint>(ushort.Parse(parts[0], CultureInfo.InvariantCulture),
+                                    uint.Parse(parts[1], CultureInfo.InvariantCulture)));
+                            }
+                            break;
                         case "-h":
                         case "--help":
                             Console.WriteLine(Usage);
@@ -80,6 +91,11 @@ namespace DeviceSim
                 Console.Error.WriteLine("DeviceSim: only the first " + AfrDevice.PasswordSize + " password characters are kept");
             }
             device.Log = log;
+            AfrDevice afr = device as AfrDevice;
+            if (afr != null)
+            {
+                afr.LogEvents(events);
+            }
             device.EngineRpm = speed;
 
             SerialPort port = new SerialPort(portPath, 19200, Parity.None, 8, StopBits.One);
