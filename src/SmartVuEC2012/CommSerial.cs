@@ -276,7 +276,7 @@ namespace SmartVuEC
         /// <returns></returns>
         public bool SendAndVerify(short Data, int timeout)
         {
-            _serialPort.ReadExisting();
+            _serialPort.DiscardInBuffer(); // Mono's ReadExisting throws TimeoutException when nothing is waiting
             Send(Data);
             bool bresult = WaitforChar(Data, timeout);
             return bresult;
