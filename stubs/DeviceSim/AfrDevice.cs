@@ -41,6 +41,7 @@ namespace DeviceSim
         public const ushort CmdRestoreSystemDefaults = 5000;
         public const ushort CmdSystemShutDown = 0x5555;
         public const ushort CmdNotifier2 = 0x5556, CmdStopItAll = 0x5557, CmdStop = 0x5558, CmdStopEngine = 0x5559;
+        public const ushort CmdConfigDump = 6000;      // CONFIG_DUMP_SET_UP_BUTTON: raw configuration dump (RawDump.cs)
 
         public const ushort Teeth0 = 120;
         public const ushort FirmwareVersion = 115;     // 1.15 (the program switches gain ranges above 112)
@@ -191,6 +192,9 @@ namespace DeviceSim
                     break;
                 case CmdRestoreSystemDefaults:
                     RestoreStartValues();
+                    break;
+                case CmdConfigDump:
+                    RequestDump(Teeth, MaxSteps);
                     break;
                 case CmdSystemShutDown:
                 case CmdNotifier2:

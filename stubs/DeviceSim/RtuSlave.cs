@@ -7,7 +7,7 @@ using System.IO.Ports;
 
 namespace DeviceSim
 {
-    public class RtuSlave
+    public partial class RtuSlave
     {
         private const int GapMs = 20;        // silence that ends a frame whose length is not known
         private const int IdleReadMs = 500;  // read timeout while nothing is pending
@@ -200,6 +200,7 @@ namespace DeviceSim
                 reply = new byte[] { (byte)(function | 0x80), exception };
             }
             Send(reply);
+            RawDump(device.TakeDumpRequest());   // RawDump.cs
             return true;
         }
 

@@ -154,5 +154,33 @@ namespace DeviceSim
             double t = Environment.TickCount / 1000.0;
             return (int)Math.Round(amplitude * Math.Sin(2 * Math.PI * t / periodSeconds));
         }
+
+        private List<ushort> dumpRequest;
+
+        /// <summary>Asks the Modbus loop to leave Modbus for the raw configuration dump (RawDump.cs) of the held
+        /// registers first..last, without the ping register and the live values.</summary>
+        protected void RequestDump(ushort first, ushort last)
+        {
+            dumpRequest = new List<ushort>();
+            for (int r = first; r <= last; r++)
+            {
+                if (regs.ContainsKey((ushort)r) && r != PingRegister && LiveValue((ushort)r) == null)
+                {
+                    dumpRequest.Add((ushort)r);
+                }
+            }
+            Say("configuration dump of " + dumpRequest.Count + " registers");
+        }
+
+        /// <summary>The registers of a dump asked for since the last call, or null.</summary>
+        public List<ushort> TakeDumpRequest()
+        {
+            lock (Sync)
+            {
+                List<ushort> registers = dumpRequest;
+                dumpRequest = null;
+                return registers;
+            }
+        }
     }
 }
