@@ -442,6 +442,7 @@ namespace SmartVuEC
                 if (OK == false)
                 {
                     MessageBox.Show("Failure " + Environment.NewLine + EnumUtils.stringValueOf(DevClone.Error), "ERROR");
+                    Common.setupSystem();
                     return OK;
                 }
 
@@ -449,12 +450,16 @@ namespace SmartVuEC
                 if (OK == false)
                 {
                     MessageBox.Show("Failure " + Environment.NewLine + EnumUtils.stringValueOf(DevClone.Error), "ERROR");
+                    DevClone.FinishDump();
+                    Common.setupSystem();
+                    return OK;
                 }
 
                 OK = DevClone.FinishDump();
                 if (OK == false)
                 {
                     MessageBox.Show("Failure. Your might have to reset Controller " + Environment.NewLine + EnumUtils.stringValueOf(DevClone.Error), "ERROR");
+                    Common.setupSystem();
                     return OK;
                 }
 
@@ -502,18 +507,23 @@ namespace SmartVuEC
                 if (ok == false)
                 {
                     MessageBox.Show("Failure " + Environment.NewLine + EnumUtils.stringValueOf(DevClone.Error), "ERROR");
+                    Common.setupSystem();
                     return ok;
                 }
                 ok = DevClone.DumpRead();
                 if (ok == false)
                 {
                     MessageBox.Show("Failure " + Environment.NewLine + EnumUtils.stringValueOf(DevClone.Error), "ERROR");
+                    DevClone.FinishDump();
+                    Common.setupSystem();
+                    return ok;
                 }
 
                 ok = DevClone.FinishDump();
                 if (ok == false)
                 {
                     MessageBox.Show("Failure. Your might have to reset Controller " + Environment.NewLine + EnumUtils.stringValueOf(DevClone.Error), "ERROR");
+                    Common.setupSystem();
                     return ok;
                 }
 
@@ -548,21 +558,18 @@ namespace SmartVuEC
                     Common.myOldName = Text;
                     Text = Common.SDGName;
 
-                    FileStream fs = new FileStream(ofd.FileName, FileMode.Open);
-                    TextReader tr = new StreamReader(fs);
-                    String line;
-                    while ((line = tr.ReadLine()) != null)
+                    foreach (String line in File.ReadAllLines(ofd.FileName))
                     {
                         int16Data.Add(Convert.ToInt16(line));
                     }
 
-                    tr.Close();
                     return int16Data;
                 }
             }
             catch (Exception)
             {
                 //This is the cancel button being pressed
+                int16Data.Clear();
             }
             return int16Data;
         }
