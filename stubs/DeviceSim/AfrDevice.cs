@@ -4,7 +4,7 @@ using System;
 
 namespace DeviceSim
 {
-    public class AfrDevice : SimDevice
+    public partial class AfrDevice : SimDevice
     {
         // Register numbers, as counted in AFR201Regs.cs (INTERFACE_DEVICE_ID = 0 and up).
         public const ushort DeviceId = 0;
@@ -192,6 +192,10 @@ namespace DeviceSim
                 case CmdRestoreSystemDefaults:
                     RestoreStartValues();
                     break;
+                case 5: case 6: case 7: case 8: case 12: case 13: case 14: case 16: // table commands (AfrTables.cs)
+                case CmdDisplayLoadIndex: case CmdDisplaySpeedIndex: case CmdLeaveTable:
+                    TableCommand(command);
+                    break;
                 case CmdSystemShutDown:
                 case CmdNotifier2:
                 case CmdStopItAll:
@@ -229,7 +233,11 @@ namespace DeviceSim
                 case MapSensor:
                     return (ushort)(running ? 450 + Wobble(3, 7) : 1000);
                 case GraphStepper:
-                    return Get(StepperValue);
+                    return StepperFromTable();
+                case TableLoadIndex:
+                case TableSpeedIndex:
+                case TableValue:
+                    return TableRead(reg);
                 case HorsePower:
                     return (ushort)(running ? 85 : 0);
                 case OilPressure:

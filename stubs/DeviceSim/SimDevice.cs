@@ -99,6 +99,7 @@ namespace DeviceSim
             lock (Sync)
             {
                 regs[reg] = value;
+                OnWrite(reg, value);
                 if (reg == PingRegister)
                 {
                     OnCommand(value);
@@ -111,6 +112,11 @@ namespace DeviceSim
         protected virtual ushort? LiveValue(ushort reg)
         {
             return null;
+        }
+
+        /// <summary>Called after a register is written (before a command written to the ping register is handled).</summary>
+        protected virtual void OnWrite(ushort reg, ushort value)
+        {
         }
 
         /// <summary>Handles a command written to the ping register.</summary>
