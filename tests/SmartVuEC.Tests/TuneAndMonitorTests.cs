@@ -1,0 +1,226 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using NsCommon;
+using NsMapClass;
+using Xunit;
+
+namespace SmartVuEC.Tests
+{
+    /// <summary>The tune tables (frmStepTune) and the speed monitor (frmScreen), opened from frmMain.</summary>
+    [Collection("device")]
+    public class TuneAndMonitorTests
+    {
+        private readonly Device device;
+
+        public TuneAndMonitorTests(Device device)
+        {
+            this.device = device;
+            device.Start("--device AFR2X1 --speed 1500");
+            Device.WriteSettings("AFR2X1");
+        }
+
+        // The stand-in's cell (row, col) of a table starts at its base + 10 * row + col.
+        private static frmStepTune OpenTable(Action open)
+        {
+            open();
+            frmStepTune tune = frmStepTune.Default;
+            Ui.WaitFor(() => tune.MapDataGrid.Rows.Count == Common.TOTALROWS);
+            return tune;
+        }
+
+        private static frmMain Back(Form window)
+        {
+            Ui.Click(window, "Back");
+            Ui.WaitFor(() => frmMain.Default.Visible && frmMain.Default.StatusBar1.Items[1].Text == "Connected" && frmMain.Default.lblSoftVers.Text != "");
+            return frmMain.Default;
+        }
+
+        [Fact]
+        public void GovernorPTableIsReadChangedSavedAndReadAgain()
+        {
+            Ui.Run(() =>
+            {
+                frmMain main = StartTests.OpenMain();
+                frmStepTune tune = OpenTable(() => main.mnuGovP_Click(main.mnuGovP, null));
+                MapTable table = Common.ActiveTable;
+                Assert.Same(Common.tuneGovPArray, table);
+                Assert.Equal(Common.ePing.AFR_GOV_P, table.TabelType);
+                Assert.False(table.NeedsUpdating);
+                Assert.Equal(30 + 10 * 2 + 5, table.Data[2][5]);
+                Assert.Equal(new[] { "19", "28", "37", "47", "56", "65", "74", "83" }, RowHeaders(tune.MapDataGrid));
+                Assert.Equal("600 900 1200 1500 1800 2100 2400", ColumnHeaders(tune.MapDataGrid));
+                Assert.Equal("55", tune.MapDataGrid.Rows[2].Cells[5].Value);
+                // the engine runs at 1500 RPM and 450 raw MAP: row 3, column 3
+                Ui.WaitFor(() => tune.MapDataGrid.Rows[3].Cells[3].Style.BackColor == Color.Yellow);
+
+                Edit(tune, 2, 5, "x7");
+                Assert.Equal("55", tune.MapDataGrid.Rows[2].Cells[5].Value);
+                Edit(tune, 2, 5, "77");
+                Assert.Equal(77, table.Data[2][5]);
+
+                Common.Password = null;
+                Ui.OnDialog("OK"); // the password dialog (the stand-in's password is empty)
+                Ui.Call(tune, "cmdSave_Click", null, null);
+                Assert.StartsWith("Password", Ui.Dialogs[Ui.Dialogs.Count - 1]);
+
+                main = Back(tune);
+                tune = OpenTable(() => main.mnuGovP_Click(main.mnuGovP, null));
+                Assert.Equal("77", tune.MapDataGrid.Rows[2].Cells[5].Value);
+                Back(tune).CloseMain();
+            });
+        }
+
+        private static void Edit(frmStepTune tune, int row, int col, string text)
+        {
+            tune.MapDataGrid.Rows[row].Cells[col].Value = text;
+            Ui.Call(tune, "MapDataGrid_CellEndEdit", tune.MapDataGrid, new DataGridViewCellEventArgs(col, row));
+        }
+
+        private static string[] RowHeaders(DataGridView grid)
+        {
+            List<string> headers = new List<string>();
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                headers.Add((string)row.HeaderCell.Value);
+            }
+            return headers.ToArray();
+        }
+
+        private static string ColumnHeaders(DataGridView grid)
+        {
+            List<string> headers = new List<string>();
+            foreach (DataGridViewColumn column in grid.Columns)
+            {
+                headers.Add(column.HeaderText);
+            }
+            return string.Join(" ", headers);
+        }
+
+        [Fact]
+        public void EachOtherTableCommandOpensItsOwnTable()
+        {
+            var opens = new List<Tuple<Common.ePing, int, Action<frmMain>>>
+            {
+                Tuple.Create<Common.ePing, int, Action<frmMain>>(Common.ePing.AFR_STEPPER, 700, m => m.cmdTuneS_Click(null, null)),
+                Tuple.Create<Common.ePing, int, Action<frmMain>>(Common.ePing.AFR_REQUEST, 440, m => m.cmdTuneO1_Click(null, null)),
+                Tuple.Create<Common.ePing, int, Action<frmMain>>(Common.ePing.AFR_FUEL_P, 12, m => m.cmdTuneP_Click(null, null)),
+                Tuple.Create<Common.ePing, int, Action<frmMain>>(Common.ePing.AFR_FUEL_I, 8, m => m.cmdTuneI_Click(null, null)),
+                Tuple.Create<Common.ePing, int, Action<frmMain>>(Common.ePing.AFR_GOV_I, 40, m => m.mnuGovI_Click(null, null)),
+                Tuple.Create<Common.ePing, int, Action<frmMain>>(Common.ePing.AFR_GOV_D, 10, m => m.mnuGovD_Click(null, null)),
+                // nothing in frmMain opens the HP table: the window opens it the same way from Common.optsets
+                Tuple.Create<Common.ePing, int, Action<frmMain>>(Common.ePing.AFR_HP, 50, m =>
+                {
+                    Common.optsets = Common.ePing.AFR_HP;
+                    m.CloseMain();
+                    frmStepTune.Default.Show();
+                })
+            };
+            Ui.Run(() =>
+            {
+                frmMain main = StartTests.OpenMain();
+                foreach (var open in opens)
+                {
+                    frmStepTune tune = OpenTable(() => open.Item3(main));
+                    Assert.Same(frmStepTune.TableFor(open.Item1), Common.ActiveTable);
+                    Assert.Equal(open.Item1, Common.ActiveTable.TabelType);
+                    Assert.Equal(open.Item2 + 10 * 7 + 6, Common.ActiveTable.Data[7][6]);
+                    main = Back(tune);
+                }
+                main.CloseMain();
+            });
+        }
+
+        [Fact]
+        public void TableIsReadByRowsAndColumnsWithScaledHeadings()
+        {
+            Ui.Run(() =>
+            {
+                frmMain main = StartTests.OpenMain();
+                Param.CParam.Scaling map = Common.ConverionVal;
+                double speed = Common.AFRSpeedScaling;
+                try
+                {
+                    Common.ConverionVal = Common.MapScaling[3];
+                    Common.AFRSpeedScaling = 1.0;
+                    MapTable table = new MapTable(Common.TOTALROWS, Common.TOTALCOLS, Common.ePing.AFR_FUEL_I);
+                    Assert.True(frmStepTune.ReadTable(table));
+                    for (int row = 0; row < Common.TOTALROWS; row++)
+                    {
+                        Assert.Equal((100 + 100 * row + 3.66234) * 0.3017028106633841820852200347075, table.RowHeading[row], 6);
+                        for (int col = 0; col < Common.TOTALCOLS; col++)
+                        {
+                            Assert.Equal(8 + 10 * row + col, table.Data[row][col]);
+                        }
+                    }
+                    Assert.Equal(new List<double> { 1200, 1800, 2400, 3000, 3600, 4200, 4800 }, table.ColumnHeading);
+
+                    device.Stop();
+                    Assert.False(frmStepTune.ReadTable(table));
+                    Assert.True(table.NeedsUpdating);
+                }
+                finally
+                {
+                    Common.ConverionVal = map;
+                    Common.AFRSpeedScaling = speed;
+                    main.CloseMain();
+                }
+            });
+        }
+
+        [Fact]
+        public void SpeedMonitorFollowsTheEngineSpeed()
+        {
+            Ui.Run(() =>
+            {
+                frmMain main = StartTests.OpenMain();
+                main.menuSpeedMon_Click(main.menuSpeedMon, null);
+                frmScreen screen = frmScreen.Default;
+                Series speed = screen.chtSpeed.Series[0];
+                Ui.WaitFor(() => speed.Points.Count >= 2);
+                Assert.Equal(1500, LastY(speed));
+                Assert.Equal(1500, screen.SpeedPoints[screen.SpeedPoints.Count - 1].Y);
+                Assert.True(screen.chtSpeed.Series[3].Enabled);
+                Assert.Equal(speed.Points.Count, screen.chtSpeed.Series[3].Points.Count);
+
+                device.Type("2000");
+                Ui.WaitFor(() => LastY(speed) == 2000);
+                Axis axis = screen.chtSpeed.ChartAreas["Speed"].AxisY;
+                Assert.True(axis.Minimum < 1500 && axis.Maximum > 2000);
+                Back(screen).CloseMain();
+            });
+        }
+
+        private static double LastY(Series series)
+        {
+            return series.Points[series.Points.Count - 1].YValues[0];
+        }
+
+        [Fact]
+        public void ScaleSpansTheLowestToTheHighestPointInRoundSteps()
+        {
+            Axis axis = new Axis();
+            List<PointF> none = new List<PointF>();
+            frmScreen.SetScale(axis, 100, none);
+            Assert.True(double.IsNaN(axis.Minimum) && double.IsNaN(axis.Maximum));
+
+            List<PointF> speed = new List<PointF> { new PointF(1, 1500), new PointF(2, 1500) };
+            frmScreen.SetScale(axis, 100, speed);
+            Assert.Equal(new[] { 1400d, 1650d }, new[] { axis.Minimum, axis.Maximum });
+            speed.Add(new PointF(3, 2000));
+            frmScreen.SetScale(axis, 100, speed);
+            Assert.Equal(new[] { 1400d, 2400d }, new[] { axis.Minimum, axis.Maximum });
+
+            List<PointF> stopped = new List<PointF> { new PointF(1, 0) };
+            frmScreen.SetScale(axis, 100, stopped);
+            Assert.Equal(new[] { 0d, 100d }, new[] { axis.Minimum, axis.Maximum });
+
+            List<PointF> preO2 = new List<PointF> { new PointF(1, 446) };
+            List<PointF> postO2 = new List<PointF> { new PointF(1, 586) };
+            frmScreen.SetScale(axis, 50, preO2, postO2);
+            Assert.Equal(new[] { 300d, 800d }, new[] { axis.Minimum, axis.Maximum });
+        }
+    }
+}
