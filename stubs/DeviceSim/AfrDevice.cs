@@ -197,6 +197,10 @@ namespace DeviceSim
                 case CmdConfigDump:
                     RequestDump(Teeth, MaxSteps);
                     break;
+                case 5: case 6: case 7: case 8: case 12: case 13: case 14: case 16: // table commands (AfrTables.cs)
+                case CmdDisplayLoadIndex: case CmdDisplaySpeedIndex: case CmdLeaveTable:
+                    TableCommand(command);
+                    break;
                 case CmdSystemShutDown:
                 case CmdNotifier2:
                 case CmdStopItAll:
@@ -238,7 +242,11 @@ namespace DeviceSim
                 case MapSensor:
                     return (ushort)(running ? 450 + Wobble(3, 7) : 1000);
                 case GraphStepper:
-                    return Get(StepperValue);
+                    return StepperFromTable();
+                case TableLoadIndex:
+                case TableSpeedIndex:
+                case TableValue:
+                    return TableRead(reg);
                 case HorsePower:
                     return (ushort)(running ? 85 : 0);
                 case OilPressure:
