@@ -273,7 +273,7 @@ namespace SmartVuEC
         {
             try
             {
-                for (UInt16 x = 0; x <= 51; x++)
+                foreach (UInt16 x in this.TextBoxes.Keys)
                 {
                     this.TextBoxes[x].RegisterVal.Text = 0.ToString();
 

@@ -1179,10 +1179,10 @@ namespace NsCommon
             CYNOREN_RS232.BaseComm.eCommStats error = CYNOREN_RS232.BaseComm.eCommStats.OK;
             if (ReadOnly)
             {
-                for (ushort i = MinReg; i < HowMany; i++)
+                for (ushort i = MinReg; i < MinReg + HowMany; i++)
                 {
-                    if ((SmartVuEC.MyRegs.Register(i).dataAccess & Param.CParam.ParamAccess.ReadOnly) != Param.CParam.ParamAccess.ReadOnly
-                        && (SmartVuEC.MyRegs.Register(i).dataAccess & Param.CParam.ParamAccess.NeedUpdates) == Param.CParam.ParamAccess.NeedUpdates)
+                    if ((SmartVuEC.MyRegs.Register(i).dataAccess & Param.CParam.ParamAccess.ReadOnly) == Param.CParam.ParamAccess.ReadOnly
+                        || (SmartVuEC.MyRegs.Register(i).dataAccess & Param.CParam.ParamAccess.Tunable) == Param.CParam.ParamAccess.Tunable)
                     {
                         Regs.Add(i, SmartVuEC.MyRegs.Register(i));
                     }
