@@ -100,7 +100,7 @@ namespace Param
 
         public uint ConvertToRaw(double dValueScaled)
         {
-            return (uint)(dValueScaled / scaling.gain - scaling.offset);
+            return (uint)Math.Round(dValueScaled / scaling.gain - scaling.offset);
         }
 
         public double dValueScaled
