@@ -212,7 +212,7 @@ namespace SmartVuEC
             {
                 ProgBarG.Value = System.Convert.ToInt32(TextBoxes[index].RegisterVal.Text);
             }
-            if (17 == index)
+            if (AFR201Regs.XA_StabilityID == index)
             {
                 ProgBarS.Value = System.Convert.ToInt32(TextBoxes[index].RegisterVal.Text);
             }
@@ -220,11 +220,11 @@ namespace SmartVuEC
             {
                 ProgBarD.Value = System.Convert.ToInt32(TextBoxes[index].RegisterVal.Text);
             }
-            if (AFR201Regs.XA_StabilityID == index)
+            if (AFR201Regs.AFR_PID_P == index)
             {
                 ProgBarAFRG.Value = System.Convert.ToInt32(TextBoxes[index].RegisterVal.Text);
             }
-            if (33 == index)
+            if (AFR201Regs.AFR_PID_I == index)
             {
                 ProgBarAFRS.Value = System.Convert.ToInt32(TextBoxes[index].RegisterVal.Text);
             }
