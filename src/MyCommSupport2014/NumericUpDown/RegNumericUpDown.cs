@@ -418,8 +418,8 @@ namespace NsRegNumericUpDown
             if (ValueOK && (this.oldValue != this.Value) && (!ReturnKeyPressed))
             {
                 OnSave(this);
-                ReturnKeyPressed = false;
             }
+            ReturnKeyPressed = false;
 
 
         }

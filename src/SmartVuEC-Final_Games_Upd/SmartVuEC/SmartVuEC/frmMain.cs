@@ -603,7 +603,7 @@ namespace SmartVuEC
         private void cmbMapOpt_Set(CParam.Scaling selection)
         {
             int mapKey = Common.GetMapKey<int, CParam.Scaling>(Common.MapScaling, selection);
-            numMap.Text = (mapKey + 1).ToString();
+            numMap.Text = mapKey.ToString();
         }
 
         /// <summary>
