@@ -122,6 +122,7 @@ namespace SmartVuEC
                     result1 = MessageBox.Show("Are you sure you want to reload the system default parameters. This is permanent!", "Reload System Default?", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                     if (result1 == DialogResult.No)
                     {
+                        Timer1.Enabled = true;
                         return;
                     }
                     SaveToSDG(AFR201Regs.ePingVal.RESTORE_SYSTEM_DEFAULTS);

@@ -127,7 +127,7 @@ namespace NsCommon
         public static string sFileName;
         public static ushort SysTeeth;
         public static string DialogSelect;
-        public static string Password;
+        public static string Password = "";
         public static bool NeedToUpdateAll;
         public static string[] ScreenColor;
         public static ushort SECConfig;
