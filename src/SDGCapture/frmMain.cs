@@ -122,6 +122,7 @@ namespace SmartVuEC
                     result1 = MessageBox.Show("Are you sure you want to reload the system default parameters. This is permanent!", "Reload System Default?", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                     if (result1 == DialogResult.No)
                     {
+                        Timer1.Enabled = true;
                         return;
                     }
                     SaveToSDG(AFR201Regs.ePingVal.RESTORE_SYSTEM_DEFAULTS);
@@ -212,7 +213,7 @@ namespace SmartVuEC
             {
                 ProgBarG.Value = System.Convert.ToInt32(TextBoxes[index].RegisterVal.Text);
             }
-            if (17 == index)
+            if (AFR201Regs.XA_StabilityID == index)
             {
                 ProgBarS.Value = System.Convert.ToInt32(TextBoxes[index].RegisterVal.Text);
             }
@@ -220,11 +221,11 @@ namespace SmartVuEC
             {
                 ProgBarD.Value = System.Convert.ToInt32(TextBoxes[index].RegisterVal.Text);
             }
-            if (AFR201Regs.XA_StabilityID == index)
+            if (AFR201Regs.AFR_PID_P == index)
             {
                 ProgBarAFRG.Value = System.Convert.ToInt32(TextBoxes[index].RegisterVal.Text);
             }
-            if (33 == index)
+            if (AFR201Regs.AFR_PID_I == index)
             {
                 ProgBarAFRS.Value = System.Convert.ToInt32(TextBoxes[index].RegisterVal.Text);
             }
