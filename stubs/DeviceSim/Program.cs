@@ -129,6 +129,8 @@ namespace DeviceSim
                 case "AFR2X1":
                 case "EDG6000":
                     return new AfrDevice(name, password);
+                case "SDG5XX":
+                    return new SdgDevice(password);
                 default:
                     return null;
             }
@@ -158,7 +160,7 @@ namespace DeviceSim
                 }
                 else
                 {
-                    Console.WriteLine("type a speed in RPM, or q to quit");
+                    Console.WriteLine(device.Typed(line) ?? "type a speed in RPM, or q to quit");
                 }
                 Console.Out.Flush();
             }

@@ -94,7 +94,7 @@ namespace DeviceSim
             }
         }
 
-        public void Write(ushort reg, ushort value)
+        public virtual void Write(ushort reg, ushort value)
         {
             lock (Sync)
             {
@@ -105,6 +105,12 @@ namespace DeviceSim
                     regs[reg] = value; // reading the ping register back returns the value written
                 }
             }
+        }
+
+        /// <summary>Handles a line typed on the console that is not a speed or "q"; returns the reply, or null if not understood.</summary>
+        public virtual string Typed(string line)
+        {
+            return null;
         }
 
         /// <summary>A value computed from the engine state instead of the stored one, or null.</summary>
