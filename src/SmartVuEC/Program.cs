@@ -68,6 +68,8 @@ namespace SmartVuEC
                 case Common.IAMAFR201:
                 case Common.IAMEDG:
                     return frmMain.Default;
+                case Common.IAMSDG:
+                    return frmSDGMain.Default;
                 default:
                     return null;
             }
