@@ -197,6 +197,7 @@ namespace SmartVuEC
             {
                 for (var Index = 0; Index <= 51; Index++)
                 {
+                    if (!TextBoxes.ContainsKey((ushort)Index)) continue;
                     TextBoxes[(ushort)Index].RegisterVal.Text = (0).ToString();
                     NsCommon.Common.currentTextVal = (0).ToString();
                 }
@@ -620,7 +621,7 @@ namespace SmartVuEC
             {
                 ProgBarG.Value = Convert.ToInt32(TextBoxes[index].RegisterVal.Text);
             }
-            if (17 == index)
+            if (SDGRegs.XA_StabilityID == index)
             {
                 ProgBarS.Value = Convert.ToInt32(TextBoxes[index].RegisterVal.Text);
             }
@@ -1131,7 +1132,7 @@ namespace SmartVuEC
 
         private void ReadAndDisplayFirmwareInfo()
         {
-            lblSoftVers.Text = NsCommon.Common.DeviceComm.ReadRegister(SDGRegs.XA_SerialNumberID).ToString();
+            lblSoftVers.Text = NsCommon.Common.DeviceComm.ReadRegister(SDGRegs.XA_SoftwareVersionID).ToString();
             lblBuild.Text = NsCommon.Common.DeviceComm.ReadRegister(SDGRegs.XA_BuildDateID).ToString();
         }
 
