@@ -1181,8 +1181,9 @@ namespace NsCommon
             {
                 for (ushort i = MinReg; i < MinReg + HowMany; i++)
                 {
-                    if ((SmartVuEC.MyRegs.Register(i).dataAccess & Param.CParam.ParamAccess.ReadOnly) == Param.CParam.ParamAccess.ReadOnly
-                        || (SmartVuEC.MyRegs.Register(i).dataAccess & Param.CParam.ParamAccess.Tunable) == Param.CParam.ParamAccess.Tunable)
+                    if (SmartVuEC.MyRegs.MyReg.Registers.ContainsKey(i)
+                        && ((SmartVuEC.MyRegs.Register(i).dataAccess & Param.CParam.ParamAccess.ReadOnly) == Param.CParam.ParamAccess.ReadOnly
+                        || (SmartVuEC.MyRegs.Register(i).dataAccess & Param.CParam.ParamAccess.Tunable) == Param.CParam.ParamAccess.Tunable))
                     {
                         Regs.Add(i, SmartVuEC.MyRegs.Register(i));
                     }
