@@ -275,6 +275,9 @@ namespace SmartVuEC
                 case Common.IAMEDG:
                     frmMain.Default.Show();
                     break;
+                case Common.IAMSDG:
+                    frmSDGMain.Default.Show();
+                    break;
             }
         }
     }
