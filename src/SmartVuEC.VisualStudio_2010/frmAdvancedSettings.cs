@@ -1251,6 +1251,13 @@ namespace SmartVuEC
 						RegText.MaxValue = MyRegs.Register(RegText.Register).maxValue;
 						RegText.MinValue = MyRegs.Register(RegText.Register).minValue;
 						RegText.DisplayFormat = MyRegs.Register(RegText.Register).displayformat;
+
+						//temperatures are shown, limited and typed in the chosen unit
+						if (NsCommon.Common.TempUnits == NsCommon.Common.eTempUnit.eF && MyRegs.Register(RegText.Register).unitTypeDisplay == Param.CParam.Units.tC) {
+							RegItm.Units.Text = "F";
+							RegText.MaxValue = NsCommon.Common.ConvertCtoF((uint)RegText.MaxValue);
+							RegText.MinValue = NsCommon.Common.ConvertCtoF((uint)RegText.MinValue);
+						}
 					}
 
 					if (RegItm.RegisterVal is NsRegLabel.RegLabel) {
@@ -1258,6 +1265,9 @@ namespace SmartVuEC
 						//add units if any
 						if (RegItm.Units != null) {
 							RegItm.Units.Text = NsCommon.Common.GetStringValue((Enum)MyRegs.Register(RegLabel.Register).unitTypeDisplay);
+							if (NsCommon.Common.TempUnits == NsCommon.Common.eTempUnit.eF && MyRegs.Register(RegLabel.Register).unitTypeDisplay == Param.CParam.Units.tC) {
+								RegItm.Units.Text = "F";
+							}
 						}
 					}
 				}
@@ -1539,7 +1549,11 @@ namespace SmartVuEC
 
 			Timer1.Enabled = false;
 
-			CYNOREN_RS232.BaseComm.eCommStats BackError = SaveValueToUnit(sender.Register, (ushort)MyRegs.Register(sender.Register).ConvertToRaw(Convert.ToDouble(sender.Value)));
+			double value = Convert.ToDouble(sender.Value);
+			if (NsCommon.Common.TempUnits == NsCommon.Common.eTempUnit.eF && MyRegs.Register(sender.Register).unitTypeDisplay == Param.CParam.Units.tC) {
+				value = NsCommon.Common.ConvertFtoC(value);
+			}
+			CYNOREN_RS232.BaseComm.eCommStats BackError = SaveValueToUnit(sender.Register, (ushort)MyRegs.Register(sender.Register).ConvertToRaw(value));
 			Text1.Focus();
 
 			Timer1.Enabled = true;
