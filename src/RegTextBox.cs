@@ -572,7 +572,7 @@ namespace NsRegTextBox
                     
                     if (d == DialogResult.Cancel)
                     {
-                        Text = oldText;
+                        base.Text = oldText;
                         errorProvider1.SetError(this, "");
                         return false;
                     }
@@ -600,7 +600,7 @@ namespace NsRegTextBox
                         MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
                     if (d == DialogResult.Cancel)
                     {
-                        Text = oldText;
+                        base.Text = oldText;
                         errorProvider1.SetError(this, "");
                         return false;
                     }
