@@ -128,6 +128,7 @@ namespace SmartVuEC
             this.lblDevice.Name = "lblDevice";
             componentResourceManager.ApplyResources(this.lblDevice, "lblDevice");
             this.cmbDevice.Name = "cmbDevice";
+            this.cmbDevice.DropDownStyle = ComboBoxStyle.DropDownList;
             componentResourceManager.ApplyResources(this.cmbDevice, "cmbDevice");
             this.lblNode.Name = "lblNode";
             componentResourceManager.ApplyResources(this.lblNode, "lblNode");
@@ -158,6 +159,7 @@ namespace SmartVuEC
             this.Controls.Add(this.cmdOK);
             this.Controls.Add(this.cmdCancel);
             this.Name = "frmCommModbus";
+            this.FormClosed += new FormClosedEventHandler(this.frmCommModbus_FormClosed);
             componentResourceManager.ApplyResources(this, "$this");
             this.fraPort.ResumeLayout(false);
             this.fraPort.PerformLayout();
@@ -186,13 +188,31 @@ namespace SmartVuEC
 
             File.WriteAllLines(Common.GetDefaultDocumentPath(true) + @"\" + Common.CommConfigFile, Lines);
             Common.openConfigFile();
-            if (Owner != null && Common.DeviceComm != null)
-            {
-                Common.DisconnectModbus();
-                Common.setupSystem();
-            }
             DialogResult = DialogResult.OK;
             Close();
+        }
+
+        private void frmCommModbus_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // Opened from a device window, which set Common.quitTemp so that closing it does not end the program:
+            // with the new settings it hands over to the main window of the configured device, which connects.
+            Form owner = Owner;
+            if (owner != null && DialogResult == DialogResult.OK)
+            {
+                // once this dialog has ended: the owner stays disabled (and cannot close) until then
+                owner.BeginInvoke(new MethodInvoker(() => HandOver(owner)));
+            }
+            else
+            {
+                Common.quitTemp = false;
+            }
+        }
+
+        private static void HandOver(Form owner)
+        {
+            owner.Close();
+            Program.MainWindow(Common.myName).Show();
+            Common.quitTemp = false;
         }
     }
 }

@@ -63,6 +63,7 @@ namespace DeviceSim
             Set(SoftwareVersion, FirmwareVersion);
             Set(2, 2024);                   // XA_BuildDateID
             Set(3, 12345);                  // XA_SerialNumberID
+            Set(4, 85);                     // XA_PasswordID: shown by the AFR window as the coolant temperature (C)
             Set(Teeth, Teeth0);
             Set(FixedSpeed1, Raw(1800));
             Set(FixedSpeed2, Raw(1500));

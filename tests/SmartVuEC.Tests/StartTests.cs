@@ -78,6 +78,29 @@ namespace SmartVuEC.Tests
         }
 
         [Fact]
+        public void SetupConnectionFromTheWindowHandsOverToTheConfiguredDevice()
+        {
+            device.Start("--device EDG6000");
+            Device.WriteSettings("AFR2X1");
+            Ui.Run(() =>
+            {
+                frmMain main = OpenMain();
+                Ui.OnDialog(dialog =>
+                {
+                    Ui.Find<ComboBox>(dialog, c => c.Name == "cmbDevice").Text = "EDG6000";
+                    Ui.Click(dialog, "OK");
+                });
+                main.menuComm_Click(main.mnuAbout, null);
+                Ui.WaitFor(() => main.IsDisposed);
+                Assert.False(Common.quitTemp);
+                frmMain edg = OpenMain();
+                Assert.Equal("EDG6000", Common.myName);
+                Assert.True(edg.cmdEDGP.Visible);
+                edg.CloseMain();
+            });
+        }
+
+        [Fact]
         public void SettingsFileNeedsExactlyNineLines()
         {
             Device.WriteSettings("EDG6000");
