@@ -70,6 +70,8 @@ namespace SmartVuEC
                     return frmMain.Default;
                 case Common.IAMSDG:
                     return frmSDGMain.Default;
+                case Common.IAMDPG:
+                    return SmartVuDPG.frmDPG.Default;
                 default:
                     return null;
             }
