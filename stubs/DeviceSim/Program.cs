@@ -1,5 +1,6 @@
 // Stand-in for the engine controller on the other end of SmartVU's serial line: serves Modbus RTU
 // on a pty so the program can be run without hardware. Not a copy of any firmware.
+// As a DPG (--device DPG) it serves the DPG's own byte exchange instead of Modbus (DpgDevice.cs).
 //
 //   LD_PRELOAD=/path/to/libptyshim.so mono DeviceSim.exe --port <pty path> [--node 10] [--device AFR2X1]
 //        [--speed RPM] [--password TEXT] [--events ID@SECONDS,...] [--verbose]
@@ -17,7 +18,7 @@ namespace DeviceSim
     public static class Program
     {
         private const string Usage =
-            "usage: mono DeviceSim.exe --port <pty path> [--node 10] [--device AFR2X1|AFR2X0|EDG6000] " +
+            "usage: mono DeviceSim.exe --port <pty path> [--node 10] [--device AFR2X1|AFR2X0|EDG6000|SDG5XX|DPG] " +
             "[--speed RPM] [--password TEXT] [--events ID@SECONDS,...] [--verbose]";
 
         public static int Main(string[] args)
@@ -83,7 +84,7 @@ namespace DeviceSim
             SimDevice device = MakeDevice(deviceName, password);
             if (device == null)
             {
-                Console.Error.WriteLine("DeviceSim: device " + deviceName + " is not simulated (yet): use AFR2X0, AFR2X1 or EDG6000");
+                Console.Error.WriteLine("DeviceSim: device " + deviceName + " is not simulated (yet): use AFR2X0, AFR2X1, EDG6000, SDG5XX or DPG");
                 return 2;
             }
             if (password != null && password.Length > AfrDevice.PasswordSize)
@@ -115,7 +116,8 @@ namespace DeviceSim
             try { port.DiscardInBuffer(); } catch (Exception) { } // requests sent before we were listening
 
             RtuSlave slave = new RtuSlave(port, device, (byte)node, log);
-            Thread input = new Thread(() => ReadStdin(device, slave)) { IsBackground = true, Name = "stdin" };
+            DpgLink dpgLink = device is DpgDevice ? new DpgLink(port, (DpgDevice)device, log) : null;
+            Thread input = new Thread(() => ReadStdin(device, slave, dpgLink)) { IsBackground = true, Name = "stdin" };
             input.Start();
 
             Console.WriteLine("DeviceSim " + device.Name + " node " + node + " on " + portPath);
@@ -123,7 +125,14 @@ namespace DeviceSim
 
             try
             {
-                slave.Run();
+                if (dpgLink != null)
+                {
+                    dpgLink.Run();
+                }
+                else
+                {
+                    slave.Run();
+                }
             }
             catch (Exception ex)
             {
@@ -147,13 +156,15 @@ namespace DeviceSim
                     return new AfrDevice(name, password);
                 case "SDG5XX":
                     return new SdgDevice(password);
+                case "DPG":
+                    return new DpgDevice();
                 default:
                     return null;
             }
         }
 
         // A number sets the engine speed (RPM); "q" or "quit" stops the simulator. End of input is ignored.
-        private static void ReadStdin(SimDevice device, RtuSlave slave)
+        private static void ReadStdin(SimDevice device, RtuSlave slave, DpgLink dpgLink)
         {
             string line;
             while ((line = Console.In.ReadLine()) != null)
@@ -172,6 +183,10 @@ namespace DeviceSim
                 else if (line == "q" || line == "quit")
                 {
                     slave.Stop = true;
+                    if (dpgLink != null)
+                    {
+                        dpgLink.Stop = true;
+                    }
                     return;
                 }
                 else
