@@ -70,6 +70,8 @@ namespace SmartVuEC
                     return frmMain.Default;
                 case Common.IAMSDG:
                     return frmSDGMain.Default;
+                case Common.IAMICM200:
+                    return frmICM.Default;
                 default:
                     return null;
             }
