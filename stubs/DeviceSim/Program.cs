@@ -147,6 +147,8 @@ namespace DeviceSim
                     return new AfrDevice(name, password);
                 case "SDG5XX":
                     return new SdgDevice(password);
+                case "ICM200":
+                    return new IcmDevice(password);
                 default:
                     return null;
             }
