@@ -7,7 +7,8 @@
 //   30-33  run times in seconds: ICM low word, high word, engine low word, high word (as frmICMTimers reads them)
 //   42     ping register: command 0 puts the engine time, 1 the ICM time into 50 (high word) and 51 (low word)
 //   62-66  password, one character a register (0xFFFF = none)
-// The engine time counts while the engine turns, the ICM time always (the module is powered).
+// The engine time counts while the engine turns, the ICM time always (the module is powered); a write to one of
+// 30-33 sets that word of the timer (as a meter is preset).
 using System;
 using System.Threading;
 
@@ -82,6 +83,17 @@ namespace DeviceSim
             else
             {
                 Say("command " + command + " accepted");
+            }
+        }
+
+        protected override void OnWrite(ushort reg, ushort value)
+        {
+            switch (reg)
+            {
+                case IcmTimeLow: icmSeconds = (icmSeconds & 0xFFFF0000) | value; break;
+                case IcmTimeHigh: icmSeconds = (icmSeconds & 0xFFFF) | ((uint)value << 16); break;
+                case EngineTimeLow: engineSeconds = (engineSeconds & 0xFFFF0000) | value; break;
+                case EngineTimeHigh: engineSeconds = (engineSeconds & 0xFFFF) | ((uint)value << 16); break;
             }
         }
 
