@@ -72,6 +72,8 @@ namespace SmartVuEC
                     return frmSDGMain.Default;
                 case Common.IAMDPG:
                     return SmartVuDPG.frmDPG.Default;
+                case Common.IAMICM200:
+                    return frmICM.Default;
                 default:
                     return null;
             }

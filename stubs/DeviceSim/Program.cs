@@ -18,7 +18,7 @@ namespace DeviceSim
     public static class Program
     {
         private const string Usage =
-            "usage: mono DeviceSim.exe --port <pty path> [--node 10] [--device AFR2X1|AFR2X0|EDG6000|SDG5XX|DPG] " +
+            "usage: mono DeviceSim.exe --port <pty path> [--node 10] [--device AFR2X1|AFR2X0|EDG6000|SDG5XX|DPG|ICM200] " +
             "[--speed RPM] [--password TEXT] [--events ID@SECONDS,...] [--verbose]";
 
         public static int Main(string[] args)
@@ -84,7 +84,7 @@ namespace DeviceSim
             SimDevice device = MakeDevice(deviceName, password);
             if (device == null)
             {
-                Console.Error.WriteLine("DeviceSim: device " + deviceName + " is not simulated (yet): use AFR2X0, AFR2X1, EDG6000, SDG5XX or DPG");
+                Console.Error.WriteLine("DeviceSim: device " + deviceName + " is not simulated: use AFR2X0, AFR2X1, EDG6000, SDG5XX, DPG or ICM200");
                 return 2;
             }
             if (password != null && password.Length > AfrDevice.PasswordSize)
@@ -158,6 +158,8 @@ namespace DeviceSim
                     return new SdgDevice(password);
                 case "DPG":
                     return new DpgDevice();
+                case "ICM200":
+                    return new IcmDevice(password);
                 default:
                     return null;
             }
