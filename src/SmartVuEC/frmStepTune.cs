@@ -1,4 +1,4 @@
-// Table exchange with the controller (the device stand-in, stubs/DeviceSim/AfrTables.cs, does the same).
+// Table exchange with the controller (the device stand-in, stubs/DeviceSim/TuningTables.cs, does the same).
 // The controller holds one 8 x 7 table (TOTALROWS x TOTALCOLS) per table command, Common.ePing = AFR201Regs.ePingVal:
 // 5 stepper, 6 O2 target, 7 fuel gain, 8 fuel stability, 12 / 13 / 14 governor P / I / D, 16 horsepower.
 // Rows go by load, columns by speed.

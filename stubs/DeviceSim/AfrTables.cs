@@ -1,140 +1,34 @@
-// Stand-in for the tuning tables of the AFR2X0 / AFR2X1 / EDG6000 controllers (not a copy of any firmware):
-// one 8 x 7 table per table command, each with its load headings (raw MAP, one per row) and speed headings
-// (raw speed = rpm * teeth / 60, one per column), served by the exchange written at the top of
-// src/SmartVuEC/frmStepTune.cs. Starting values are plain made-up numbers (a base per table + 10 * row + column).
-using System.Collections.Generic;
-
+// Stand-in for the tuning tables of the AFR2X0 / AFR2X1 / EDG6000 controllers: the tables of TuningTables.cs, with
+// the live MAP as the engine's load and the stepper following the stepper table.
 namespace DeviceSim
 {
     public partial class AfrDevice
     {
-        public const int TableRows = 8, TableColumns = 7;
-        public const ushort TableLoadIndex = 190;       // INTERFACE_LOAD_INDEX: row the engine runs in
-        public const ushort TableSpeedIndex = 191;      // INTERFACE_SPEED_INDEX: column the engine runs in
-        public const ushort TableLookUpLoad = 192;      // INTERFACE_LU_LOAD_INDEX: row to look up
-        public const ushort TableLookUpSpeed = 193;     // INTERFACE_LU_SPEED_INDEX: column to look up
-        public const ushort TableValue = 194;           // INTERFACE_CURRENT_TABLE: the looked-up cell or heading
-        public const ushort CmdStepperTable = 5;        // STEPPER_TABLE_DISPLAY (the table the stepper follows)
-        public const ushort CmdDisplayLoadIndex = 9, CmdDisplaySpeedIndex = 10, CmdLeaveTable = 30;
+        public const ushort TableLoadIndex = TuningTables.TableLoadIndex, TableSpeedIndex = TuningTables.TableSpeedIndex;
+        public const ushort TableValue = TuningTables.TableValue;
+        public const ushort CmdDisplayLoadIndex = TuningTables.CmdDisplayLoadIndex;
+        public const ushort CmdDisplaySpeedIndex = TuningTables.CmdDisplaySpeedIndex, CmdLeaveTable = TuningTables.CmdLeaveTable;
 
-        private sealed class Table
-        {
-            public readonly ushort[,] Cells = new ushort[TableRows, TableColumns];
-            public readonly ushort[] Load = new ushort[TableRows];
-            public readonly ushort[] Speed = new ushort[TableColumns];
-        }
+        private readonly TuningTables tables = new TuningTables(Raw);
 
-        // table command -> table (STEPPER 5, TARGET_O2 6, AFR_P 7, AFR_I 8, GOV_P 12, GOV_I 13, GOV_D 14, HP 16)
-        private readonly Dictionary<ushort, Table> tables = MakeTables();
-        private ushort shownTable;      // the command of the table shown, 0 after LEAVE_TABLE
-        private ushort tableDisplay;    // what TableValue shows: shownTable (cells), 9 (load) or 10 (speed headings), 0
-
-        private static Dictionary<ushort, Table> MakeTables()
-        {
-            ushort[] commands = { 5, 6, 7, 8, 12, 13, 14, 16 };
-            ushort[] bases = { 700, 440, 12, 8, 30, 40, 10, 50 };
-            Dictionary<ushort, Table> made = new Dictionary<ushort, Table>();
-            for (int t = 0; t < commands.Length; t++)
-            {
-                Table table = new Table();
-                for (int r = 0; r < TableRows; r++)
-                {
-                    table.Load[r] = (ushort)(100 + 100 * r);                 // raw MAP 100 ... 800
-                    for (int c = 0; c < TableColumns; c++)
-                    {
-                        table.Cells[r, c] = (ushort)(bases[t] + 10 * r + c);
-                    }
-                }
-                for (int c = 0; c < TableColumns; c++)
-                {
-                    table.Speed[c] = Raw(600 + 300 * c);                     // 600 ... 2400 rpm with the starting teeth
-                }
-                made[commands[t]] = table;
-            }
-            return made;
-        }
-
-        /// <summary>A table command, DISPLAY_LOAD_INDEX / DISPLAY_SPEED_INDEX or LEAVE_TABLE.</summary>
         private void TableCommand(ushort command)
         {
-            if (tables.ContainsKey(command))
-            {
-                shownTable = command;
-                tableDisplay = command;
-                Say("table " + command + " shown");
-            }
-            else if (command == CmdLeaveTable)
-            {
-                shownTable = 0;
-                tableDisplay = 0;
-                Say("table left");
-            }
-            else if (shownTable != 0)
-            {
-                tableDisplay = command;
-            }
+            tables.Command(command, Say);
         }
 
-        /// <summary>Live value of TableLoadIndex, TableSpeedIndex and TableValue.</summary>
         private ushort TableRead(ushort reg)
         {
-            Table table = tables[shownTable != 0 ? shownTable : CmdStepperTable];
-            int row = Get(TableLookUpLoad);
-            int column = Get(TableLookUpSpeed);
-            switch (reg)
-            {
-                case TableLoadIndex:
-                    return (ushort)EngineIndex(table.Load, LiveValue(MapSensor).Value);
-                case TableSpeedIndex:
-                    return (ushort)EngineIndex(table.Speed, SpeedRaw());
-                default:
-                    if (tableDisplay == CmdDisplayLoadIndex && row < TableRows)
-                    {
-                        return table.Load[row];
-                    }
-                    if (tableDisplay == CmdDisplaySpeedIndex && column < TableColumns)
-                    {
-                        return table.Speed[column];
-                    }
-                    if (tableDisplay == shownTable && shownTable != 0 && row < TableRows && column < TableColumns)
-                    {
-                        return table.Cells[row, column];
-                    }
-                    return 0;
-            }
+            return tables.Read(reg, Get(TuningTables.TableLookUpLoad), Get(TuningTables.TableLookUpSpeed), LiveValue(MapSensor).Value, SpeedRaw());
         }
 
-        /// <summary>The stepper position the engine asks for: the stepper table's cell it runs in.</summary>
         private ushort StepperFromTable()
         {
-            Table table = tables[CmdStepperTable];
-            return table.Cells[EngineIndex(table.Load, LiveValue(MapSensor).Value), EngineIndex(table.Speed, SpeedRaw())];
+            return tables.StepperCell(LiveValue(MapSensor).Value, SpeedRaw());
         }
 
-        // The last heading at or below the value (0 below the first).
-        private static int EngineIndex(ushort[] headings, ushort value)
-        {
-            int index = 0;
-            for (int i = 1; i < headings.Length; i++)
-            {
-                if (headings[i] <= value)
-                {
-                    index = i;
-                }
-            }
-            return index;
-        }
-
-        // A write to TableValue changes the looked-up cell of the table shown.
         protected override void OnWrite(ushort reg, ushort value)
         {
-            int row = Get(TableLookUpLoad);
-            int column = Get(TableLookUpSpeed);
-            if (reg == TableValue && shownTable != 0 && tableDisplay == shownTable && row < TableRows && column < TableColumns)
-            {
-                tables[shownTable].Cells[row, column] = value;
-                Say("table " + shownTable + " cell " + row + "," + column + " = " + value);
-            }
+            tables.Write(reg, value, Get(TuningTables.TableLookUpLoad), Get(TuningTables.TableLookUpSpeed), Say);
         }
     }
 }

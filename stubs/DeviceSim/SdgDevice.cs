@@ -1,6 +1,7 @@
 // Stand-in for the SDG5XX speed governor (register map src/SmartVuEC/BaseReg_SDG.cs, SDGRegs), with plain
 // made-up starting values; not a copy of any firmware. Besides the engine speed it simulates the speed pot:
-// type "pot N" (ADC counts 0-1023) on the console to turn it.
+// type "pot N" (ADC counts 0-1023) on the console to turn it. It serves the tuning tables (TuningTables.cs) on its
+// ping register and registers 190-194; with no MAP sensor, the engine runs in the tables' first row (load index 0).
 using System;
 using System.Globalization;
 
@@ -30,10 +31,12 @@ namespace DeviceSim
         public const double ClockMHz = 16.777216 / 8;
 
         private int potAdc = 512;
+        private readonly TuningTables tables = new TuningTables(Raw);
 
         public SdgDevice(string password) : base("SDG5XX")
         {
             Hold(0, 35, 0);                 // SDGRegs defines 1-33; the window reads 5-35 in one request
+            Hold(190, 194, 0);              // the tables' registers (TuningTables.cs)
             Hold(201, 205, 0xFFFF);
 
             Set(DeviceId, 500);
@@ -83,6 +86,10 @@ namespace DeviceSim
             {
                 SaveCurrent();
             }
+            else if (tables.IsCommand(command))
+            {
+                tables.Command(command, Say);
+            }
             else
             {
                 Say("command " + command + " accepted");
@@ -126,9 +133,18 @@ namespace DeviceSim
                 case Velocity:
                 case SpeedRequest:
                     return (ushort)Math.Min(ushort.MaxValue, Math.Round(EngineRpm * Get(Teeth) * ClockMHz / 60.0));
+                case TuningTables.TableLoadIndex:
+                case TuningTables.TableSpeedIndex:
+                case TuningTables.TableValue:
+                    return tables.Read(reg, Get(TuningTables.TableLookUpLoad), Get(TuningTables.TableLookUpSpeed), 0, LiveValue(Velocity).Value);
                 default:
                     return null;
             }
+        }
+
+        protected override void OnWrite(ushort reg, ushort value)
+        {
+            tables.Write(reg, value, Get(TuningTables.TableLookUpLoad), Get(TuningTables.TableLookUpSpeed), Say);
         }
 
         private static ushort Raw(int rpm)
