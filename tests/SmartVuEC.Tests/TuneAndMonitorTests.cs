@@ -9,7 +9,7 @@ using Xunit;
 
 namespace SmartVuEC.Tests
 {
-    /// <summary>The tune tables (frmStepTune) and the speed monitor (frmScreen), opened from frmMain.</summary>
+    /// <summary>The tune tables (frmStepTune) and the speed monitor (frmScreen), opened from frmMain and the SDG window.</summary>
     [Collection("device")]
     public class TuneAndMonitorTests
     {
@@ -191,6 +191,43 @@ namespace SmartVuEC.Tests
                 Assert.True(axis.Minimum < 1500 && axis.Maximum > 2000);
                 Back(screen).CloseMain();
             });
+        }
+
+        /// <summary>Job 4: from the SDG window (the stand-in as SDG5XX), the Dither caption's table and the speed monitor
+        /// hand back to it, connected.</summary>
+        [Fact]
+        public void FromTheSdgWindowBothWindowsHandBackToIt()
+        {
+            device.Start("--device SDG5XX --speed 1500");
+            Device.WriteSettings("SDG5XX");
+            Ui.Run(() =>
+            {
+                frmSDGMain sdg = (frmSDGMain)Program.Start();
+                sdg.Show();
+                Ui.WaitFor(() => sdg.StatusBar1.Items[1].Text == "Connected" && sdg.lblSoftVers.Text != "");
+                Ui.OnDialog("OK"); // "The table could not be read", should the device not serve it
+                frmStepTune tune = OpenTable(() => Ui.Call(sdg.Label56, "OnClick", EventArgs.Empty));
+                Assert.Same(Common.tuneGovPArray, Common.ActiveTable);
+                Assert.False(Common.ActiveTable.NeedsUpdating);
+                Assert.Equal(30 + 10 * 2 + 5, Common.ActiveTable.Data[2][5]);
+                Assert.Equal("600 900 1200 1500 1800 2100 2400", ColumnHeaders(tune.MapDataGrid));
+                sdg = BackToSdg(tune);
+
+                sdg.menuSpeedMon_Click(sdg.menuSpeedMon, null);
+                Series speed = frmScreen.Default.chtSpeed.Series[0];
+                Ui.WaitFor(() => speed.Points.Count > 0 && Math.Round(LastY(speed)) == 1500);
+                device.Type("2000");
+                Ui.WaitFor(() => Math.Round(LastY(speed)) == 2000);
+                BackToSdg(frmScreen.Default).CloseMain();
+            });
+        }
+
+        private static frmSDGMain BackToSdg(Form window)
+        {
+            Ui.Click(window, "Back");
+            frmSDGMain sdg = frmSDGMain.Default;
+            Ui.WaitFor(() => sdg.Visible && sdg.StatusBar1.Items[1].Text == "Connected" && sdg.lblSoftVers.Text != "");
+            return sdg;
         }
 
         private static double LastY(Series series)
