@@ -42,13 +42,11 @@ namespace SmartVuEC
         private const short EndCommand = (short)'E';
 
         private readonly CommSerial comm;
-        private readonly Form owner;   // the window the dump is made for
         private List<short> dump = new List<short>();
 
         public DeviceCloner(short commPort, string commSetup, Form owner)
         {
             comm = new CommSerial(commPort, commSetup);
-            this.owner = owner;
             Error = eError.None;
         }
 
