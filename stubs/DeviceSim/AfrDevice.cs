@@ -1,5 +1,6 @@
 // Stand-in for the AFR2X0 / AFR2X1 / EDG6000 controllers (one shared register map, see
 // src/SmartVu/rts/AFR201Regs.cs), with plain made-up starting values; not a copy of any firmware.
+// Besides the engine speed it simulates the speed pot (SimDevice.HoldPot).
 using System;
 
 namespace DeviceSim
@@ -78,6 +79,7 @@ namespace DeviceSim
             Set(RpmMax, Raw(2000));
             Set(AdcMin, 50);
             Set(AdcMax, 970);
+            HoldPot(AdcMin, AdcMax);
             Set(Droop1, 0);                 // 0.1 % units
             Set(Droop2, 10);
             Set(Droop3, 20);

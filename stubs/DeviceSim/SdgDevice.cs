@@ -1,9 +1,8 @@
 // Stand-in for the SDG5XX speed governor (register map src/SmartVuEC/BaseReg_SDG.cs, SDGRegs), with plain
-// made-up starting values; not a copy of any firmware. Besides the engine speed it simulates the speed pot:
-// type "pot N" (ADC counts 0-1023) on the console to turn it. It serves the tuning tables (TuningTables.cs) on its
-// ping register and registers 190-194; with no MAP sensor, the engine runs in the tables' first row (load index 0).
+// made-up starting values; not a copy of any firmware. Besides the engine speed it simulates the speed pot
+// (SimDevice.HoldPot). It serves the tuning tables (TuningTables.cs) on its ping register and registers 190-194;
+// with no MAP sensor, the engine runs in the tables' first row (load index 0).
 using System;
-using System.Globalization;
 
 namespace DeviceSim
 {
@@ -23,14 +22,12 @@ namespace DeviceSim
         public const ushort PasswordFirst = 201;       // Common.ReadPassword reads 5 registers from MB_PW_ENTRY_1
 
         public const ushort CmdSave = 1;               // written to the ping register
-        public const ushort CmdPotCal = 1;             // written to AdcMin / AdcMax: keep the pot's reading there
 
         public const ushort Teeth0 = 120;
         public const ushort FirmwareVersion = 115;
         // The window's speed scaling (frmSDGMain.AdjustScaling): rpm = raw * 60 / teeth / (16.777216 / 8)
         public const double ClockMHz = 16.777216 / 8;
 
-        private int potAdc = 512;
         private readonly TuningTables tables = new TuningTables(Raw);
 
         public SdgDevice(string password) : base("SDG5XX")
@@ -57,6 +54,7 @@ namespace DeviceSim
             Set(RpmMax, Raw(2000));
             Set(AdcMin, 50);
             Set(AdcMax, 970);
+            HoldPot(AdcMin, AdcMax);
             Set(Droop1, 0);
             Set(Droop2, 1);
             Set(Droop3, 2);
@@ -94,35 +92,6 @@ namespace DeviceSim
             {
                 Say("command " + command + " accepted");
             }
-        }
-
-        // Pot calibration: 1 written to ADC min / ADC max keeps the pot's present reading there.
-        public override void Write(ushort reg, ushort value)
-        {
-            lock (Sync)
-            {
-                if ((reg == AdcMin || reg == AdcMax) && value == CmdPotCal)
-                {
-                    value = (ushort)potAdc;
-                    Say((reg == AdcMin ? "ADC min" : "ADC max") + " calibrated at " + potAdc);
-                }
-                base.Write(reg, value);
-            }
-        }
-
-        public override string Typed(string line)
-        {
-            string[] words = line.Split(' ');
-            int counts;
-            if (words.Length == 2 && words[0] == "pot" && int.TryParse(words[1], NumberStyles.None, CultureInfo.InvariantCulture, out counts) && counts <= 1023)
-            {
-                lock (Sync)
-                {
-                    potAdc = counts;
-                }
-                return "pot " + counts + " counts";
-            }
-            return null;
         }
 
         // Live values: the engine speed (the governor holds the speed it is asked for).

@@ -3,6 +3,7 @@
 // computed from the simulated engine, and a handler for the commands written to its ping register.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace DeviceSim
 {
@@ -15,6 +16,10 @@ namespace DeviceSim
         private Dictionary<ushort, ushort> startValues = new Dictionary<ushort, ushort>();
         private Dictionary<ushort, ushort> savedValues = new Dictionary<ushort, ushort>();
         private double rpm;
+        private int potAdc = 512;
+        private ushort potAdcMin = ushort.MaxValue, potAdcMax = ushort.MaxValue;
+
+        public const ushort CmdPotCal = 1;             // written to the ADC min / ADC max register: keep the pot's reading there
 
         protected SimDevice(string name)
         {
@@ -62,6 +67,14 @@ namespace DeviceSim
             return regs[reg];
         }
 
+        /// <summary>Gives the device a speed pot (ADC counts 0-1023, typed as "pot N" on the console) calibrated
+        /// through these ADC min / ADC max registers.</summary>
+        protected void HoldPot(ushort adcMin, ushort adcMax)
+        {
+            potAdcMin = adcMin;
+            potAdcMax = adcMax;
+        }
+
         /// <summary>Call once the registers have their starting values: they become the defaults and the saved set.</summary>
         protected void KeepStartValues()
         {
@@ -94,10 +107,15 @@ namespace DeviceSim
             }
         }
 
-        public virtual void Write(ushort reg, ushort value)
+        public void Write(ushort reg, ushort value)
         {
             lock (Sync)
             {
+                if ((reg == potAdcMin || reg == potAdcMax) && value == CmdPotCal)
+                {
+                    value = (ushort)potAdc;
+                    Say((reg == potAdcMin ? "ADC min" : "ADC max") + " calibrated at " + potAdc);
+                }
                 regs[reg] = value;
                 OnWrite(reg, value);
                 if (reg == PingRegister)
@@ -109,8 +127,18 @@ namespace DeviceSim
         }
 
         /// <summary>Handles a line typed on the console that is not a speed or "q"; returns the reply, or null if not understood.</summary>
-        public virtual string Typed(string line)
+        public string Typed(string line)
         {
+            string[] words = line.Split(' ');
+            int counts;
+            if (potAdcMin != ushort.MaxValue && words.Length == 2 && words[0] == "pot" && int.TryParse(words[1], NumberStyles.None, CultureInfo.InvariantCulture, out counts) && counts <= 1023)
+            {
+                lock (Sync)
+                {
+                    potAdc = counts;
+                }
+                return "pot " + counts + " counts";
+            }
             return null;
         }
 

@@ -190,23 +190,24 @@ namespace SmartVuEC.Tests
         }
 
         [Fact]
-        public void SpeedPotCalibrationSavesRpmMinMaxAndWritesTheAdcRegisters()
+        public void SpeedPotCalibrationSavesRpmMinMaxAndTheAdcEnds()
         {
             OnMain("--speed 1500", main =>
             {
                 main.cmdSpeedPot.PerformClick();
                 Assert.Equal("Continue", main.cmdSpeedPot.Text);
+                device.Type("pot 100");
                 main._Text2_11.Value = 900;
                 main.cmdSpeedPot.PerformClick();
                 Assert.Equal(1800, Reg(AFR201Regs.XA_RPMminID)); // 900 rpm at 120 teeth
-                Assert.Equal(1, Reg(AFR201Regs.XA_ADCminID));
+                device.Type("pot 900");
                 main._Text2_12.Value = 2100;
                 Ui.OnDialog("OK");
                 main.cmdSpeedPot.PerformClick();
                 Assert.Equal(4200, Reg(AFR201Regs.XA_RPMmaxID));
-                Assert.Equal(1, Reg(AFR201Regs.XA_ADCmaxID));
                 Assert.Equal("Speed Pot Calibration\nCalibration is Complete!", Ui.Dialogs.Last());
                 Assert.Equal("Speed Pot Calibration", main.cmdSpeedPot.Text);
+                Ui.WaitFor(() => Ui.Field<Control>(main, "_Text2_14").Text == "100" && Ui.Field<Control>(main, "_Text2_15").Text == "900");
             });
         }
 
