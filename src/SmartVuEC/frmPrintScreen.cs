@@ -52,6 +52,7 @@ namespace SmartVuEC
             }
             cmbPrinter.SelectedIndex = 0;
             optPortrait.Checked = true;
+            Common.answerPrintScreen = false;   // only OK prints: the close box, like Cancel, does not
         }
 
         private void InitializeComponent()

@@ -56,6 +56,8 @@ namespace SmartVuEC.Tests
                     Ui.Click(dialog, "OK");
                 });
                 main.mnuPrint_Click(main.mnuPrint, null);
+                Ui.OnDialog(dialog => dialog.Close());      // the close box: no printout
+                main.mnuPrint_Click(main.mnuPrint, null);
                 main.CloseMain();
             });
             Assert.Equal(2, Directory.GetFiles(device.Folder, "printout-*.png").Length);
