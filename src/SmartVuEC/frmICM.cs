@@ -197,8 +197,10 @@ namespace SmartVuEC
             List<ushort> read = Common.DeviceComm.ReadMultiRegisters((ushort)AFR210Regs.ePRegister.PGesCylinderCount, 14);
             if (Common.UpdateStatusBarCommStatus(StatusBar1) != 0 || read.Count != 14)
             {
+                OnLineEnable(false);
                 return;
             }
+            OnLineEnable(true);
             if (!infoRead)
             {
                 ReadAndDisplayFirmwareInfo();
@@ -217,6 +219,12 @@ namespace SmartVuEC
                     frmICMdwell.Default.TextBoxes[i].Text = (read[i + 1] / 100.0).ToString("F2");
                 }
             }
+        }
+
+        private void OnLineEnable(bool Enable)
+        {
+            mnuICMTimers.Enabled = Enable;
+            mnuDiag.Enabled = Enable;
         }
 
         /// <summary>Closes this window without ending the program (another window takes over).</summary>

@@ -178,18 +178,21 @@ namespace SmartVuEC.Tests
                 icm.Show();
                 try
                 {
-                    Ui.WaitFor(() => icm.StatusBar1.Items[1].Text == "Modbus Timeout");
+                    Ui.WaitFor(() => icm.StatusBar1.Items[1].Text == "Modbus Timeout" && !icm.mnuDiag.Enabled);
                     Assert.Equal(Color.Red, icm.StatusBar1.Items[1].BackColor);
                     Assert.Equal("", icm.lblSoftVers.Text);
+                    Assert.False(icm.mnuICMTimers.Enabled);
                     device.Start("--device ICM200 --speed 1500");
                     WaitConnected(icm);
                     Assert.Equal("Mar 14,2024", icm.lblBuild.Text);
+                    Assert.True(icm.mnuDiag.Enabled && icm.mnuICMTimers.Enabled);
 
                     icm.mnuDwell_Click(icm, EventArgs.Empty);
                     frmICMdwell dwell = frmICMdwell.Default;
                     Ui.WaitFor(() => dwell.TextBoxes.Count == 13 && dwell.TextBoxes[12].Text == "2.47");
                     device.Stop();
                     Ui.WaitFor(() => icm.StatusBar1.Items[1].Text == "Modbus Timeout");
+                    Assert.False(icm.mnuDiag.Enabled || icm.mnuICMTimers.Enabled);
                     device.Start("--device ICM200 --speed 0");
                     Ui.WaitFor(() => icm.StatusBar1.Items[1].Text == "Connected" && dwell.TextBoxes[12].Text == "0.00");
                     dwell.Close();
