@@ -177,8 +177,13 @@ namespace SmartVuEC
             {
                 Lines[i] = Fields[i].Text.Trim();
                 int number;
+                short number16;
+                ushort word;
                 bool numeric = Fields[i] != cmbParity && Fields[i] != cmbDevice;
-                if (Lines[i] == "" || (numeric && !int.TryParse(Lines[i], out number)))
+                // as Common.openConfigFile reads them: port and mode short, configuration word ushort
+                if (Lines[i] == "" || (numeric && !int.TryParse(Lines[i], out number))
+                    || ((Fields[i] == txtPort || Fields[i] == txtMode) && !short.TryParse(Lines[i], out number16))
+                    || (Fields[i] == txtConfig && !ushort.TryParse(Lines[i], out word)))
                 {
                     MessageBox.Show(this, "Please enter a valid " + Captions[i].Text.TrimEnd(':') + ".", "Setup Connection", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Fields[i].Focus();

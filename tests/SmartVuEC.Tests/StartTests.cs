@@ -48,7 +48,7 @@ namespace SmartVuEC.Tests
         }
 
         [Fact]
-        public void StartWithoutSettingsAsksForThemAndRefusesAnEmptyField()
+        public void StartWithoutSettingsAsksForThemAndRefusesAnEmptyFieldOrAWordTooLarge()
         {
             device.Start("--device AFR2X1");
             File.Delete(Device.SettingsFile());
@@ -67,13 +67,20 @@ namespace SmartVuEC.Tests
                     Ui.Click(dialog, "OK");
                     Assert.True(dialog.Visible);
                     baud.Text = "19200";
+                    Control config = Ui.Find<Control>(dialog, c => c.Name == "txtConfig");
+                    config.Text = "70000";                  // the reader reads it as ushort
+                    Ui.Click(dialog, "OK");
+                    Assert.True(dialog.Visible);
+                    config.Text = "0";
                     Ui.Click(dialog, "OK");
                 });
+                Ui.OnDialog("OK");
                 Ui.OnDialog("OK");
                 frmMain main = OpenMain();
                 main.CloseMain();
             });
-            Assert.Contains("Please enter a valid Baud rate.", Ui.Dialogs[Ui.Dialogs.Count - 1]);
+            Assert.Contains("Please enter a valid Baud rate.", Ui.Dialogs[Ui.Dialogs.Count - 2]);
+            Assert.Contains("Please enter a valid Configuration word.", Ui.Dialogs[Ui.Dialogs.Count - 1]);
             Assert.Equal(new[] { "3", "10", "19200", "8", "N", "1", "0", "AFR2X1", "0" }, File.ReadAllLines(Device.SettingsFile()));
         }
 
