@@ -487,6 +487,7 @@ namespace SmartVuEC
                 //read header, return with index reset
                 aIndex = writeEventIndex(0);    
                 TotalCode = aIndex[2];
+                lblTotal.Text = TotalCode.ToString();
                 ushort CodeMax = aIndex[3];
                 Common.diagStrings = new string[CodeMax + 1, 4];  // first ID then Description
                 dataGridView1.Rows.Clear();

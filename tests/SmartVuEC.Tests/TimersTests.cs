@@ -217,6 +217,7 @@ namespace SmartVuEC.Tests
                     timers.cmdClearLog_Click(timers.cmdClearLog, EventArgs.Empty);
                     Assert.StartsWith("You are about to clear logging", Ui.Dialogs[Ui.Dialogs.Count - 1]);
                     Assert.Equal(0, Log(timers).RowCount);
+                    Assert.Equal("0", timers.lblTotal.Text);
                     timers.cmdScan_Click(timers.cmdScan, EventArgs.Empty);
                     Assert.Equal(0, Log(timers).RowCount);
                 }
