@@ -1,7 +1,7 @@
 /*
  * ptyshim: stands in for the modem-control lines that a pseudo-terminal does not have.
  *
- * LD_PRELOAD library (see /work/shared/PLATFORM.md, "Serial ports"). Linux ptys answer the
+ * LD_PRELOAD library. Linux ptys answer the
  * modem-line ioctls TIOCMGET / TIOCMSET / TIOCMBIS / TIOCMBIC with ENOTTY (EINVAL on old kernels),
  * and Mono's SerialPort.Open() treats that as an error ("Inappropriate ioctl for device") because
  * it always sets DTR. This library wraps ioctl(): when the real call fails that way on a terminal,
