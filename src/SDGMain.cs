@@ -195,9 +195,8 @@ namespace SmartVuEC
         {
             try
             {
-                for (var Index = 0; Index <= 51; Index++)
+                foreach (ushort Index in TextBoxes.Keys)
                 {
-                    if (!TextBoxes.ContainsKey((ushort)Index)) continue;
                     TextBoxes[(ushort)Index].RegisterVal.Text = (0).ToString();
                     NsCommon.Common.currentTextVal = (0).ToString();
                 }
