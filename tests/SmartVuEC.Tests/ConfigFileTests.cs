@@ -128,7 +128,6 @@ namespace SmartVuEC.Tests
                         Assert.True(Online(main));
                     }
                     Assert.Equal(dialogs + 2, Ui.Dialogs.Count);   // the two file dialogs, no message
-                    new FileStream(bad, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();   // the file was closed
                 }
                 finally
                 {

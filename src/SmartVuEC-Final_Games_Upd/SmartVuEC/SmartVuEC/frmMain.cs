@@ -558,11 +558,15 @@ namespace SmartVuEC
                     Common.myOldName = Text;
                     Text = Common.SDGName;
 
-                    foreach (String line in File.ReadAllLines(ofd.FileName))
+                    FileStream fs = new FileStream(ofd.FileName, FileMode.Open);
+                    TextReader tr = new StreamReader(fs);
+                    String line;
+                    while ((line = tr.ReadLine()) != null)
                     {
                         int16Data.Add(Convert.ToInt16(line));
                     }
 
+                    tr.Close();
                     return int16Data;
                 }
             }
