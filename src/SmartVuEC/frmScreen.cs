@@ -174,7 +174,7 @@ namespace SmartVuEC
             double speed = MyRegs.Register(SpeedRegister).dValueScaled;
             AddPoint(0, SpeedPoints, speed);
             lblValues.Text = "Engine speed: " + speed.ToString("F0") + " RPM";
-            SetScale(chtSpeed.ChartAreas["Speed"].AxisY, 100, SpeedPoints);
+            SetScale(chtSpeed.ChartAreas["Speed"].AxisY, SpeedPoints);
             if (IsAFR)
             {
                 double stepper = MyRegs.Register(AFR201Regs.INTERFACE_GRAPH_STEPPER).dValueScaled;
@@ -183,13 +183,13 @@ namespace SmartVuEC
                 AddPoint(1, StepperPoints, stepper);
                 AddPoint(2, PreO2Points, preO2);
                 lblValues.Text += "    Stepper: " + stepper.ToString("F0") + " %    Pre O2: " + preO2.ToString("F0") + " mV";
-                SetScale(chtSpeed.ChartAreas["Stepper"].AxisY, 5, StepperPoints);
+                SetScale(chtSpeed.ChartAreas["Stepper"].AxisY, StepperPoints);
                 if (Common.myName == Common.IAMAFR201)
                 {
                     AddPoint(3, PostO2Points, postO2);
                     lblValues.Text += "    Post O2: " + postO2.ToString("F0") + " mV";
                 }
-                SetScale(chtSpeed.ChartAreas["O2"].AxisY, 50, PreO2Points, PostO2Points);
+                SetScale(chtSpeed.ChartAreas["O2"].AxisY, PreO2Points, PostO2Points);
             }
             chtSpeed.Invalidate();
         }
@@ -206,39 +206,16 @@ namespace SmartVuEC
             }
         }
 
-        /// <summary>
-        /// The axis spans the lowest to the highest value of the lines' points (Common.FindMin / FindMax), widened by
-        /// a tenth of that span or at least by least on each side (never below 0), in 5 steps of a round size
-        /// (1, 2 or 5 times a power of ten).
-        /// </summary>
-        public static void SetScale(Axis axis, double least, params List<PointF>[] lines)
+        // The axis spans the lowest to the highest value of the lines' points.
+        private static void SetScale(Axis axis, params List<PointF>[] lines)
         {
             List<PointF> all = new List<PointF>();
             foreach (List<PointF> line in lines)
             {
                 all.AddRange(line);
             }
-            if (all.Count == 0)
-            {
-                return;
-            }
-            double max = Common.FindMax(all);
-            double min = Common.FindMin(all);
-            double margin = Math.Max((max - min) / 10, least);
-            double low = Math.Max(0, min - margin);
-            double high = max + margin;
-            double decade = Math.Pow(10, Math.Floor(Math.Log10((high - low) / 5)));
-            foreach (double factor in new[] { 1d, 2d, 5d, 10d, 20d })
-            {
-                double step = decade * factor;
-                double bottom = Math.Floor(low / step) * step;
-                if (bottom + 5 * step >= high)
-                {
-                    axis.Minimum = bottom;
-                    axis.Maximum = bottom + 5 * step;
-                    return;
-                }
-            }
+            axis.Minimum = Common.FindMin(all);
+            axis.Maximum = Common.FindMax(all);
         }
 
         private void cmdExit_Click(object sender, EventArgs e)

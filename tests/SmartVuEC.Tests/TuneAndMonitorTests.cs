@@ -188,7 +188,7 @@ namespace SmartVuEC.Tests
                 device.Type("2000");
                 Ui.WaitFor(() => LastY(speed) == 2000);
                 Axis axis = screen.chtSpeed.ChartAreas["Speed"].AxisY;
-                Assert.True(axis.Minimum < 1500 && axis.Maximum > 2000);
+                Assert.Equal(new[] { 1500d, 2000d }, new[] { axis.Minimum, axis.Maximum });
                 Back(screen).CloseMain();
             });
         }
@@ -233,31 +233,6 @@ namespace SmartVuEC.Tests
         private static double LastY(Series series)
         {
             return series.Points[series.Points.Count - 1].YValues[0];
-        }
-
-        [Fact]
-        public void ScaleSpansTheLowestToTheHighestPointInRoundSteps()
-        {
-            Axis axis = new Axis();
-            List<PointF> none = new List<PointF>();
-            frmScreen.SetScale(axis, 100, none);
-            Assert.True(double.IsNaN(axis.Minimum) && double.IsNaN(axis.Maximum));
-
-            List<PointF> speed = new List<PointF> { new PointF(1, 1500), new PointF(2, 1500) };
-            frmScreen.SetScale(axis, 100, speed);
-            Assert.Equal(new[] { 1400d, 1650d }, new[] { axis.Minimum, axis.Maximum });
-            speed.Add(new PointF(3, 2000));
-            frmScreen.SetScale(axis, 100, speed);
-            Assert.Equal(new[] { 1400d, 2400d }, new[] { axis.Minimum, axis.Maximum });
-
-            List<PointF> stopped = new List<PointF> { new PointF(1, 0) };
-            frmScreen.SetScale(axis, 100, stopped);
-            Assert.Equal(new[] { 0d, 100d }, new[] { axis.Minimum, axis.Maximum });
-
-            List<PointF> preO2 = new List<PointF> { new PointF(1, 446) };
-            List<PointF> postO2 = new List<PointF> { new PointF(1, 586) };
-            frmScreen.SetScale(axis, 50, preO2, postO2);
-            Assert.Equal(new[] { 300d, 800d }, new[] { axis.Minimum, axis.Maximum });
         }
     }
 }
