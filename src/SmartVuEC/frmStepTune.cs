@@ -50,7 +50,6 @@ namespace SmartVuEC
         private IContainer components;
         private GroupBox fraTable;
         public MapGrid MapDataGrid;
-        private Label lblInfo;
         private Button cmdSave;
         private Button cmdExit;
         private Timer Timer1;
@@ -66,7 +65,6 @@ namespace SmartVuEC
             this.components = new Container();
             this.fraTable = new GroupBox();
             this.MapDataGrid = new MapGrid();
-            this.lblInfo = new Label();
             this.cmdSave = new Button();
             this.cmdExit = new Button();
             this.Timer1 = new Timer(this.components);
@@ -74,15 +72,12 @@ namespace SmartVuEC
             ((ISupportInitialize)this.MapDataGrid).BeginInit();
             this.SuspendLayout();
             this.fraTable.Controls.Add(this.MapDataGrid);
-            this.fraTable.Controls.Add(this.lblInfo);
             this.fraTable.Name = "fraTable";
             componentResourceManager.ApplyResources(this.fraTable, "fraTable");
             this.MapDataGrid.Name = "MapDataGrid";
             componentResourceManager.ApplyResources(this.MapDataGrid, "MapDataGrid");
             this.MapDataGrid.TopLeftHeaderCell.Value = componentResourceManager.GetString("MapDataGrid.TopLeftHeader");
             this.MapDataGrid.CellEndEdit += new DataGridViewCellEventHandler(this.MapDataGrid_CellEndEdit);
-            this.lblInfo.Name = "lblInfo";
-            componentResourceManager.ApplyResources(this.lblInfo, "lblInfo");
             this.cmdSave.Name = "cmdSave";
             componentResourceManager.ApplyResources(this.cmdSave, "cmdSave");
             this.cmdSave.Click += new EventHandler(this.cmdSave_Click);
