@@ -180,7 +180,7 @@ namespace SmartVuEC
                 bool numeric = Fields[i] != cmbParity && Fields[i] != cmbDevice;
                 if (Lines[i] == "" || (numeric && !int.TryParse(Lines[i], out number)))
                 {
-                    MessageBox.Show(this, "Please enter a valid " + Captions[i].Text.TrimEnd(':') + ".", "Setup Connection", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBoxEx.Show(this, "Please enter a valid " + Captions[i].Text.TrimEnd(':') + ".", "Setup Connection", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Fields[i].Focus();
                     return;
                 }

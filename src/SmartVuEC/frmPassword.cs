@@ -86,12 +86,12 @@ namespace SmartVuEC
             {
                 if (entered.Length > Common.DevicePasswordSize)
                 {
-                    MessageBox.Show(this, "The password can have at most " + Common.DevicePasswordSize + " characters.", "Password");
+                    MessageBoxEx.Show(this, "The password can have at most " + Common.DevicePasswordSize + " characters.", "Password", MessageBoxButtons.OK, MessageBoxIcon.None);
                     return;
                 }
                 if (!Common.WritePassword(entered))
                 {
-                    MessageBox.Show(this, "The password could not be written to the device.", "Password");
+                    MessageBoxEx.Show(this, "The password could not be written to the device.", "Password", MessageBoxButtons.OK, MessageBoxIcon.None);
                     return;
                 }
                 Common.PASSWORD1 = Common.ReadPassword();

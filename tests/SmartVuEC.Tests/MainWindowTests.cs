@@ -268,6 +268,8 @@ namespace SmartVuEC.Tests
                 Ui.OnDialog("No");
                 main.Close();
                 Assert.True(main.Visible);
+                // a question left owned by the window is finalized at exit after GDI+ has gone: a fatal exception
+                Assert.Empty(main.OwnedForms);
                 Assert.Equal(3, Ui.Dialogs.Skip(Ui.Dialogs.Count - 3)
                     .Count(d => d.StartsWith("Quit SmartVU?\nAre you sure you want to quit SmartVU?")));
             });
