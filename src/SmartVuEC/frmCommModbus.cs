@@ -185,7 +185,7 @@ namespace SmartVuEC
                     || ((Fields[i] == txtPort || Fields[i] == txtMode) && !short.TryParse(Lines[i], out number16))
                     || (Fields[i] == txtConfig && !ushort.TryParse(Lines[i], out word)))
                 {
-                    MessageBox.Show(this, "Please enter a valid " + Captions[i].Text.TrimEnd(':') + ".", "Setup Connection", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBoxEx.Show(this, "Please enter a valid " + Captions[i].Text.TrimEnd(':') + ".", "Setup Connection", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Fields[i].Focus();
                     return;
                 }
