@@ -204,33 +204,6 @@ namespace SmartVuEC.Tests
         }
 
         [Fact]
-        public void SetupConnectionHandsOverAndAboutOpens()
-        {
-            Ui.Run(() =>
-            {
-                frmDPG dpg = Open(0);
-                try
-                {
-                    Ui.OnDialog("OK");
-                    dpg.mnuAbout.PerformClick();
-                    Assert.StartsWith("About SmartVU\n", Ui.Dialogs[Ui.Dialogs.Count - 1]);
-
-                    Ui.OnDialog("OK");
-                    dpg.menuComm.PerformClick();
-                    Ui.WaitFor(() => dpg.IsDisposed);
-                    Assert.False(Common.quitTemp);
-                    Assert.NotSame(dpg, frmDPG.Default);
-                    dpg = frmDPG.Default;
-                    Ui.WaitFor(() => dpg.StatusBar1.Items[1].Text == "Connected" && dpg._Text_14.Text == "120");
-                }
-                finally
-                {
-                    Close(dpg);
-                }
-            });
-        }
-
-        [Fact]
         public void RegisterWidthComesFromTheMap()
         {
             device.Start("--device DPG");

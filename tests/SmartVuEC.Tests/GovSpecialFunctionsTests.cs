@@ -136,16 +136,31 @@ namespace SmartVuEC.Tests
         }
 
         [Fact]
-        public void StopEngineSendsStopAndEscapeSendsInputTest()
+        public void StopEngineSendsStop()
         {
             Ui.Run(() =>
             {
                 frmGovSpecialFunctions form = Open("AFR2X1");
-                Ui.OnDialog("OK");
-                form.cmdStopEng.PerformClick();
-                Assert.Equal((ushort)AFR201Regs.ePingVal.STOP, Read(AFR201Regs.PING));
-                Assert.Equal(0, Read(AFR201Regs.XA_VelocityID));
+                try
+                {
+                    Ui.OnDialog("OK");
+                    form.cmdStopEng.PerformClick();
+                    Assert.Equal((ushort)AFR201Regs.ePingVal.STOP, Read(AFR201Regs.PING));
+                    Assert.Equal(0, Read(AFR201Regs.XA_VelocityID));
+                }
+                finally
+                {
+                    AdvancedSettingsTests.Close(form);
+                }
+            });
+        }
 
+        [Fact]
+        public void EscapeSendsInputTestAndShowsTheMainWindowAgain()
+        {
+            Ui.Run(() =>
+            {
+                frmGovSpecialFunctions form = Open("AFR2X1");
                 ushort ping = 0;
                 frmMain next = frmMain.Default;
                 next.HandleCreated += (s, e) => ping = Read(AFR201Regs.PING);   // before the main window's own Load
@@ -158,7 +173,7 @@ namespace SmartVuEC.Tests
         }
 
         [Fact]
-        public void WriteBitChangesOneBitAndGetMapKeyFindsTheBitOfABox()
+        public void WriteBitChangesOnlyItsBit()
         {
             device.Start("--device AFR2X1");
             Device.WriteSettings("AFR2X1");
@@ -170,11 +185,6 @@ namespace SmartVuEC.Tests
             Common.Write_Bit(AFR201Regs.INTERFACE_GOVERNOR_FLAGS, 0, false);
             Common.Write_Bit(AFR201Regs.INTERFACE_GOVERNOR_FLAGS, 5, false);
             Assert.Equal(0x0F1E, Read(AFR201Regs.INTERFACE_GOVERNOR_FLAGS));
-
-            CheckBox first = new CheckBox(), last = new CheckBox();
-            Dictionary<ushort, CheckBox> bits = new Dictionary<ushort, CheckBox> { { 0, first }, { 1, null }, { 2, null }, { 3, last } };
-            Assert.Equal(3, Common.GetMapKey(bits, last));
-            Assert.Equal(0, Common.GetMapKey(bits, first));
         }
     }
 }

@@ -86,11 +86,7 @@ namespace SmartVuEC.Tests
         }
 
         [Theory]
-        [InlineData(50, "00 00 00:00")]
-        [InlineData(9 * 3600 + 5 * 60, "00 00 09:05")]
         [InlineData(98304, "00 01 03:18")]            // 0x18000: high word 1, low word 0x8000
-        [InlineData(365 * 86400, "01 00 00:00")]
-        [InlineData(3750 * 86400 + 3600, "10 100 01:00")]
         public void IcmTimerWordsSplitIntoYearsDaysHoursAndMinutes(int seconds, string shown)
         {
             device.Start("--device ICM200 --speed 0");

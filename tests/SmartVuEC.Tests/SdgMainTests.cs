@@ -80,7 +80,7 @@ namespace SmartVuEC.Tests
             });
         }
 
-        /// <summary>Needs the mended poll (Common.UpdateRegisters(5, 31, true), issue 3), which must pass over 34-35 (not in SDGRegs).</summary>
+        /// <summary>The poll refreshes velocity and speed request, passing over the registers it reads that SDGRegs does not hold (34-35).</summary>
         [Fact]
         public void VelocityAndSpeedRequestRefresh()
         {

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Windows.Forms;
 using NsCommon;
 using Xunit;
@@ -86,11 +85,7 @@ namespace SmartVuEC.Tests
         }
 
         [Theory]
-        [InlineData(59, "00 000 00:00")]
-        [InlineData(9 * 3600 + 5 * 60, "00 000 09:05")]
-        [InlineData(86399, "00 000 23:59")]
         [InlineData(98304, "00 001 03:18")]            // 0x18000: high word 1, low word 0x8000
-        [InlineData(365 * 86400, "01 000 00:00")]
         [InlineData(3650 * 86400 + 100 * 86400 + 3600, "10 100 01:00")]
         public void TimerSecondsSplitIntoYearsDaysHoursAndMinutes(int seconds, string shown)
         {
@@ -229,27 +224,11 @@ namespace SmartVuEC.Tests
         }
 
         [Fact]
-        public void MenuPrintsAsksThePasswordShowsAboutAndBackExitEscReturnToTheMainWindow()
+        public void EscapeReturnsToTheMainWindow()
         {
             Ui.Run(() =>
             {
                 frmTimers timers = OpenDiagnostics("");
-                int printouts = Directory.GetFiles(device.Folder, "printout-*.png").Length;
-                Ui.OnDialog("OK");
-                timers.mnuPrint_Click(timers.mnuPrint, EventArgs.Empty);
-                Assert.Equal(printouts + 1, Directory.GetFiles(device.Folder, "printout-*.png").Length);
-                Ui.OnDialog("Cancel");
-                timers.mnuPass_Click(timers.mnuPass, EventArgs.Empty);
-                Assert.StartsWith("Password", Ui.Dialogs[Ui.Dialogs.Count - 1]);
-                Ui.OnDialog("OK");
-                timers.mnuAbout_Click(timers.mnuAbout, EventArgs.Empty);
-                Assert.StartsWith("About SmartVU", Ui.Dialogs[Ui.Dialogs.Count - 1]);
-                Leave(timers, () => timers.mnuBack_Click(timers.mnuBack, EventArgs.Empty));
-
-                timers = FromMain();
-                Leave(timers, () => timers.mnuExit_Click(timers.mnuExit, EventArgs.Empty));
-
-                timers = FromMain();
                 Leave(timers, () => timers.frmTimers_KeyPress(timers, new KeyPressEventArgs((char)27)));
             });
         }

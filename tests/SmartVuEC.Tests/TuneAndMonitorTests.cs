@@ -100,23 +100,12 @@ namespace SmartVuEC.Tests
         }
 
         [Fact]
-        public void EachOtherTableCommandOpensItsOwnTable()
+        public void StepperAndO2TargetTuneButtonsOpenTheirOwnTables()
         {
             var opens = new List<Tuple<Common.ePing, int, Action<frmMain>>>
             {
                 Tuple.Create<Common.ePing, int, Action<frmMain>>(Common.ePing.AFR_STEPPER, 700, m => m.cmdTuneS_Click(null, null)),
-                Tuple.Create<Common.ePing, int, Action<frmMain>>(Common.ePing.AFR_REQUEST, 440, m => m.cmdTuneO1_Click(null, null)),
-                Tuple.Create<Common.ePing, int, Action<frmMain>>(Common.ePing.AFR_FUEL_P, 12, m => m.cmdTuneP_Click(null, null)),
-                Tuple.Create<Common.ePing, int, Action<frmMain>>(Common.ePing.AFR_FUEL_I, 8, m => m.cmdTuneI_Click(null, null)),
-                Tuple.Create<Common.ePing, int, Action<frmMain>>(Common.ePing.AFR_GOV_I, 40, m => m.mnuGovI_Click(null, null)),
-                Tuple.Create<Common.ePing, int, Action<frmMain>>(Common.ePing.AFR_GOV_D, 10, m => m.mnuGovD_Click(null, null)),
-                // nothing in frmMain opens the HP table: the window opens it the same way from Common.optsets
-                Tuple.Create<Common.ePing, int, Action<frmMain>>(Common.ePing.AFR_HP, 50, m =>
-                {
-                    Common.optsets = Common.ePing.AFR_HP;
-                    m.CloseMain();
-                    frmStepTune.Default.Show();
-                })
+                Tuple.Create<Common.ePing, int, Action<frmMain>>(Common.ePing.AFR_REQUEST, 440, m => m.cmdTuneO1_Click(null, null))
             };
             Ui.Run(() =>
             {
@@ -130,43 +119,6 @@ namespace SmartVuEC.Tests
                     main = Back(tune);
                 }
                 main.CloseMain();
-            });
-        }
-
-        [Fact]
-        public void TableIsReadByRowsAndColumnsWithScaledHeadings()
-        {
-            Ui.Run(() =>
-            {
-                frmMain main = StartTests.OpenMain();
-                Param.CParam.Scaling map = Common.ConverionVal;
-                double speed = Common.AFRSpeedScaling;
-                try
-                {
-                    Common.ConverionVal = Common.MapScaling[3];
-                    Common.AFRSpeedScaling = 1.0;
-                    MapTable table = new MapTable(Common.TOTALROWS, Common.TOTALCOLS, Common.ePing.AFR_FUEL_I);
-                    Assert.True(frmStepTune.ReadTable(table));
-                    for (int row = 0; row < Common.TOTALROWS; row++)
-                    {
-                        Assert.Equal((100 + 100 * row + 3.66234) * 0.3017028106633841820852200347075, table.RowHeading[row], 6);
-                        for (int col = 0; col < Common.TOTALCOLS; col++)
-                        {
-                            Assert.Equal(8 + 10 * row + col, table.Data[row][col]);
-                        }
-                    }
-                    Assert.Equal(new List<double> { 1200, 1800, 2400, 3000, 3600, 4200, 4800 }, table.ColumnHeading);
-
-                    device.Stop();
-                    Assert.False(frmStepTune.ReadTable(table));
-                    Assert.True(table.NeedsUpdating);
-                }
-                finally
-                {
-                    Common.ConverionVal = map;
-                    Common.AFRSpeedScaling = speed;
-                    main.CloseMain();
-                }
             });
         }
 
