@@ -268,6 +268,7 @@ namespace SmartVuDPG
         private void InitCheckBoxes()
         {
             uint flags = DPG.ReadRegister(DPGRegs.SPECIAL_FUNCTION_FLAGS_REGISTER);
+            MyRegs.Register(DPGRegs.SPECIAL_FUNCTION_FLAGS_REGISTER).uValueRaw = flags;
             startUp = true;
             short bit = 0;
             foreach (KeyValuePair<ushort, CheckBox> pair in CheckBoxesSpecial)
@@ -342,6 +343,7 @@ namespace SmartVuDPG
                 if (Common.NeedToUpdateAll)
                 {
                     InitCheckBoxes();
+                    MyRegs.Register(DPGRegs.LOCKED_REGISTER).uValueRaw = DPG.ReadRegister(DPGRegs.LOCKED_REGISTER);
                     ProgBarG.Value = Convert.ToInt32(MyRegs.Register(DPGRegs.GAIN_REGISTER).dValueScaled);
                     ProgBarD.Value = Convert.ToInt32(MyRegs.Register(DPGRegs.DEADTIME_REGISTER).dValueScaled);
                     ProgBarS.Value = Convert.ToInt32(MyRegs.Register(DPGRegs.STABILITY_REGISTER).dValueScaled);
@@ -367,6 +369,7 @@ namespace SmartVuDPG
 
         private void frmDPG_Load(object sender, EventArgs e)
         {
+            Common.printerArray = new short[4];
             DPG = new DPGComm("COM" + Common.CommPort.ToString(), MyRegs.MyReg);
             Common.NeedToUpdateAll = true;
             TempBox.Focus();
@@ -655,6 +658,7 @@ namespace SmartVuDPG
             config.MyWrite = new XMLConfig.WriteReg(DPG.WriteRegister);
             config.ReadConfigFileDialog();
             DPG.Serial_save();
+            Common.NeedToUpdateAll = true;
         }
 
         private void menuComm_Click(object sender, EventArgs e)
@@ -686,6 +690,21 @@ namespace SmartVuDPG
         private void mnuAbout_Click(object sender, EventArgs e)
         {
             new frmAbout().ShowDialog(this);
+        }
+
+        private void mnuExit_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void mnuPrint_Click(object sender, EventArgs e)
+        {
+            Common.PrintScreen(this);
+        }
+
+        private void mnuSaveData_Click(object sender, EventArgs e)
+        {
+            DPG.Serial_save();
         }
 
         private void OnLineEnable(bool Enable)
@@ -2705,6 +2724,7 @@ namespace SmartVuDPG
             mnuPrint.ShortcutKeys = Keys.Control | Keys.P;
             mnuPrint.Size = new Size(249, 22);
             mnuPrint.Text = "Print Screen...";
+            mnuPrint.Click += new EventHandler(mnuPrint_Click);
             // 
             // mnubarline
             // 
@@ -2716,6 +2736,7 @@ namespace SmartVuDPG
             mnuExit.Name = "mnuExit";
             mnuExit.Size = new Size(249, 22);
             mnuExit.Text = "E&xit";
+            mnuExit.Click += new EventHandler(mnuExit_Click);
             // 
             // menuConf
             // 
@@ -2729,6 +2750,7 @@ namespace SmartVuDPG
             mnuSaveData.Name = "mnuSaveData";
             mnuSaveData.Size = new Size(190, 22);
             mnuSaveData.Text = "Save Data to Device";
+            mnuSaveData.Click += new EventHandler(mnuSaveData_Click);
             // 
             // menuComm
             // 

@@ -180,10 +180,10 @@ namespace SmartVuEC
                 short number16;
                 ushort word;
                 bool numeric = Fields[i] != cmbParity && Fields[i] != cmbDevice;
-                // as Common.openConfigFile reads them: port and mode short, configuration word ushort
+                // as Common.openConfigFile reads them: port and mode short, configuration word ushort; the node as InitASMBSERIAL converts it, ushort
                 if (Lines[i] == "" || (numeric && !int.TryParse(Lines[i], out number))
                     || ((Fields[i] == txtPort || Fields[i] == txtMode) && !short.TryParse(Lines[i], out number16))
-                    || (Fields[i] == txtConfig && !ushort.TryParse(Lines[i], out word)))
+                    || ((Fields[i] == txtNode || Fields[i] == txtConfig) && !ushort.TryParse(Lines[i], out word)))
                 {
                     MessageBoxEx.Show(this, "Please enter a valid " + Captions[i].Text.TrimEnd(':') + ".", "Setup Connection", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Fields[i].Focus();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -18,6 +19,9 @@ namespace SmartVuEC.Tests
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "smartvu-tests-" + Process.GetCurrentProcess().Id);
         private readonly Process socat;
         private Process sim;
+
+        /// <summary>What the stand-in has logged on stderr (with --verbose, what it did).</summary>
+        public readonly List<string> Said = new List<string>();
 
         public Device()
         {
@@ -51,8 +55,15 @@ namespace SmartVuEC.Tests
                 UseShellExecute = false,
                 WorkingDirectory = Folder,
                 RedirectStandardInput = true,
-                RedirectStandardOutput = true
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
             });
+            lock (Said)
+            {
+                Said.Clear();
+            }
+            sim.ErrorDataReceived += (sender, e) => { lock (Said) { Said.Add(e.Data); } };
+            sim.BeginErrorReadLine();
             string line = sim.StandardOutput.ReadLine();
             Assert.StartsWith("DeviceSim", line);
         }

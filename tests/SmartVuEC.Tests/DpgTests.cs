@@ -23,9 +23,9 @@ namespace SmartVuEC.Tests
             this.device = device;
         }
 
-        private frmDPG Open(int rpm)
+        private frmDPG Open(int rpm, string more = "")
         {
-            device.Start("--device DPG --speed " + rpm);
+            device.Start("--device DPG --speed " + rpm + more);
             Device.WriteSettings("DPG");
             frmDPG dpg = (frmDPG)Program.Start();
             dpg.Show();
@@ -189,16 +189,52 @@ namespace SmartVuEC.Tests
                     Assert.Equal("FIXED_SPEED_1_REGISTER", doc.SelectSingleNode("//Reg[@ID='12']/Name").InnerText);
                     Assert.Equal("3600", doc.SelectSingleNode("//Reg[@ID='12']/Value").InnerText);
                     Assert.Equal("UChar", doc.SelectSingleNode("//Reg[@ID='14']/DataType").InnerText);
+                    Assert.Equal("5", doc.SelectSingleNode("//Reg[@ID='21']/Value").InnerText);
 
                     dpg._Text_12.Text = "1700";
                     PressEnter(dpg._Text_12);
                     Assert.Equal(3400u, Reg(dpg, DPGRegs.FIXED_SPEED_1_REGISTER));
                     UseFileMenu(dpg.mnuFileOpen, file);
                     Assert.Equal(3600u, Reg(dpg, DPGRegs.FIXED_SPEED_1_REGISTER));
+                    Assert.Equal(5u, Reg(dpg, DPGRegs.SPECIAL_FUNCTION_FLAGS_REGISTER));
+                    Ui.WaitFor(() => dpg._Text_12.Text == "1800");
                 }
                 finally
                 {
                     Close(dpg);
+                }
+            });
+        }
+
+        [Fact]
+        public void ExitPrintScreenAndSaveDataMenuItemsDoTheirJobs()
+        {
+            foreach (string old in Directory.GetFiles(device.Folder, "printout-*.png"))
+            {
+                File.Delete(old);
+            }
+            Ui.Run(() =>
+            {
+                frmDPG dpg = Open(0, " --verbose");
+                try
+                {
+                    dpg.mnuSaveData.PerformClick();
+                    Device.Wait(() => { lock (device.Said) { return device.Said.Exists(line => line != null && line.EndsWith("saved the current values")); } }, 5000);
+                    dpg.Location = new System.Drawing.Point(0, 0);     // Mono cascades new windows: the capture must stay on the screen
+                    Ui.OnDialog("OK");
+                    dpg.mnuPrint.PerformClick();
+                    Assert.Single(Directory.GetFiles(device.Folder, "printout-*.png"));
+                    Common.quitTemp = true;
+                    dpg.mnuExit.PerformClick();
+                    Assert.True(dpg.IsDisposed);
+                }
+                finally
+                {
+                    if (!dpg.IsDisposed)
+                    {
+                        Close(dpg);
+                    }
+                    Common.quitTemp = false;
                 }
             });
         }
