@@ -378,7 +378,8 @@ namespace SmartVuEC
                 if (Convert.ToInt16(TextBoxes[SDGRegs.XA_OverspeedID].RegisterVal.Text) < Convert.ToInt16(TextBoxes[SDGRegs.XA_SpeedRequestID].RegisterVal.Text))
                 {
                     MessageBox.Show("Overspeed cannot be less than Speed Request", "Minimum Exceeded!");
-
+                    Timer1.Enabled = true;
+                    return false;
                 }
             }
             CYNOREN_RS232.BaseComm.eCommStats CommResult = SaveValueToUnit(sender.Register, (ushort)MyRegs.Register(sender.Register).ConvertToRaw(Convert.ToDouble(sender.Value)));
@@ -412,6 +413,7 @@ namespace SmartVuEC
             if (RegVal != Value)
             {
                 MessageBoxEx.Show(this, "Value did not save.");
+                CommResult = CYNOREN_RS232.BaseComm.eCommStats.WriteError;
             }
             else
             {
@@ -563,7 +565,7 @@ namespace SmartVuEC
         {
             tmrPIDup.Enabled = false;
             tmrPIDdown.Enabled = false;
-            Timer1.Enabled = false;
+            Timer1.Enabled = true;
             ushort myIndex = NsCommon.Common.currentTextBox;
             NsRegTextBox.RegTextBox myText = (NsRegTextBox.RegTextBox)TextBoxes[myIndex].RegisterVal;
             UpDownTimeHeld = 0;
@@ -572,7 +574,7 @@ namespace SmartVuEC
         public void cmdUP_MouseDown(object eventSender, MouseEventArgs eventArgs)
         {
             Timer1.Enabled = false;
-            Int16 Button = (short)eventArgs.Button;
+            Int16 Button = (short)((int)eventArgs.Button >> 20); // Left 1, Right 2, Middle 4
             ushort index = 0;
             Button cmpx = (Button)eventSender;
             index = NsCommon.Common.GetIndex(cmdUP1, cmpx);

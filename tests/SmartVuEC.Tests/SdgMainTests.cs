@@ -66,8 +66,8 @@ namespace SmartVuEC.Tests
                 try
                 {
                     string[] boxes = { "_Text2_0", "_Text2_5", "_Text2_3", "_Text2_4", "_Text2_11", "_Text2_16", "_Text2_17", "_Text2_18",
-                                       "_Text2_14", "_Text2_15", "_Text2_26", "_Text2_27" };
-                    Assert.Equal(new[] { "500", "1800", "2100", "120", "1000", "30", "40", "10", "50", "970", "1500", "1500" },
+                                       "_Text2_14", "_Text2_15", "_Text2_26", "_Text2_27", "_Text2_8", "_Text2_10" };
+                    Assert.Equal(new[] { "500", "1800", "2100", "120", "1000", "30", "40", "10", "50", "970", "1500", "1500", "5.0", "10.0" },
                                  Array.ConvertAll(boxes, name => Box(sdg, name)));
                     Assert.Equal("115", sdg.lblSoftVers.Text);
                     Assert.Equal("2024", sdg.lblBuild.Text);
@@ -142,6 +142,16 @@ namespace SmartVuEC.Tests
                     PressEnter(speed1);
                     Assert.Equal("ERROR\nThe value cannot be greater than 18000", Ui.Dialogs[Ui.Dialogs.Count - 1]);
                     Assert.Equal(7130, Reg(SDGRegs.XA_FixedSpeed1ID));
+
+                    // an overspeed below the speed request is refused, and the poll goes on
+                    device.Type("1500");
+                    Ui.WaitFor(() => Box(sdg, "_Text2_27") == "1500");
+                    Ui.OnDialog("OK");
+                    sdg._Text2_3.Text = "1400";
+                    PressEnter(sdg._Text2_3);
+                    Assert.Equal("Minimum Exceeded!\nOverspeed cannot be less than Speed Request", Ui.Dialogs[Ui.Dialogs.Count - 1]);
+                    Assert.Equal(8808, Reg(SDGRegs.XA_OverspeedID));
+                    Ui.WaitFor(() => Box(sdg, "_Text2_3") == "2100");
                 }
                 finally
                 {
@@ -171,6 +181,10 @@ namespace SmartVuEC.Tests
                     Assert.Equal(55, Reg(SDGRegs.XA_StabilityID));
                     Assert.Equal(55, sdg.ProgBarS.Value);
                     Assert.Equal("55", sdg._Text2_17.Text);
+                    Assert.True(sdg.Timer1.Enabled);
+                    // only the left button steps
+                    sdg.cmdUP_MouseDown(sdg._cmdUP_0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+                    Assert.Equal(55, Reg(SDGRegs.XA_StabilityID));
                 }
                 finally
                 {
