@@ -390,6 +390,7 @@ namespace NsRegNumericUpDown
                 }
                 else
                 {
+                    OnSave(this);
                     this.ProcessDialogKey(Keys.Tab);
                 }
 
@@ -529,6 +530,7 @@ namespace NsRegNumericUpDown
                         this.errorProvider1.SetError(this, "");
                         return false;
                     }
+                    this.errorProvider1.SetError(this, "");
                 }
                 return (true);
             }
