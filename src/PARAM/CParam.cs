@@ -54,7 +54,7 @@ namespace Param
 
 
         public CParam(Expression<Func<ushort>> t_Register)
-            : this(t_Register, ParamAccess.ReadOnly, Units.tF, DefaultScaling, DefaultMin, DefaultMax, DefaultFormat)
+            : this(t_Register, ParamAccess.ReadOnly, DefaultUnits, DefaultScaling, DefaultMin, DefaultMax, DefaultFormat)
         { }
 
         public CParam(Expression<Func<ushort>> t_Register, ParamAccess t_DataAccess, Units t_unitTypeDefault, Scaling t_scaling, double t_minValue, double t_maxValue, string t_displayformat)
@@ -100,7 +100,7 @@ namespace Param
 
         public uint ConvertToRaw(double dValueScaled)
         {
-            return (uint)Math.Round(dValueScaled / scaling.gain - scaling.offset);
+            return (uint)(long)Math.Round(dValueScaled / scaling.gain - scaling.offset);
         }
 
         public double dValueScaled
