@@ -144,7 +144,7 @@ namespace NsRegTextBox
                     }
                 }
                 BeforeSaveText = Text;
-                BeforeSaveTextValue = value;
+                BeforeSaveTextValue = Value;
 
                 ValueDirty = false;
                 CausesValidation = true;
@@ -319,6 +319,7 @@ namespace NsRegTextBox
                     }
                     else
                     {
+                         ReturnKeyPressed = false;
                          OnSave(this);
                                                     
                     }
@@ -410,7 +411,7 @@ namespace NsRegTextBox
                         }
                     }
 
-                    if (ValueAboveMax(false))
+                    if (CheckMinMax && ValueAboveMax(false))
                     {
                         errorProvider1.SetError(this, "Value Needs to be less than " + MaxValue.ToString());
                         e.Cancel = true;
@@ -455,7 +456,7 @@ namespace NsRegTextBox
             {
                 e.Handled = true;
             }
-            else if (char.IsDigit(e.KeyChar) || (e.KeyChar == 0x08))
+            else if (char.IsDigit(e.KeyChar) || (e.KeyChar == 0x08) || (e.KeyChar == '-'))
             {
                 errorProvider1.SetError(this, "");
                 e.Handled = false;
@@ -484,7 +485,7 @@ namespace NsRegTextBox
                 {
                     if (e.KeyChar != 0x16)
                     {
-                        Text = null;
+                        base.Text = null;
                     }
                 }
                 else if (ReplaceSelectionOrInsert(e, m_count))
@@ -498,7 +499,7 @@ namespace NsRegTextBox
                 if (e.KeyChar == '.')
                 {
                     int i = s.IndexOf('.', 0);
-                    if (i > 0)
+                    if (i >= 0)
                     {
                         e.Handled = true;
                     }
@@ -526,7 +527,7 @@ namespace NsRegTextBox
             if (selLength > 0)
             {
                 string s = Text.Remove(start, selLength);
-                Text = s.Insert(start, e.KeyChar.ToString());
+                base.Text = s.Insert(start, e.KeyChar.ToString());
                 e.Handled = true;
                 SelectionStart = start + 1;
                 return true;
@@ -538,12 +539,12 @@ namespace NsRegTextBox
                     string s = Text;
                     if (e.KeyChar == 8)
                     {
-                        Text = s.Remove(start - 1, 1);
+                        base.Text = s.Remove(start - 1, 1);
                         SelectionStart = start - 1;
                     }
                     else
                     {
-                        Text = s.Insert(start, e.KeyChar.ToString());
+                        base.Text = s.Insert(start, e.KeyChar.ToString());
                         SelectionStart = start + 1;
                     }
 
