@@ -66,7 +66,7 @@ namespace SEC_Param
         private Units unitTypeDefault;
         public Units unitTypeDisplay;
 
-        public Param(string t_Description) :this(t_Description,ParamType.ReadOnly,Units.tF,DefaultScaling,DefaultMin,DefaultMax,DefaultFormat)
+        public Param(string t_Description) :this(t_Description,ParamType.ReadOnly,DefaultUnits,DefaultScaling,DefaultMin,DefaultMax,DefaultFormat)
         {
         }
         public Param(string t_Description,ParamType t_DataType,Units t_unitTypeDefault,Scaling t_scaling,double t_minValue,double t_maxValue,string t_displayformat)
@@ -89,7 +89,7 @@ namespace SEC_Param
 
       private UInt16 ConvertToRaw(double dValueScaled)
       {
-          return (uvalueRaw = (UInt16)(dValueScaled / scaling.gain - scaling.offset));
+          return (uvalueRaw = Convert.ToUInt16(dValueScaled / scaling.gain - scaling.offset));
       }
       
         public double dValueScaled
