@@ -248,7 +248,7 @@ namespace RegCheckBoxListBox
                     DialogResult result = MessageBox.Show("The value cannot be greater than " + MaxValue.ToString(), "ERROR", MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
                     if (result == System.Windows.Forms.DialogResult.Cancel)
                     {
-                        return false;
+                        return true;
                     }
                     errorProvider1.SetError(this, "");
                 }
@@ -282,8 +282,9 @@ namespace RegCheckBoxListBox
                     if (result == System.Windows.Forms.DialogResult.Cancel)
                     {
                         errorProvider1.SetError(this, "");
-                        return false;
+                        return true;
                     }
+                    errorProvider1.SetError(this, "");
                 }
                 return true;
             }
