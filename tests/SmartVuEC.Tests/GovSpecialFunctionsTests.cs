@@ -119,6 +119,9 @@ namespace SmartVuEC.Tests
                     AdvancedSettingsTests.Click(form, "cbLSSFunc2", true);
                     Assert.Equal(1 << 1 | 1 << 2, Read(AFR201Regs.INTERFACE_LSS_FUNC));
                     Assert.True(Ui.Field<GroupBox>(form, "gbAuxLimits").Enabled);
+                    Ui.OnDialog("OK");   // answers the range error, should the upper limit refuse the value
+                    AdvancedSettingsTests.Enter(Ui.Field<RegTextBox>(form, "_Text2_108"), "50");
+                    Assert.Equal(50, Read(AFR201Regs.INTERFACE_LSS_UPPER));
 
                     AdvancedSettingsTests.Click(form, "cbGovFlags0", true);
                     AdvancedSettingsTests.Click(form, "cbGovFlags2", true);

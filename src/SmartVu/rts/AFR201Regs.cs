@@ -504,7 +504,7 @@ public class AFR201Regs : BaseRegs
 					   new CParam(()=> AFR201Regs.INTERFACE_D_SCALE,  CParam.ParamAccess.ReadWrite, CParam.Units.RPM, new CParam.Scaling(0,1), 0,9999, "F0", "Engine speed"),
 
 					   new CParam(()=> AFR201Regs.INTERFACE_LSS_FUNC,  CParam.ParamAccess.ReadWrite, CParam.Units.RPM, new CParam.Scaling(0,1), 0,9999, "F0", "Engine speed"),
-					   new CParam(()=> AFR201Regs.INTERFACE_LSS_UPPER,  CParam.ParamAccess.ReadWrite, CParam.Units.Per, new CParam.Scaling(0,1), 0,.1, "F0", "Engine speed"),
+					   new CParam(()=> AFR201Regs.INTERFACE_LSS_UPPER,  CParam.ParamAccess.ReadWrite, CParam.Units.Per, new CParam.Scaling(0,1), 0,100, "F0", "Engine speed"),
 					   new CParam(()=> AFR201Regs.INTERFACE_LSS_LOWER,  CParam.ParamAccess.ReadWrite, CParam.Units.Per, new CParam.Scaling(0,1), 0,100, "F0", "Engine speed"),
 					   new CParam(()=> AFR201Regs.INTERFACE_SPECIAL_FUNCTION_REG,  CParam.ParamAccess.ReadWrite, CParam.Units.RPM, new CParam.Scaling(0,1), 0,9999, "F0", "Engine speed"),
 
