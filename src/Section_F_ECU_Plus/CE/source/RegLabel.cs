@@ -305,7 +305,7 @@ namespace NsRegLabel
                             e.Cancel = true;
                         }
                     }
-                    if (this.ValueAboveMax(false))
+                    if (this.CheckMinMax && this.ValueAboveMax(false))
                     {
                         this.errorProvider1.SetError(this, "Value Needs to be less than " + this.MaxValue.ToString());
                         e.Cancel = true;
