@@ -23,9 +23,9 @@ public class DPGRegs : Param.BaseRegs
         List.Add(new Param.CParam(() => FIXED_SPEED_1_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.RPM, new Param.CParam.Scaling(0, 1), 0, 9999, "F0", "Speed"));
         List.Add(new Param.CParam(() => IDLE_RPM_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.PercPerSec, new Param.CParam.Scaling(0, 1), 0, 100, "F0", "Idle speed", Param.CParam.DataType.UShort));
         List.Add(new Param.CParam(() => FLYWHEEL_TEETH_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 50, 255, "F0", "Teeth", Param.CParam.DataType.UChar));
-        List.Add(new Param.CParam(() => GAIN_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.RPM, new Param.CParam.Scaling(0, 1), 0, 100, "F0", "Engine speed", Param.CParam.DataType.UShort));
-        List.Add(new Param.CParam(() => STABILITY_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.RPM, new Param.CParam.Scaling(0, 1), 0, 100, "F0", "Engine speed", Param.CParam.DataType.UShort));
-        List.Add(new Param.CParam(() => DEADTIME_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.RPM, new Param.CParam.Scaling(0, 1), 0, 100, "F0", "Engine speed", Param.CParam.DataType.UShort));
+        List.Add(new Param.CParam(() => GAIN_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 0, 100, "F0", "Gain", Param.CParam.DataType.UShort));
+        List.Add(new Param.CParam(() => STABILITY_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 0, 100, "F0", "Stability", Param.CParam.DataType.UShort));
+        List.Add(new Param.CParam(() => DEADTIME_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 0, 100, "F0", "Derivative", Param.CParam.DataType.UShort));
         List.Add(new Param.CParam(() => PID_LOOP_TIME_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 4, 250, "F0", "PID Loop Time", Param.CParam.DataType.UShort));
         List.Add(new Param.CParam(() => FILTER_SAMPLES_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.RPM, new Param.CParam.Scaling(0, 1), 0, 64, "F0", "Filter Samples", Param.CParam.DataType.UChar));
         List.Add(new Param.CParam(() => K_DITHER_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 0, 10, "F0", "K_Dither", Param.CParam.DataType.UChar));
