@@ -338,7 +338,7 @@ namespace SmartVuEC
             // This form is shown from about 10 different places
             // causing to many problems to show again from here
             // so I am closing the form from here and let the callee show it.
-            foreach (Form form in Application.OpenForms)
+            foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
                 form.Close();
 
             if (Common.myName == "ICM200")
