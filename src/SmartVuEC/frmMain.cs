@@ -603,6 +603,8 @@ namespace SmartVuEC
                 if (Convert.ToInt16(TextBoxes[AFR201Regs.XA_OverspeedID].RegisterVal.Text) < Convert.ToInt16(TextBoxes[AFR201Regs.XA_SpeedRequestID].RegisterVal.Text))
                 {
                     MessageBox.Show("Overspeed cannot be less than Speed Request", "Minimum Exceeded!");
+                    Timer1.Enabled = true;
+                    return false;
                 }
             }
 
@@ -654,6 +656,7 @@ namespace SmartVuEC
             if (ReadValue != Value)
             {
                 MessageBoxEx.Show(this, "Value did not save.");
+                ret = BaseComm.eCommStats.WriteError;
             }
             else
             {
