@@ -50,7 +50,10 @@ namespace SmartVuEC
             {
                 cmbPrinter.Items.Add(printer.DeviceName);
             }
-            cmbPrinter.SelectedIndex = 0;
+            if (cmbPrinter.Items.Count > 0)
+            {
+                cmbPrinter.SelectedIndex = 0;
+            }
             optPortrait.Checked = true;
             Common.answerPrintScreen = false;   // only OK prints: the close box, like Cancel, does not
         }

@@ -1,6 +1,8 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6;
 using NsCommon;
 using Xunit;
 
@@ -66,6 +68,28 @@ namespace SmartVuEC.Tests
                 Assert.Equal(new Size(1056, 816), page.Size);
                 Assert.Equal(Color.White.ToArgb(), page.GetPixel(20, 20).ToArgb());
                 Assert.NotEqual(Color.White.ToArgb(), page.GetPixel(528, 408).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void PrintDialogOpensWithNoPrinterInstalled()
+        {
+            List<Printer> printers = new List<Printer>(GlobalModule.Printers);
+            GlobalModule.Printers.Clear();
+            try
+            {
+                Ui.Run(() =>
+                {
+                    frmMain main = StartTests.OpenMain();
+                    Ui.OnDialog(dialog => dialog.Close());
+                    main.mnuPrint_Click(main.mnuPrint, null);
+                    main.CloseMain();
+                    Assert.Equal("Print\n", Ui.Dialogs[Ui.Dialogs.Count - 1]);
+                });
+            }
+            finally
+            {
+                GlobalModule.Printers.AddRange(printers);
             }
         }
 
