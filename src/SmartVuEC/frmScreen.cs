@@ -206,7 +206,7 @@ namespace SmartVuEC
             }
         }
 
-        // The axis spans the lowest to the highest value of the lines' points.
+        // The axis spans the lowest to the highest value of the lines' points (one unit above a flat line).
         private static void SetScale(Axis axis, params List<PointF>[] lines)
         {
             List<PointF> all = new List<PointF>();
@@ -216,6 +216,10 @@ namespace SmartVuEC
             }
             axis.Minimum = Common.FindMin(all);
             axis.Maximum = Common.FindMax(all);
+            if (axis.Maximum == axis.Minimum)
+            {
+                axis.Maximum = axis.Minimum + 1;
+            }
         }
 
         private void cmdExit_Click(object sender, EventArgs e)

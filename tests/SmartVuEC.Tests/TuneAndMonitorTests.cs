@@ -134,12 +134,13 @@ namespace SmartVuEC.Tests
                 Ui.WaitFor(() => speed.Points.Count >= 2);
                 Assert.Equal(1500, LastY(speed));
                 Assert.Equal(1500, screen.SpeedPoints[screen.SpeedPoints.Count - 1].Y);
+                Axis axis = screen.chtSpeed.ChartAreas["Speed"].AxisY;
+                Assert.Equal(new[] { 1500d, 1501d }, new[] { axis.Minimum, axis.Maximum }); // a flat line: one unit above it
                 Assert.True(screen.chtSpeed.Series[3].Enabled);
                 Assert.Equal(speed.Points.Count, screen.chtSpeed.Series[3].Points.Count);
 
                 device.Type("2000");
                 Ui.WaitFor(() => LastY(speed) == 2000);
-                Axis axis = screen.chtSpeed.ChartAreas["Speed"].AxisY;
                 Assert.Equal(new[] { 1500d, 2000d }, new[] { axis.Minimum, axis.Maximum });
                 Back(screen).CloseMain();
             });
