@@ -173,7 +173,7 @@ namespace SmartVuEC
         public void cmdUP_MouseDown(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
             Timer1.Enabled = false;
-            short Button = (short)eventArgs.Button;
+            short Button = (short)((int)eventArgs.Button >> 20); // VB6's code: 1 left, 2 right, 4 middle
             ushort index = 0;
             System.Windows.Forms.Button eventSenderT = (System.Windows.Forms.Button)eventSender;
             index = NsCommon.Common.GetIndex(cmdUP1, eventSenderT);

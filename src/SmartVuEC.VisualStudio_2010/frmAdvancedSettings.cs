@@ -1476,6 +1476,7 @@ namespace SmartVuEC
 				if (NsCommon.Common.UpdateStatusBarCommStatus(this.StatusBar1) == 0) {
 					turnMeON();
 				} else {
+					MakeUIEventHandlersActive(true);
 					return;
 				}
 
@@ -1589,6 +1590,7 @@ namespace SmartVuEC
 			if (Readvalue != Value) {
 				//yes
 				System.Windows.Forms.MessageBox.Show("Value did not save.");
+				backError = CYNOREN_RS232.BaseComm.eCommStats.WriteError;
 			} else {
 				//no - the new value is saved on the unit so update our array to keep in sync
 				MyRegs.Register(Register).uValueRaw = Readvalue;
@@ -1607,7 +1609,7 @@ namespace SmartVuEC
 				System.Threading.Thread.Sleep(500);
 			} while ((NsCommon.Common.DeviceComm.Result != CYNOREN_RS232.BaseComm.eCommStats.OK & errcounter > 0));
 
-			if (errcounter == 0) {
+			if (NsCommon.Common.DeviceComm.Result != CYNOREN_RS232.BaseComm.eCommStats.OK) {
 				System.Windows.Forms.MessageBox.Show("Modbuss Time Out");
 			} else {
 				startUp = true;
@@ -1634,7 +1636,7 @@ namespace SmartVuEC
 				System.Threading.Thread.Sleep(500);
 			} while ((NsCommon.Common.DeviceComm.Result != CYNOREN_RS232.BaseComm.eCommStats.OK & errcounter > 0));
 
-			if (errcounter == 0) {
+			if (NsCommon.Common.DeviceComm.Result != CYNOREN_RS232.BaseComm.eCommStats.OK) {
 				//a problem
 				System.Windows.Forms.MessageBox.Show("Modbuss Time Out");
 			} else {

@@ -1227,6 +1227,7 @@ namespace SmartVuEC
 			}
 			catch
 			{
+				MessageBox.Show("Value did not save.");
 			}
 		}
 
@@ -1407,6 +1408,7 @@ namespace SmartVuEC
 			{
 				// we didnt save
 				MessageBox.Show("Value did not save.");
+				Status = CYNOREN_RS232.BaseComm.eCommStats.WriteError;
 			}
 			else
 			{
