@@ -127,7 +127,7 @@ namespace SmartVuEC.Tests
                         Assert.Equal(ping, Common.DeviceComm.ReadRegister(AFR201Regs.PING));   // no dump command sent
                         Assert.True(Online(main));
                     }
-                    Assert.Equal(dialogs + 2, Ui.Dialogs.Count);   // the two file dialogs, no message
+                    Assert.Equal(dialogs + 3, Ui.Dialogs.Count);   // the two file dialogs and the bad line's message
                 }
                 finally
                 {

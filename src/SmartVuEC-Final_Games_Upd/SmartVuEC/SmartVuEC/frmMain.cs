@@ -103,11 +103,11 @@ namespace SmartVuEC
                     TextBoxes[AFR201Regs.XA_ADCminID].RegisterVal.Text = MyRegs.Register(AFR201Regs.XA_ADCminID).sValueScaled;
                     TextBoxes[AFR201Regs.XA_ADCmaxID].RegisterVal.Text = MyRegs.Register(AFR201Regs.XA_ADCmaxID).sValueScaled;
                     TextBoxes[AFR201Regs.XA_GainID].RegisterVal.Text = MyRegs.Register(AFR201Regs.XA_GainID).sValueScaled;
-                    ProgBarG.Value = (int)MyRegs.Register(AFR201Regs.XA_GainID).dValueScaled;
+                    ProgBarG.Value = Math.Min((int)MyRegs.Register(AFR201Regs.XA_GainID).dValueScaled, ProgBarG.Maximum);
                     ((NsRegTextBox.RegTextBox)TextBoxes[AFR201Regs.XA_StabilityID].RegisterVal).Value = MyRegs.Register(AFR201Regs.XA_StabilityID).dValueScaled;
-                    ProgBarS.Value = (int)MyRegs.Register(AFR201Regs.XA_StabilityID).dValueScaled;
+                    ProgBarS.Value = Math.Min((int)MyRegs.Register(AFR201Regs.XA_StabilityID).dValueScaled, ProgBarS.Maximum);
                     ((NsRegTextBox.RegTextBox)TextBoxes[AFR201Regs.XA_DerivativeID].RegisterVal).Value = MyRegs.Register(AFR201Regs.XA_DerivativeID).dValueScaled;
-                    ProgBarD.Value = (int)MyRegs.Register(AFR201Regs.XA_DerivativeID).dValueScaled;
+                    ProgBarD.Value = Math.Min((int)MyRegs.Register(AFR201Regs.XA_DerivativeID).dValueScaled, ProgBarD.Maximum);
                     TextBoxes[AFR201Regs.XA_FuelLimitID].RegisterVal.Text = MyRegs.Register(AFR201Regs.XA_FuelLimitID).sValueScaled;
                     TextBoxes[AFR201Regs.XA_SpeedRampUpID].RegisterVal.Text = MyRegs.Register(AFR201Regs.XA_SpeedRampUpID).sValueScaled;
                     TextBoxes[AFR201Regs.XA_SpeedRampDownID].RegisterVal.Text = MyRegs.Register(AFR201Regs.XA_SpeedRampDownID).sValueScaled;
@@ -158,11 +158,11 @@ namespace SmartVuEC
                     TextBoxes[AFR201Regs.AFR_Total_Steps].RegisterVal.Text = MyRegs.Register(AFR201Regs.AFR_Total_Steps).sValueScaled;
                     try
                     {
-                        ProgBarPOS.Value = Convert.ToInt32(TextBoxes[AFR201Regs.AFR_Total_Steps].RegisterVal.Text);
+                        ProgBarPOS.Value = Math.Min(Convert.ToInt32(TextBoxes[AFR201Regs.AFR_Total_Steps].RegisterVal.Text), ProgBarPOS.Maximum);
                         TextBoxes[AFR201Regs.AFR_PID_P].RegisterVal.Text = MyRegs.Register(AFR201Regs.AFR_PID_P).sValueScaled;
-                        ProgBarAFRG.Value = (int)MyRegs.Register(AFR201Regs.AFR_PID_P).dValueScaled;
+                        ProgBarAFRG.Value = Math.Min((int)MyRegs.Register(AFR201Regs.AFR_PID_P).dValueScaled, ProgBarAFRG.Maximum);
                         TextBoxes[AFR201Regs.AFR_PID_I].RegisterVal.Text = MyRegs.Register(AFR201Regs.AFR_PID_I).sValueScaled;
-                        ProgBarAFRS.Value = (int)MyRegs.Register(AFR201Regs.AFR_PID_I).dValueScaled;
+                        ProgBarAFRS.Value = Math.Min((int)MyRegs.Register(AFR201Regs.AFR_PID_I).dValueScaled, ProgBarAFRS.Maximum);
                         TextBoxes[AFR201Regs.AFR_Step_Offset].RegisterVal.Text = MyRegs.Register(AFR201Regs.AFR_Step_Offset).sValueScaled;
                         TextBoxes[AFR201Regs.Cranking_Steps].RegisterVal.Text = MyRegs.Register(AFR201Regs.Cranking_Steps).sValueScaled;
                         TextBoxes[AFR201Regs.Target_O2_Voltage].RegisterVal.Text = MyRegs.Register(AFR201Regs.Target_O2_Voltage).sValueScaled;
@@ -193,7 +193,7 @@ namespace SmartVuEC
                 StatusBar1.Items[0].Text = "0000";
                 StatusBar1.Items[2].Text = "Unknown problem - please restart";
 
-                StackTrace st = new StackTrace(true);
+                StackTrace st = new StackTrace(ex, true);
 
                 string stack_trace = "";
 
@@ -468,6 +468,7 @@ namespace SmartVuEC
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                Common.setupSystem();
             }
             return OK;
         }
@@ -559,20 +560,21 @@ namespace SmartVuEC
                     Text = Common.SDGName;
 
                     FileStream fs = new FileStream(ofd.FileName, FileMode.Open);
-                    TextReader tr = new StreamReader(fs);
-                    String line;
-                    while ((line = tr.ReadLine()) != null)
+                    using (TextReader tr = new StreamReader(fs))
                     {
-                        int16Data.Add(Convert.ToInt16(line));
+                        String line;
+                        while ((line = tr.ReadLine()) != null)
+                        {
+                            int16Data.Add(Convert.ToInt16(line));
+                        }
                     }
-
-                    tr.Close();
                     return int16Data;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                //This is the cancel button being pressed
+                //The file cannot be read or holds a line that is not a 16-bit number
+                MessageBox.Show("Failure " + Environment.NewLine + ex.Message, "ERROR");
                 int16Data.Clear();
             }
             return int16Data;
@@ -627,7 +629,7 @@ namespace SmartVuEC
                 Configuration cfg = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
 
                 cfg.AppSettings.File = "C:\\temp1\\ProgCongig.xml";
-                string oldCert = cfg.AppSettings.Settings["HELLO"].Value;
+                string oldCert = cfg.AppSettings.Settings["HELLO"]?.Value;
 
                 cfg.AppSettings.Settings.Add("HELLO", "WORLD");
                 cfg.Save(ConfigurationSaveMode.Modified);
@@ -709,28 +711,28 @@ namespace SmartVuEC
         public void MakeXMLFile()
         {
             string newValue = "";
-            System.IO.StreamWriter sw = new System.IO.StreamWriter("c:\\tem1\\XMLStuff.txt");
-
-            /* Loop through all the register boxes / labels and set them to what we want.*/
-            foreach (var item in TextBoxes)
+            using (System.IO.StreamWriter sw = new System.IO.StreamWriter("c:\\tem1\\XMLStuff.txt"))
             {
-                if (item.Value.RegisterVal is NsRegTextBox.RegTextBox)
+                /* Loop through all the register boxes / labels and set them to what we want.*/
+                foreach (var item in TextBoxes)
                 {
-                    NsRegTextBox.RegTextBox temp = (NsRegTextBox.RegTextBox)item.Value.RegisterVal;
-                }
-                if (item.Value.RegisterVal is NsRegLabel.RegLabel)
-                {
-                    NsRegLabel.RegLabel temp = (NsRegLabel.RegLabel)item.Value.RegisterVal;
-                    if (item.Value.Description != null)
+                    if (item.Value.RegisterVal is NsRegTextBox.RegTextBox)
                     {
-                        newValue = MyRegs.Register(temp.Register).Description;
+                        NsRegTextBox.RegTextBox temp = (NsRegTextBox.RegTextBox)item.Value.RegisterVal;
                     }
+                    if (item.Value.RegisterVal is NsRegLabel.RegLabel)
+                    {
+                        NsRegLabel.RegLabel temp = (NsRegLabel.RegLabel)item.Value.RegisterVal;
+                        if (item.Value.Description != null)
+                        {
+                            newValue = MyRegs.Register(temp.Register).Description;
+                        }
 
-                    sw.WriteLine("<data name=\"" + newValue + "\" xml:space=\"preserve\"><value>abcde</value> </data>");
+                        sw.WriteLine("<data name=\"" + newValue + "\" xml:space=\"preserve\"><value>abcde</value> </data>");
 
+                    }
                 }
             }
-            sw.Close();
         }
         #region Tranlation code
 
