@@ -164,7 +164,7 @@ namespace SmartVuEC
         {
             tmrPIDup.Enabled = false;
             tmrPIDdown.Enabled = false;
-            Timer1.Enabled = false;
+            Timer1.Enabled = true;
             ushort index;
             index = NsCommon.Common.currentTextBox;
             NsRegTextBox.RegTextBox other = (NsRegTextBox.RegTextBox)TextBoxes[index].RegisterVal;

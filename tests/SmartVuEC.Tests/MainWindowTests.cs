@@ -128,6 +128,8 @@ namespace SmartVuEC.Tests
                 Assert.Equal(41, Reg(AFR201Regs.XA_StabilityID));
                 Assert.Equal(41, main.ProgBarS.Value);
                 Assert.Equal(12, main.ProgBarAFRG.Value); // the AFR gain bar keeps showing AFR P
+                device.Type("2000");   // the live view goes on after the button is let go
+                Ui.WaitFor(() => Ui.Field<Control>(main, "_Text2_26").Text == "2000");
             });
         }
 
