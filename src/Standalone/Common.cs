@@ -637,6 +637,7 @@ namespace NsCommon
             ushort Holding = 0;
             ushort err = 0;
             Holding = DeviceComm.ReadRegister(Register);
+            err = (ushort)DeviceComm.Result;
             ushort NewByte = 0;
             if (Value == true)
             {
@@ -655,11 +656,13 @@ namespace NsCommon
                     if (DeviceComm.Result != CYNOREN_RS232.BaseComm.eCommStats.OK)
                     {
                         Holding = 0;
+                        err = (ushort)DeviceComm.Result;
                     }
                 }
                 else
                 {
                     Holding = 0;
+                    err = (ushort)DeviceComm.Result;
                 }
             }
             else

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.IO.Ports;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using NsCommon;
 using NsRegTextBox;
@@ -185,6 +187,42 @@ namespace SmartVuEC.Tests
             Common.Write_Bit(AFR201Regs.INTERFACE_GOVERNOR_FLAGS, 0, false);
             Common.Write_Bit(AFR201Regs.INTERFACE_GOVERNOR_FLAGS, 5, false);
             Assert.Equal(0x0F1E, Read(AFR201Regs.INTERFACE_GOVERNOR_FLAGS));
+        }
+
+        [Fact]
+        public void WriteBitWritesNothingAfterAnUnansweredReadAndReportsAFailedWrite()
+        {
+            device.Start("--device AFR2X1");
+            Device.WriteSettings("AFR2X1");
+            Assert.True(Common.openConfigFile());
+            Common.InitASMBSERIAL(2000);
+            device.Stop();
+            using (SerialPort controller = new SerialPort("devside", 19200))
+            {
+                controller.ReadTimeout = 2000;
+                controller.Open();
+                Assert.NotEqual(0, Common.Write_Bit(AFR201Regs.INTERFACE_GOVERNOR_FLAGS, 4, true));
+                for (int i = 0; i < 8; i++)
+                {
+                    controller.ReadByte();
+                }
+                Assert.Equal(0, controller.BytesToRead);   // the read went unanswered: no write of a made-up value follows
+
+                Task answer = Task.Run(() =>   // a controller that answers the read (0x0F0F) and not the write
+                {
+                    for (int i = 0; i < 8; i++)
+                    {
+                        controller.ReadByte();
+                    }
+                    byte[] reply = { 10, 3, 2, 0x0F, 0x0F, 0, 0 };
+                    ushort crc = NsCYNOREN_modbus.GACmodbus.Crc16(reply, 0, 5);
+                    reply[5] = (byte)crc;
+                    reply[6] = (byte)(crc >> 8);
+                    controller.Write(reply, 0, reply.Length);
+                });
+                Assert.NotEqual(0, Common.Write_Bit(AFR201Regs.INTERFACE_GOVERNOR_FLAGS, 4, true));
+                answer.Wait();
+            }
         }
     }
 }
