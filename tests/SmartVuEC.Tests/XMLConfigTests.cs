@@ -76,6 +76,27 @@ namespace SmartVuEC.Tests
             Assert.Equal(8808u, loaded[SDGRegs.XA_OverspeedID].uValueRaw);
         }
 
+        [Fact]
+        public void RegistersThatDoNotLoadOrWriteAreReported()
+        {
+            Config(new SDGRegs().Registers).SaveConfigFile(file);
+            XmlDocument doc = new XmlDocument();
+            doc.Load(file);
+            doc.SelectSingleNode("//Reg[@ID='6']/Value").InnerText = "75x0";
+            doc.Save(file);
+            XMLConfig config = Config(new SDGRegs().Registers);
+            XMLConfig.WriteReg write = config.MyWrite;
+            config.MyWrite = (reg, value) => reg == 23 ? CYNOREN_RS232.BaseComm.eCommStats.Timeout : write(reg, value);
+            Ui.Run(() =>
+            {
+                Ui.OnDialog("OK");
+                config.ReadConfigFile(file);
+            });
+            Assert.StartsWith("\nError: these registers were not loaded" + Environment.NewLine + "6: ", Ui.Dialogs.Last());
+            Assert.EndsWith(Environment.NewLine + "23: Timeout", Ui.Dialogs.Last());
+            Assert.False(written.ContainsKey(6));
+        }
+
         public void Dispose()
         {
             File.Delete(file);

@@ -58,19 +58,31 @@ namespace NsXMLConfig
                     meta = new XmlDocument();
                     meta.XmlResolver = null;
                     meta.Load(FileName);
+                    string failed = "";
                     foreach (var entry in Registers)
                     {
                         try
                         {
-                            ReadReg(meta, entry.Key);
+                            if (!ReadReg(meta, entry.Key))
+                            {
+                                continue;   // a register the file lacks keeps its value and is not written
+                            }
                             int ret = (int)MyWrite(entry.Key, Registers[entry.Key].uValueRaw);
+                            if (ret != 0)
+                            {
+                                failed += Environment.NewLine + entry.Key + ": " + (CYNOREN_RS232.BaseComm.eCommStats)ret;
+                            }
                         }
                         catch (Exception ex)
                         {
-
+                            failed += Environment.NewLine + entry.Key + ": " + ex.Message;
                         }
 
 
+                    }
+                    if (failed != "")
+                    {
+                        System.Windows.Forms.MessageBox.Show("Error: these registers were not loaded" + failed);
                     }
                 }
             }
@@ -82,10 +94,14 @@ namespace NsXMLConfig
 
         }
 
-        private void ReadReg(XmlDocument xmldoc, ushort reg)
+        private bool ReadReg(XmlDocument xmldoc, ushort reg)
         {
             XmlElement trendingCoordinates = xmldoc.SelectSingleNode(
                 string.Format("//DeviceConfig//Reg[@ID='{0}']", reg)) as XmlElement;
+            if (trendingCoordinates == null)
+            {
+                return false;
+            }
 
             Registers[reg].Description = trendingCoordinates["Name"].InnerText;
             Registers[reg].uValueRaw = Convert.ToUInt16(trendingCoordinates["Value"].InnerText);
@@ -94,7 +110,7 @@ namespace NsXMLConfig
             Registers[reg].minValue = Convert.ToDouble(trendingCoordinates["DataMin"].InnerText);
             Registers[reg].scaling.gain = Convert.ToDouble(trendingCoordinates["ScalingGain"].InnerText);
             Registers[reg].scaling.offset = Convert.ToDouble(trendingCoordinates["ScalingOffset"].InnerText);
-
+            return true;
         }
 
 
@@ -124,19 +140,20 @@ namespace NsXMLConfig
                     {
 
                     }
-                    FileStream fw = new FileStream(fn, FileMode.Append);
-
-                    foreach (var item in Registers)
+                    using (FileStream fw = new FileStream(fn, FileMode.Append))
                     {
+                        foreach (var item in Registers)
+                        {
 
 
-                        ushort reg = item.Key;
-                        Type myType = item.Value.GetType();
+                            ushort reg = item.Key;
+                            Type myType = item.Value.GetType();
 
-                        XmlSerializer xmlSer = new XmlSerializer(item.Value.GetType(), "Registers");
+                            XmlSerializer xmlSer = new XmlSerializer(item.Value.GetType(), "Registers");
 
-                        xmlSer.Serialize(fw, Registers[reg]);
+                            xmlSer.Serialize(fw, Registers[reg]);
 
+                        }
                     }
 
 
