@@ -357,6 +357,8 @@ namespace SmartVuDPG
             }
             catch
             {
+                MakeUIEventHandlersActive(true);
+                return BaseComm.eCommStats.IllegalDataValue;   // a value read that the window cannot show
             }
             return DPG.Result;
         }
@@ -486,6 +488,7 @@ namespace SmartVuDPG
             else
             {
                 MessageBox.Show(this, "Value did not save.");
+                result = DPG.Result == BaseComm.eCommStats.OK ? BaseComm.eCommStats.IllegalDataValue : DPG.Result;   // not kept, or no answer
             }
             return result;
         }

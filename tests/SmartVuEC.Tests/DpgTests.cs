@@ -151,6 +151,28 @@ namespace SmartVuEC.Tests
         }
 
         [Fact]
+        public void AValueTheWindowCannotShowFailsTheReadAndLeavesTheBoxesWorking()
+        {
+            Ui.Run(() =>
+            {
+                frmDPG dpg = Open(0);
+                try
+                {
+                    Ui.Field<DPGComm>(dpg, "DPG").WriteRegister(DPGRegs.GAIN_REGISTER, 150);   // past the Gain bar's end (100)
+                    Common.NeedToUpdateAll = true;
+                    Assert.Equal(BaseComm.eCommStats.IllegalDataValue, dpg.ReadRegisters());
+                    dpg._Text_12.Text = "1700";
+                    PressEnter(dpg._Text_12);
+                    Assert.Equal(3400u, Reg(dpg, DPGRegs.FIXED_SPEED_1_REGISTER));
+                }
+                finally
+                {
+                    Close(dpg);
+                }
+            });
+        }
+
+        [Fact]
         public void SpecialFunctionBoxesShowAndSetTheFlagBits()
         {
             Ui.Run(() =>
