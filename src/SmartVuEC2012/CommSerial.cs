@@ -98,7 +98,7 @@ namespace SmartVuEC
 
         ~CommSerial()
         {
-            if (_serialPort.IsOpen == true)
+            if (_serialPort != null && _serialPort.IsOpen == true)
             {
                 _serialPort.Close();
             }
@@ -294,8 +294,11 @@ namespace SmartVuEC
 
         private void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            int iChar = _serialPort.ReadByte();
-            LastReceive.Add((short)iChar);
+            while (_serialPort.BytesToRead > 0)
+            {
+                int iChar = _serialPort.ReadByte();
+                LastReceive.Add((short)iChar);
+            }
         }
     }
 }
