@@ -345,6 +345,7 @@ namespace NsCommon
             catch (Exception ex)
             {
                 show_error("SaveToAPing - COMMON call" + ex.ToString());
+                return 0;
             }
             ushort _ret = DeviceComm.ReadRegister(pingreg);
 
@@ -460,15 +461,17 @@ namespace NsCommon
                     short nCopies = printerArray[1];
                     destPrinter.Orientation=printerArray[2];
                     //Create a bitmap to hold the screenshot
-                    System.Drawing.Bitmap region1 =new Bitmap(myForm.Width,myForm.Height, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
+                    using (System.Drawing.Bitmap region1 =new Bitmap(myForm.Width,myForm.Height, System.Drawing.Imaging.PixelFormat.Format32bppPArgb))
                     //Create a graphics object from the bitmap
-                    System.Drawing.Graphics gfxScreenshot = Graphics.FromImage(region1);
-                    //Get the current screen of the form
-                    gfxScreenshot.CopyFromScreen(myForm.Bounds.X, myForm.Bounds.Y, 0, 0, myForm.Bounds.Size, CopyPixelOperation.SourceCopy);
-                    for (short i = 1; i<= nCopies ; i+=1)
+                    using (System.Drawing.Graphics gfxScreenshot = Graphics.FromImage(region1))
                     {
-                        destPrinter.PaintPicture(region1, destPrinter.Width / 8,destPrinter.Height / 8,destPrinter.Width * 3 / 4,destPrinter.Height * 3 / 4,0,0, destPrinter.Width + 1000, destPrinter.Height);
-                        destPrinter.EndDoc();
+                        //Get the current screen of the form
+                        gfxScreenshot.CopyFromScreen(myForm.Bounds.X, myForm.Bounds.Y, 0, 0, myForm.Bounds.Size, CopyPixelOperation.SourceCopy);
+                        for (short i = 1; i<= nCopies ; i+=1)
+                        {
+                            destPrinter.PaintPicture(region1, destPrinter.Width / 8,destPrinter.Height / 8,destPrinter.Width * 3 / 4,destPrinter.Height * 3 / 4,0,0, destPrinter.Width + 1000, destPrinter.Height);
+                            destPrinter.EndDoc();
+                        }
                     }
                 }
             }
@@ -760,7 +763,7 @@ namespace NsCommon
                 factoryPath = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
                 factoryPath = factoryPath + @"\" + AppSubDir;
-                if (!Directory.Exists(factoryPath))
+                if (CreateIfMissing && !Directory.Exists(factoryPath))
                 {
                     Directory.CreateDirectory(factoryPath);
                 }
