@@ -751,11 +751,11 @@ namespace SmartVuEC
                     TextBoxes[SDGRegs.XA_ADCminID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_ADCminID).sValueScaled; ;
                     TextBoxes[SDGRegs.XA_ADCmaxID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_ADCmaxID).sValueScaled; ;
                     TextBoxes[SDGRegs.XA_GainID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_GainID).sValueScaled;
-                    ProgBarG.Value = (int)MyRegs.Register(SDGRegs.XA_GainID).dValueScaled;
+                    ProgBarG.Value = Math.Min((int)MyRegs.Register(SDGRegs.XA_GainID).dValueScaled, ProgBarG.Maximum);
                     ((NsRegTextBox.RegTextBox)TextBoxes[SDGRegs.XA_StabilityID].RegisterVal).Value = MyRegs.Register(SDGRegs.XA_StabilityID).dValueScaled;
-                    ProgBarS.Value = (int)MyRegs.Register(SDGRegs.XA_StabilityID).dValueScaled;
+                    ProgBarS.Value = Math.Min((int)MyRegs.Register(SDGRegs.XA_StabilityID).dValueScaled, ProgBarS.Maximum);
                     ((NsRegTextBox.RegTextBox)TextBoxes[SDGRegs.XA_DerivativeID].RegisterVal).Value = MyRegs.Register(SDGRegs.XA_DerivativeID).dValueScaled;
-                    ProgBarD.Value = (int)MyRegs.Register(SDGRegs.XA_DerivativeID).dValueScaled;
+                    ProgBarD.Value = Math.Min((int)MyRegs.Register(SDGRegs.XA_DerivativeID).dValueScaled, ProgBarD.Maximum);
                     TextBoxes[SDGRegs.XA_FuelLimitID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_FuelLimitID).sValueScaled;
                     TextBoxes[SDGRegs.XA_SpeedRampUpID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_SpeedRampUpID).sValueScaled;
                     TextBoxes[SDGRegs.XA_SpeedRampDownID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_SpeedRampDownID).sValueScaled;
