@@ -108,7 +108,6 @@ namespace SmartVuEC.Tests
                 Ui.WaitFor(() => Ui.Field<Control>(main, "_Text2_27").Text == "1500");
                 main._Text2_3.Text = "1000";
                 Ui.OnDialog("OK");
-                Ui.OnDialog("OK"); // the box says it again when it loses the focus (at CloseMain), as before
                 PressEnter(main._Text2_3);
                 Assert.Equal("Minimum Exceeded!\nOverspeed cannot be less than Speed Request", Ui.Dialogs.Last());
                 Assert.Equal(4200, Reg(AFR201Regs.XA_OverspeedID)); // 2100 rpm at 120 teeth, as before
