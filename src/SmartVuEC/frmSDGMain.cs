@@ -17,7 +17,7 @@ namespace SmartVuEC
         private const int UpDownTimeHeldStep2 = 10;
 
         private ePotCalState PotCalState = ePotCalState.IDLE;
-        private int TempVar = 0;
+        private int ShownCount = 0;
         private int DefaultTimerInterval = 1000;
 
         private int UpDownTimeHeld = 0;
@@ -152,17 +152,17 @@ namespace SmartVuEC
 
         public void mnuAbout_Click(object eventSender, System.EventArgs eventArgs)
         {
-            frmAbout VarfrmAbout = new frmAbout();
-            VarfrmAbout.ShowDialog(this);
+            frmAbout about = new frmAbout();
+            about.ShowDialog(this);
         }
 
         private void selectAll(ushort index)
         {
             if (TextBoxes[index].RegisterVal is TextBox)
             {
-                TextBox cmpx = TextBoxes[index].RegisterVal as TextBox;
-                cmpx.SelectionStart = 0;
-                cmpx.SelectionLength = TextBoxes[index].RegisterVal.Text.Length;
+                TextBox textBox = TextBoxes[index].RegisterVal as TextBox;
+                textBox.SelectionStart = 0;
+                textBox.SelectionLength = TextBoxes[index].RegisterVal.Text.Length;
             }
         }
 
@@ -185,8 +185,8 @@ namespace SmartVuEC
             {
                 if (item.Value.RegisterVal is NsRegTextBox.RegTextBox)
                 {
-                    NsRegTextBox.RegTextBox cmpx = (NsRegTextBox.RegTextBox)item.Value.RegisterVal;
-                    cmpx.Enabled = Enable;
+                    NsRegTextBox.RegTextBox regTextBox = (NsRegTextBox.RegTextBox)item.Value.RegisterVal;
+                    regTextBox.Enabled = Enable;
                 }
             }           
         }
@@ -219,25 +219,25 @@ namespace SmartVuEC
                 {
                     if (item.Value.RegisterVal is NsRegTextBox.RegTextBox)
                     {
-                        NsRegTextBox.RegTextBox cmpx = (NsRegTextBox.RegTextBox)item.Value.RegisterVal;
-                        cmpx.SaveHandler -= SaveTextBoxValue;
-                        cmpx.SaveHandler += SaveTextBoxValue;
-                        cmpx.Enter -= Text2_Enter;
-                        cmpx.Enter += Text2_Enter;
+                        NsRegTextBox.RegTextBox regTextBox = (NsRegTextBox.RegTextBox)item.Value.RegisterVal;
+                        regTextBox.SaveHandler -= SaveTextBoxValue;
+                        regTextBox.SaveHandler += SaveTextBoxValue;
+                        regTextBox.Enter -= Text2_Enter;
+                        regTextBox.Enter += Text2_Enter;
                         if (item.Value.Units != null)
                         {
-                            item.Value.Units.Text = NsCommon.Common.GetStringValue(MyRegs.Register(cmpx.Register).unitTypeDisplay);
+                            item.Value.Units.Text = NsCommon.Common.GetStringValue(MyRegs.Register(regTextBox.Register).unitTypeDisplay);
                         }
-                        cmpx.MaxValue = MyRegs.Register(cmpx.Register).maxValue;
-                        cmpx.MinValue = MyRegs.Register(cmpx.Register).minValue;
-                        cmpx.DisplayFormat = MyRegs.Register(cmpx.Register).displayformat;
+                        regTextBox.MaxValue = MyRegs.Register(regTextBox.Register).maxValue;
+                        regTextBox.MinValue = MyRegs.Register(regTextBox.Register).minValue;
+                        regTextBox.DisplayFormat = MyRegs.Register(regTextBox.Register).displayformat;
                     }
                     if (item.Value.RegisterVal is NsRegLabel.RegLabel)
                     {
-                        NsRegLabel.RegLabel cmpx = (NsRegLabel.RegLabel)item.Value.RegisterVal;
+                        NsRegLabel.RegLabel regLabel = (NsRegLabel.RegLabel)item.Value.RegisterVal;
                         if (item.Value.Units != null)
                         {
-                            item.Value.Units.Text = NsCommon.Common.GetStringValue(MyRegs.Register(cmpx.Register).unitTypeDisplay);
+                            item.Value.Units.Text = NsCommon.Common.GetStringValue(MyRegs.Register(regLabel.Register).unitTypeDisplay);
                         }
 
                     }
@@ -269,9 +269,9 @@ namespace SmartVuEC
                 {
                     if (item.Value.RegisterVal is NsRegTextBox.RegTextBox)
                     {
-                        NsRegTextBox.RegTextBox cmpx = (NsRegTextBox.RegTextBox)item.Value.RegisterVal;
-                        cmpx.SaveHandler -= SaveTextBoxValue;
-                        cmpx.Enter -= Text2_Enter;
+                        NsRegTextBox.RegTextBox regTextBox = (NsRegTextBox.RegTextBox)item.Value.RegisterVal;
+                        regTextBox.SaveHandler -= SaveTextBoxValue;
+                        regTextBox.Enter -= Text2_Enter;
                     }
                 }
                 foreach (Button item in cmdDN1)
@@ -574,11 +574,11 @@ namespace SmartVuEC
         public void cmdUP_MouseDown(object eventSender, MouseEventArgs eventArgs)
         {
             Timer1.Enabled = false;
-            Int16 Button = (short)((int)eventArgs.Button >> 20); // Left 1, Right 2, Middle 4
+            Int16 mouseButton = (short)((int)eventArgs.Button >> 20); // Left 1, Right 2, Middle 4
             ushort index = 0;
-            Button cmpx = (Button)eventSender;
-            index = NsCommon.Common.GetIndex(cmdUP1, cmpx);
-            if (Button > 1)
+            Button button = (Button)eventSender;
+            index = NsCommon.Common.GetIndex(cmdUP1, button);
+            if (mouseButton > 1)
             {
                 return;
             }
@@ -647,10 +647,10 @@ namespace SmartVuEC
                 return;
             }
             ushort currentTextBox = 0;
-            NsRegTextBox.RegTextBox me = (NsRegTextBox.RegTextBox)sender;
+            NsRegTextBox.RegTextBox enteredBox = (NsRegTextBox.RegTextBox)sender;
             Dictionary<Int16, NsRegisterDisplay.RegisterDisplay> tmpUnits = new Dictionary<Int16, NsRegisterDisplay.RegisterDisplay>();
             //get current textbox from index
-            currentTextBox = me.Register;
+            currentTextBox = enteredBox.Register;
 
             if (SDGRegs.XA_GainID == currentTextBox)
             {
@@ -778,18 +778,18 @@ namespace SmartVuEC
                 StatusBar1.Items[2].Text = "Unknown problem - please restart";
 
                 System.Diagnostics.StackTrace stackTrace = new System.Diagnostics.StackTrace(true);
-                string tmp = "";
+                string trace = "";
                 int i = 0;
 
                 while (i < stackTrace.FrameCount)
                 {
                     System.Diagnostics.StackFrame stackFrame = stackTrace.GetFrame(i);
-                    tmp += " Method " + stackFrame.GetMethod();
-                    tmp += " FileName" + stackFrame.GetFileName();
-                    tmp += "Line Number" + stackFrame.GetFileLineNumber() + Environment.NewLine;
+                    trace += " Method " + stackFrame.GetMethod();
+                    trace += " FileName" + stackFrame.GetFileName();
+                    trace += "Line Number" + stackFrame.GetFileLineNumber() + Environment.NewLine;
                     i++;
                 }
-                MessageBox.Show(tmp);
+                MessageBox.Show(trace);
                 NsCommon.Common.show_error("Timer1_Timer, a modbus error occured " + excep.ToString(), this);
                 MakeUIEventHandlersActive(true);
             }
@@ -829,12 +829,12 @@ namespace SmartVuEC
 
         private void frmSDGMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            DialogResult dig;
+            DialogResult answer;
             if (NsCommon.Common.quitTemp == false)
             {
-                dig = MessageBoxEx.Show(this, "Are you sure you want to quit SmartVU? Saving to a configuation file may be important.",
+                answer = MessageBoxEx.Show(this, "Are you sure you want to quit SmartVU? Saving to a configuation file may be important.",
                                                   "Quit SmartVU?", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-                if (dig == DialogResult.No)
+                if (answer == DialogResult.No)
                 {
                     e.Cancel = true;
                 }
@@ -849,7 +849,7 @@ namespace SmartVuEC
         private List<Int16> LoadDumpFromFile()
         {
             OpenFileDialog dlg = new OpenFileDialog();
-            List<Int16> tmp_values = new List<Int16>();
+            List<Int16> values = new List<Int16>();
             try
             {
                 dlg.FilterIndex = 1;
@@ -865,20 +865,20 @@ namespace SmartVuEC
                     this.Text = NsCommon.Common.SDGName;
                     System.IO.FileStream fS = new System.IO.FileStream(dlg.FileName, System.IO.FileMode.Open);
                     System.IO.TextReader tR = new System.IO.StreamReader(fS);
-                    string tmp_value = null;
-                    while ((tmp_value = tR.ReadLine()) != null)
+                    string line = null;
+                    while ((line = tR.ReadLine()) != null)
                     {
-                        tmp_values.Add(Convert.ToInt16(tmp_value));
+                        values.Add(Convert.ToInt16(line));
                     }
                     tR.Close();
-                    return tmp_values;
+                    return values;
                 }
             }
             catch (Exception e)
             {
                 // nothing may be ok     
             }
-            return tmp_values;
+            return values;
         }
 
         private void InitComm()
@@ -917,7 +917,7 @@ namespace SmartVuEC
             {
 
                 ResourceManager rm = new ResourceManager("SmartVuEC.AFR_Registers", typeof(frmSDGMain).Assembly);
-                string TempVar = null;
+                string translation = null;
 
                 TranslateForm.TranslationHelper.TranslateForm(culture.Name, this, typeof(frmSDGMain));
                 foreach (KeyValuePair<ushort, NsRegisterDisplay.RegisterDisplay> item in TextBoxes)
@@ -927,10 +927,10 @@ namespace SmartVuEC
                         NsRegTextBox.RegTextBox myRegTextBox = (NsRegTextBox.RegTextBox)item.Value.RegisterVal;
                         if (item.Value.Description != null)
                         {
-                            TempVar = rm.GetString(MyRegs.Register(myRegTextBox.Register).Description, culture);
-                            if (TempVar != null)
+                            translation = rm.GetString(MyRegs.Register(myRegTextBox.Register).Description, culture);
+                            if (translation != null)
                             {
-                                item.Value.Description.Text = TempVar;
+                                item.Value.Description.Text = translation;
                             }
                             else
                             {
@@ -941,17 +941,17 @@ namespace SmartVuEC
                     }
                     if (item.Value.RegisterVal is NsRegLabel.RegLabel)
                     {
-                        NsRegLabel.RegLabel myRegTextBox = (NsRegLabel.RegLabel)item.Value.RegisterVal;
+                        NsRegLabel.RegLabel myRegLabel = (NsRegLabel.RegLabel)item.Value.RegisterVal;
                         if (item.Value.Description != null)
                         {
-                            TempVar = rm.GetString(MyRegs.Register(myRegTextBox.Register).Description, culture);
-                            if (TempVar != null)
+                            translation = rm.GetString(MyRegs.Register(myRegLabel.Register).Description, culture);
+                            if (translation != null)
                             {
-                                item.Value.Description.Text = TempVar;
+                                item.Value.Description.Text = translation;
                             }
                             else
                             {
-                                item.Value.Description.Text = MyRegs.Register(myRegTextBox.Register).Description;
+                                item.Value.Description.Text = MyRegs.Register(myRegLabel.Register).Description;
                             }
                         }
                     }
@@ -967,8 +967,8 @@ namespace SmartVuEC
 
         public void MakeXMLFile()
         {
-            string TempVar = "";
-            System.IO.StreamWriter xx = new System.IO.StreamWriter(@"c:\tem1\XMLStuff.txt");
+            string description = "";
+            System.IO.StreamWriter writer = new System.IO.StreamWriter(@"c:\tem1\XMLStuff.txt");
             foreach (KeyValuePair<ushort, NsRegisterDisplay.RegisterDisplay> item in TextBoxes)
             {
                 if (item.Value.RegisterVal is NsRegTextBox.RegTextBox)
@@ -977,15 +977,15 @@ namespace SmartVuEC
                 }
                 if (item.Value.RegisterVal is NsRegLabel.RegLabel)
                 {
-                    NsRegLabel.RegLabel myRegTextBox = (NsRegLabel.RegLabel)item.Value.RegisterVal;
+                    NsRegLabel.RegLabel myRegLabel = (NsRegLabel.RegLabel)item.Value.RegisterVal;
                     if (item.Value.Description != null)
                     {
-                        TempVar = MyRegs.Register(myRegTextBox.Register).Description;
+                        description = MyRegs.Register(myRegLabel.Register).Description;
                     }
-                    xx.WriteLine("<data name=\"" + TempVar + "\" xml:space=\"preserve\"><value>abcde</value> </data>");
+                    writer.WriteLine("<data name=\"" + description + "\" xml:space=\"preserve\"><value>abcde</value> </data>");
                 }
             }
-            xx.Close();
+            writer.Close();
         }
 
         private void chineseToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1006,7 +1006,7 @@ namespace SmartVuEC
         {
             Thread.Sleep(1000);
             Timer1.Enabled = true;
-            TempVar++;
+            ShownCount++;
         }
 
         private void tmrPIDup_Tick(object sender, EventArgs e)
