@@ -108,7 +108,7 @@ namespace SmartVuEC
 
         public void mnuSaveAs_Click(object eventSender, System.EventArgs eventArgs)
         {
-            if (NsCommon.Common.isRunning == true)
+            if (NsCommon.Common.isRunning)
             {
                 MessageBox.Show("System must be stopped to Save Parameters.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -132,7 +132,6 @@ namespace SmartVuEC
 
         public void menuSpeedMon_Click(object eventSender, System.EventArgs eventArgs)
         {
-            ushort idx = NsCommon.Common.currentTextBox;
             frmScreen.Default.Top = this.Top;
             frmScreen.Default.Left = this.Left;
             CloseMain();
@@ -197,8 +196,8 @@ namespace SmartVuEC
             {
                 foreach (ushort Index in TextBoxes.Keys)
                 {
-                    TextBoxes[(ushort)Index].RegisterVal.Text = (0).ToString();
-                    NsCommon.Common.currentTextVal = (0).ToString();
+                    TextBoxes[Index].RegisterVal.Text = "0";
+                    NsCommon.Common.currentTextVal = "0";
                 }
                 ProgBarG.Value = 0;
                 ProgBarS.Value = 0;
@@ -648,7 +647,6 @@ namespace SmartVuEC
             }
             ushort currentTextBox = 0;
             NsRegTextBox.RegTextBox enteredBox = (NsRegTextBox.RegTextBox)sender;
-            Dictionary<Int16, NsRegisterDisplay.RegisterDisplay> tmpUnits = new Dictionary<Int16, NsRegisterDisplay.RegisterDisplay>();
             //get current textbox from index
             currentTextBox = enteredBox.Register;
 
@@ -693,11 +691,10 @@ namespace SmartVuEC
         public void UpdateTextBoxesALL()
         {
             CYNOREN_RS232.BaseComm.eCommStats Result = CYNOREN_RS232.BaseComm.eCommStats.OK;
-            List<Int16> values;
             try
             {
                 // Update all parameters
-                if (NsCommon.Common.NeedToUpdateAll == true)
+                if (NsCommon.Common.NeedToUpdateAll)
                 {
                     Result = NsCommon.Common.UpdateRegisters(5, 31, false);
                     if (Result == CYNOREN_RS232.BaseComm.eCommStats.OK)
@@ -729,8 +726,6 @@ namespace SmartVuEC
                 }
                 NsCommon.Common.SysTeeth = (ushort)(MyRegs.Register(SDGRegs.XA_TeethID).uValueRaw);
 
-                values = new List<short>();
-
                 NsCommon.Common.SysTeeth = (ushort)(MyRegs.Register(SDGRegs.XA_TeethID).uValueRaw);
                 try
                 {
@@ -739,17 +734,17 @@ namespace SmartVuEC
                     TextBoxes[SDGRegs.XA_StartingFuelStartPointID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_StartingFuelStartPointID).sValueScaled;
                     TextBoxes[SDGRegs.XA_OverspeedID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_OverspeedID).sValueScaled;
                     TextBoxes[SDGRegs.XA_TeethID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_TeethID).sValueScaled;
-                    TextBoxes[SDGRegs.XA_FixedSpeed1ID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_FixedSpeed1ID).sValueScaled; ;
-                    TextBoxes[SDGRegs.XA_Droop1ID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_Droop1ID).sValueScaled; ;
+                    TextBoxes[SDGRegs.XA_FixedSpeed1ID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_FixedSpeed1ID).sValueScaled;
+                    TextBoxes[SDGRegs.XA_Droop1ID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_Droop1ID).sValueScaled;
                     TextBoxes[SDGRegs.XA_FixedSpeed2ID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_FixedSpeed2ID).sValueScaled;
                     TextBoxes[SDGRegs.XA_Droop2ID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_Droop2ID).sValueScaled;
-                    TextBoxes[SDGRegs.XA_FixedSpeed3ID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_FixedSpeed3ID).sValueScaled; ;
+                    TextBoxes[SDGRegs.XA_FixedSpeed3ID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_FixedSpeed3ID).sValueScaled;
                     TextBoxes[SDGRegs.XA_Droop3ID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_Droop3ID).sValueScaled;
                     TextBoxes[SDGRegs.XA_RPMminID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_RPMminID).sValueScaled;
                     TextBoxes[SDGRegs.XA_RPMmaxID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_RPMmaxID).sValueScaled;
                     TextBoxes[SDGRegs.XA_DroopVarSpeedID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_DroopVarSpeedID).sValueScaled;
-                    TextBoxes[SDGRegs.XA_ADCminID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_ADCminID).sValueScaled; ;
-                    TextBoxes[SDGRegs.XA_ADCmaxID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_ADCmaxID).sValueScaled; ;
+                    TextBoxes[SDGRegs.XA_ADCminID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_ADCminID).sValueScaled;
+                    TextBoxes[SDGRegs.XA_ADCmaxID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_ADCmaxID).sValueScaled;
                     TextBoxes[SDGRegs.XA_GainID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_GainID).sValueScaled;
                     ProgBarG.Value = Math.Min((int)MyRegs.Register(SDGRegs.XA_GainID).dValueScaled, ProgBarG.Maximum);
                     ((NsRegTextBox.RegTextBox)TextBoxes[SDGRegs.XA_StabilityID].RegisterVal).Value = MyRegs.Register(SDGRegs.XA_StabilityID).dValueScaled;
@@ -762,7 +757,7 @@ namespace SmartVuEC
                     TextBoxes[SDGRegs.XA_SpeedRequestID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_SpeedRequestID).sValueScaled;
                     TextBoxes[SDGRegs.XA_VelocityID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_VelocityID).sValueScaled;
                     _Text2_29.Text = MyRegs.Register(SDGRegs.XA_VelocityID).uValueRaw.ToString(); // micro-seconds     
-                    NsCommon.Common.isRunning = MyRegs.Register(SDGRegs.XA_VelocityID).uValueRaw != 0 ? true : false;
+                    NsCommon.Common.isRunning = MyRegs.Register(SDGRegs.XA_VelocityID).uValueRaw != 0;
                     TextBoxes[SDGRegs.XA_TeethID].RegisterVal.Enabled = !NsCommon.Common.isRunning;
                 }
                 catch { };
@@ -1063,7 +1058,7 @@ namespace SmartVuEC
 
             ushort currentTextBox = NsCommon.Common.currentTextBox;
             CurrentVal = Convert.ToInt16(TextBoxes[currentTextBox].RegisterVal.Text);
-            CurrentVal += (short)value;
+            CurrentVal += value;
             NsRegTextBox.RegTextBox currTextBox = (NsRegTextBox.RegTextBox)TextBoxes[currentTextBox].RegisterVal;
             currTextBox.Value = CurrentVal;
             SaveTextBoxValue((NsRegTextBox.RegTextBox)TextBoxes[NsCommon.Common.currentTextBox].RegisterVal);
