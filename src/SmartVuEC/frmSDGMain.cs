@@ -1021,7 +1021,7 @@ namespace SmartVuEC
             }
             else if (UpDownTimeHeld > UpDownTimeHeldStep1)
             {
-                ChangeValueUpDownBox(UpDownTimeHeldStep2);
+                ChangeValueUpDownBox(10);
             }
             else
             {
@@ -1106,14 +1106,14 @@ namespace SmartVuEC
         private void SaveTODevice()
         {
             Timer1.Enabled = false;
-            NsCommon.Common.SaveToAPing(1);
+            NsCommon.Common.SaveToAPing(AFR201Regs.ePingVal.SAVE);
             frmProgress.Default.Text = "Saving Data to this device";
             frmProgress.Default.Show(this);
 
             for (int i = 0; i <= 22; i++)
             {
                 frmProgress.Default.ProgressBar1.Value = i;
-                Thread.Sleep(UpDownTimeHeldStep2);
+                Thread.Sleep(10);
                 Application.DoEvents();
             }
 
