@@ -22,8 +22,7 @@ namespace Param
 		public static string GetName<T>(T item) where T : class
 		{
 		  var properties = typeof(T).GetProperties();
-		  var name = properties[0].Name;
-		  return name;
+		  return properties[0].Name;
 		}
 	}
 }
