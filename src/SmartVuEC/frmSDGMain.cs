@@ -17,7 +17,7 @@ namespace SmartVuEC
         private const int UpDownTimeHeldStep2 = 10;
 
         private ePotCalState PotCalState = ePotCalState.IDLE;
-        private int TempVar = 0;
+        private int ShownCount = 0;
         private int DefaultTimerInterval = 1000;
 
         private int UpDownTimeHeld = 0;
@@ -108,7 +108,7 @@ namespace SmartVuEC
 
         public void mnuSaveAs_Click(object eventSender, System.EventArgs eventArgs)
         {
-            if (NsCommon.Common.isRunning == true)
+            if (NsCommon.Common.isRunning)
             {
                 MessageBox.Show("System must be stopped to Save Parameters.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -132,7 +132,6 @@ namespace SmartVuEC
 
         public void menuSpeedMon_Click(object eventSender, System.EventArgs eventArgs)
         {
-            ushort idx = NsCommon.Common.currentTextBox;
             frmScreen.Default.Top = this.Top;
             frmScreen.Default.Left = this.Left;
             CloseMain();
@@ -152,17 +151,17 @@ namespace SmartVuEC
 
         public void mnuAbout_Click(object eventSender, System.EventArgs eventArgs)
         {
-            frmAbout VarfrmAbout = new frmAbout();
-            VarfrmAbout.ShowDialog(this);
+            frmAbout about = new frmAbout();
+            about.ShowDialog(this);
         }
 
         private void selectAll(ushort index)
         {
             if (TextBoxes[index].RegisterVal is TextBox)
             {
-                TextBox cmpx = TextBoxes[index].RegisterVal as TextBox;
-                cmpx.SelectionStart = 0;
-                cmpx.SelectionLength = TextBoxes[index].RegisterVal.Text.Length;
+                TextBox textBox = TextBoxes[index].RegisterVal as TextBox;
+                textBox.SelectionStart = 0;
+                textBox.SelectionLength = TextBoxes[index].RegisterVal.Text.Length;
             }
         }
 
@@ -185,8 +184,8 @@ namespace SmartVuEC
             {
                 if (item.Value.RegisterVal is NsRegTextBox.RegTextBox)
                 {
-                    NsRegTextBox.RegTextBox cmpx = (NsRegTextBox.RegTextBox)item.Value.RegisterVal;
-                    cmpx.Enabled = Enable;
+                    NsRegTextBox.RegTextBox regTextBox = (NsRegTextBox.RegTextBox)item.Value.RegisterVal;
+                    regTextBox.Enabled = Enable;
                 }
             }           
         }
@@ -197,8 +196,8 @@ namespace SmartVuEC
             {
                 foreach (ushort Index in TextBoxes.Keys)
                 {
-                    TextBoxes[(ushort)Index].RegisterVal.Text = (0).ToString();
-                    NsCommon.Common.currentTextVal = (0).ToString();
+                    TextBoxes[Index].RegisterVal.Text = "0";
+                    NsCommon.Common.currentTextVal = "0";
                 }
                 ProgBarG.Value = 0;
                 ProgBarS.Value = 0;
@@ -219,25 +218,25 @@ namespace SmartVuEC
                 {
                     if (item.Value.RegisterVal is NsRegTextBox.RegTextBox)
                     {
-                        NsRegTextBox.RegTextBox cmpx = (NsRegTextBox.RegTextBox)item.Value.RegisterVal;
-                        cmpx.SaveHandler -= SaveTextBoxValue;
-                        cmpx.SaveHandler += SaveTextBoxValue;
-                        cmpx.Enter -= Text2_Enter;
-                        cmpx.Enter += Text2_Enter;
+                        NsRegTextBox.RegTextBox regTextBox = (NsRegTextBox.RegTextBox)item.Value.RegisterVal;
+                        regTextBox.SaveHandler -= SaveTextBoxValue;
+                        regTextBox.SaveHandler += SaveTextBoxValue;
+                        regTextBox.Enter -= Text2_Enter;
+                        regTextBox.Enter += Text2_Enter;
                         if (item.Value.Units != null)
                         {
-                            item.Value.Units.Text = NsCommon.Common.GetStringValue(MyRegs.Register(cmpx.Register).unitTypeDisplay);
+                            item.Value.Units.Text = NsCommon.Common.GetStringValue(MyRegs.Register(regTextBox.Register).unitTypeDisplay);
                         }
-                        cmpx.MaxValue = MyRegs.Register(cmpx.Register).maxValue;
-                        cmpx.MinValue = MyRegs.Register(cmpx.Register).minValue;
-                        cmpx.DisplayFormat = MyRegs.Register(cmpx.Register).displayformat;
+                        regTextBox.MaxValue = MyRegs.Register(regTextBox.Register).maxValue;
+                        regTextBox.MinValue = MyRegs.Register(regTextBox.Register).minValue;
+                        regTextBox.DisplayFormat = MyRegs.Register(regTextBox.Register).displayformat;
                     }
                     if (item.Value.RegisterVal is NsRegLabel.RegLabel)
                     {
-                        NsRegLabel.RegLabel cmpx = (NsRegLabel.RegLabel)item.Value.RegisterVal;
+                        NsRegLabel.RegLabel regLabel = (NsRegLabel.RegLabel)item.Value.RegisterVal;
                         if (item.Value.Units != null)
                         {
-                            item.Value.Units.Text = NsCommon.Common.GetStringValue(MyRegs.Register(cmpx.Register).unitTypeDisplay);
+                            item.Value.Units.Text = NsCommon.Common.GetStringValue(MyRegs.Register(regLabel.Register).unitTypeDisplay);
                         }
 
                     }
@@ -269,9 +268,9 @@ namespace SmartVuEC
                 {
                     if (item.Value.RegisterVal is NsRegTextBox.RegTextBox)
                     {
-                        NsRegTextBox.RegTextBox cmpx = (NsRegTextBox.RegTextBox)item.Value.RegisterVal;
-                        cmpx.SaveHandler -= SaveTextBoxValue;
-                        cmpx.Enter -= Text2_Enter;
+                        NsRegTextBox.RegTextBox regTextBox = (NsRegTextBox.RegTextBox)item.Value.RegisterVal;
+                        regTextBox.SaveHandler -= SaveTextBoxValue;
+                        regTextBox.Enter -= Text2_Enter;
                     }
                 }
                 foreach (Button item in cmdDN1)
@@ -574,11 +573,11 @@ namespace SmartVuEC
         public void cmdUP_MouseDown(object eventSender, MouseEventArgs eventArgs)
         {
             Timer1.Enabled = false;
-            Int16 Button = (short)((int)eventArgs.Button >> 20); // Left 1, Right 2, Middle 4
+            Int16 mouseButton = (short)((int)eventArgs.Button >> 20); // Left 1, Right 2, Middle 4
             ushort index = 0;
-            Button cmpx = (Button)eventSender;
-            index = NsCommon.Common.GetIndex(cmdUP1, cmpx);
-            if (Button > 1)
+            Button button = (Button)eventSender;
+            index = NsCommon.Common.GetIndex(cmdUP1, button);
+            if (mouseButton > 1)
             {
                 return;
             }
@@ -647,10 +646,9 @@ namespace SmartVuEC
                 return;
             }
             ushort currentTextBox = 0;
-            NsRegTextBox.RegTextBox me = (NsRegTextBox.RegTextBox)sender;
-            Dictionary<Int16, NsRegisterDisplay.RegisterDisplay> tmpUnits = new Dictionary<Int16, NsRegisterDisplay.RegisterDisplay>();
+            NsRegTextBox.RegTextBox enteredBox = (NsRegTextBox.RegTextBox)sender;
             //get current textbox from index
-            currentTextBox = me.Register;
+            currentTextBox = enteredBox.Register;
 
             if (SDGRegs.XA_GainID == currentTextBox)
             {
@@ -693,11 +691,10 @@ namespace SmartVuEC
         public void UpdateTextBoxesALL()
         {
             CYNOREN_RS232.BaseComm.eCommStats Result = CYNOREN_RS232.BaseComm.eCommStats.OK;
-            List<Int16> values;
             try
             {
                 // Update all parameters
-                if (NsCommon.Common.NeedToUpdateAll == true)
+                if (NsCommon.Common.NeedToUpdateAll)
                 {
                     Result = NsCommon.Common.UpdateRegisters(5, 31, false);
                     if (Result == CYNOREN_RS232.BaseComm.eCommStats.OK)
@@ -729,8 +726,6 @@ namespace SmartVuEC
                 }
                 NsCommon.Common.SysTeeth = (ushort)(MyRegs.Register(SDGRegs.XA_TeethID).uValueRaw);
 
-                values = new List<short>();
-
                 NsCommon.Common.SysTeeth = (ushort)(MyRegs.Register(SDGRegs.XA_TeethID).uValueRaw);
                 try
                 {
@@ -739,17 +734,17 @@ namespace SmartVuEC
                     TextBoxes[SDGRegs.XA_StartingFuelStartPointID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_StartingFuelStartPointID).sValueScaled;
                     TextBoxes[SDGRegs.XA_OverspeedID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_OverspeedID).sValueScaled;
                     TextBoxes[SDGRegs.XA_TeethID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_TeethID).sValueScaled;
-                    TextBoxes[SDGRegs.XA_FixedSpeed1ID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_FixedSpeed1ID).sValueScaled; ;
-                    TextBoxes[SDGRegs.XA_Droop1ID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_Droop1ID).sValueScaled; ;
+                    TextBoxes[SDGRegs.XA_FixedSpeed1ID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_FixedSpeed1ID).sValueScaled;
+                    TextBoxes[SDGRegs.XA_Droop1ID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_Droop1ID).sValueScaled;
                     TextBoxes[SDGRegs.XA_FixedSpeed2ID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_FixedSpeed2ID).sValueScaled;
                     TextBoxes[SDGRegs.XA_Droop2ID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_Droop2ID).sValueScaled;
-                    TextBoxes[SDGRegs.XA_FixedSpeed3ID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_FixedSpeed3ID).sValueScaled; ;
+                    TextBoxes[SDGRegs.XA_FixedSpeed3ID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_FixedSpeed3ID).sValueScaled;
                     TextBoxes[SDGRegs.XA_Droop3ID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_Droop3ID).sValueScaled;
                     TextBoxes[SDGRegs.XA_RPMminID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_RPMminID).sValueScaled;
                     TextBoxes[SDGRegs.XA_RPMmaxID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_RPMmaxID).sValueScaled;
                     TextBoxes[SDGRegs.XA_DroopVarSpeedID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_DroopVarSpeedID).sValueScaled;
-                    TextBoxes[SDGRegs.XA_ADCminID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_ADCminID).sValueScaled; ;
-                    TextBoxes[SDGRegs.XA_ADCmaxID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_ADCmaxID).sValueScaled; ;
+                    TextBoxes[SDGRegs.XA_ADCminID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_ADCminID).sValueScaled;
+                    TextBoxes[SDGRegs.XA_ADCmaxID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_ADCmaxID).sValueScaled;
                     TextBoxes[SDGRegs.XA_GainID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_GainID).sValueScaled;
                     ProgBarG.Value = Math.Min((int)MyRegs.Register(SDGRegs.XA_GainID).dValueScaled, ProgBarG.Maximum);
                     ((NsRegTextBox.RegTextBox)TextBoxes[SDGRegs.XA_StabilityID].RegisterVal).Value = MyRegs.Register(SDGRegs.XA_StabilityID).dValueScaled;
@@ -762,7 +757,7 @@ namespace SmartVuEC
                     TextBoxes[SDGRegs.XA_SpeedRequestID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_SpeedRequestID).sValueScaled;
                     TextBoxes[SDGRegs.XA_VelocityID].RegisterVal.Text = MyRegs.Register(SDGRegs.XA_VelocityID).sValueScaled;
                     _Text2_29.Text = MyRegs.Register(SDGRegs.XA_VelocityID).uValueRaw.ToString(); // micro-seconds     
-                    NsCommon.Common.isRunning = MyRegs.Register(SDGRegs.XA_VelocityID).uValueRaw != 0 ? true : false;
+                    NsCommon.Common.isRunning = MyRegs.Register(SDGRegs.XA_VelocityID).uValueRaw != 0;
                     TextBoxes[SDGRegs.XA_TeethID].RegisterVal.Enabled = !NsCommon.Common.isRunning;
                 }
                 catch { };
@@ -778,18 +773,18 @@ namespace SmartVuEC
                 StatusBar1.Items[2].Text = "Unknown problem - please restart";
 
                 System.Diagnostics.StackTrace stackTrace = new System.Diagnostics.StackTrace(true);
-                string tmp = "";
+                string trace = "";
                 int i = 0;
 
                 while (i < stackTrace.FrameCount)
                 {
                     System.Diagnostics.StackFrame stackFrame = stackTrace.GetFrame(i);
-                    tmp += " Method " + stackFrame.GetMethod();
-                    tmp += " FileName" + stackFrame.GetFileName();
-                    tmp += "Line Number" + stackFrame.GetFileLineNumber() + Environment.NewLine;
+                    trace += " Method " + stackFrame.GetMethod();
+                    trace += " FileName" + stackFrame.GetFileName();
+                    trace += "Line Number" + stackFrame.GetFileLineNumber() + Environment.NewLine;
                     i++;
                 }
-                MessageBox.Show(tmp);
+                MessageBox.Show(trace);
                 NsCommon.Common.show_error("Timer1_Timer, a modbus error occured " + excep.ToString(), this);
                 MakeUIEventHandlersActive(true);
             }
@@ -829,12 +824,12 @@ namespace SmartVuEC
 
         private void frmSDGMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            DialogResult dig;
+            DialogResult answer;
             if (NsCommon.Common.quitTemp == false)
             {
-                dig = MessageBoxEx.Show(this, "Are you sure you want to quit SmartVU? Saving to a configuation file may be important.",
+                answer = MessageBoxEx.Show(this, "Are you sure you want to quit SmartVU? Saving to a configuation file may be important.",
                                                   "Quit SmartVU?", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-                if (dig == DialogResult.No)
+                if (answer == DialogResult.No)
                 {
                     e.Cancel = true;
                 }
@@ -849,7 +844,7 @@ namespace SmartVuEC
         private List<Int16> LoadDumpFromFile()
         {
             OpenFileDialog dlg = new OpenFileDialog();
-            List<Int16> tmp_values = new List<Int16>();
+            List<Int16> values = new List<Int16>();
             try
             {
                 dlg.FilterIndex = 1;
@@ -865,20 +860,20 @@ namespace SmartVuEC
                     this.Text = NsCommon.Common.SDGName;
                     System.IO.FileStream fS = new System.IO.FileStream(dlg.FileName, System.IO.FileMode.Open);
                     System.IO.TextReader tR = new System.IO.StreamReader(fS);
-                    string tmp_value = null;
-                    while ((tmp_value = tR.ReadLine()) != null)
+                    string line = null;
+                    while ((line = tR.ReadLine()) != null)
                     {
-                        tmp_values.Add(Convert.ToInt16(tmp_value));
+                        values.Add(Convert.ToInt16(line));
                     }
                     tR.Close();
-                    return tmp_values;
+                    return values;
                 }
             }
             catch (Exception e)
             {
                 // nothing may be ok     
             }
-            return tmp_values;
+            return values;
         }
 
         private void InitComm()
@@ -917,7 +912,7 @@ namespace SmartVuEC
             {
 
                 ResourceManager rm = new ResourceManager("SmartVuEC.AFR_Registers", typeof(frmSDGMain).Assembly);
-                string TempVar = null;
+                string translation = null;
 
                 TranslateForm.TranslationHelper.TranslateForm(culture.Name, this, typeof(frmSDGMain));
                 foreach (KeyValuePair<ushort, NsRegisterDisplay.RegisterDisplay> item in TextBoxes)
@@ -927,10 +922,10 @@ namespace SmartVuEC
                         NsRegTextBox.RegTextBox myRegTextBox = (NsRegTextBox.RegTextBox)item.Value.RegisterVal;
                         if (item.Value.Description != null)
                         {
-                            TempVar = rm.GetString(MyRegs.Register(myRegTextBox.Register).Description, culture);
-                            if (TempVar != null)
+                            translation = rm.GetString(MyRegs.Register(myRegTextBox.Register).Description, culture);
+                            if (translation != null)
                             {
-                                item.Value.Description.Text = TempVar;
+                                item.Value.Description.Text = translation;
                             }
                             else
                             {
@@ -941,17 +936,17 @@ namespace SmartVuEC
                     }
                     if (item.Value.RegisterVal is NsRegLabel.RegLabel)
                     {
-                        NsRegLabel.RegLabel myRegTextBox = (NsRegLabel.RegLabel)item.Value.RegisterVal;
+                        NsRegLabel.RegLabel myRegLabel = (NsRegLabel.RegLabel)item.Value.RegisterVal;
                         if (item.Value.Description != null)
                         {
-                            TempVar = rm.GetString(MyRegs.Register(myRegTextBox.Register).Description, culture);
-                            if (TempVar != null)
+                            translation = rm.GetString(MyRegs.Register(myRegLabel.Register).Description, culture);
+                            if (translation != null)
                             {
-                                item.Value.Description.Text = TempVar;
+                                item.Value.Description.Text = translation;
                             }
                             else
                             {
-                                item.Value.Description.Text = MyRegs.Register(myRegTextBox.Register).Description;
+                                item.Value.Description.Text = MyRegs.Register(myRegLabel.Register).Description;
                             }
                         }
                     }
@@ -967,8 +962,8 @@ namespace SmartVuEC
 
         public void MakeXMLFile()
         {
-            string TempVar = "";
-            System.IO.StreamWriter xx = new System.IO.StreamWriter(@"c:\tem1\XMLStuff.txt");
+            string description = "";
+            System.IO.StreamWriter writer = new System.IO.StreamWriter(@"c:\tem1\XMLStuff.txt");
             foreach (KeyValuePair<ushort, NsRegisterDisplay.RegisterDisplay> item in TextBoxes)
             {
                 if (item.Value.RegisterVal is NsRegTextBox.RegTextBox)
@@ -977,15 +972,15 @@ namespace SmartVuEC
                 }
                 if (item.Value.RegisterVal is NsRegLabel.RegLabel)
                 {
-                    NsRegLabel.RegLabel myRegTextBox = (NsRegLabel.RegLabel)item.Value.RegisterVal;
+                    NsRegLabel.RegLabel myRegLabel = (NsRegLabel.RegLabel)item.Value.RegisterVal;
                     if (item.Value.Description != null)
                     {
-                        TempVar = MyRegs.Register(myRegTextBox.Register).Description;
+                        description = MyRegs.Register(myRegLabel.Register).Description;
                     }
-                    xx.WriteLine("<data name=\"" + TempVar + "\" xml:space=\"preserve\"><value>abcde</value> </data>");
+                    writer.WriteLine("<data name=\"" + description + "\" xml:space=\"preserve\"><value>abcde</value> </data>");
                 }
             }
-            xx.Close();
+            writer.Close();
         }
 
         private void chineseToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1006,7 +1001,7 @@ namespace SmartVuEC
         {
             Thread.Sleep(1000);
             Timer1.Enabled = true;
-            TempVar++;
+            ShownCount++;
         }
 
         private void tmrPIDup_Tick(object sender, EventArgs e)
@@ -1026,7 +1021,7 @@ namespace SmartVuEC
             }
             else if (UpDownTimeHeld > UpDownTimeHeldStep1)
             {
-                ChangeValueUpDownBox(UpDownTimeHeldStep2);
+                ChangeValueUpDownBox(10);
             }
             else
             {
@@ -1063,7 +1058,7 @@ namespace SmartVuEC
 
             ushort currentTextBox = NsCommon.Common.currentTextBox;
             CurrentVal = Convert.ToInt16(TextBoxes[currentTextBox].RegisterVal.Text);
-            CurrentVal += (short)value;
+            CurrentVal += value;
             NsRegTextBox.RegTextBox currTextBox = (NsRegTextBox.RegTextBox)TextBoxes[currentTextBox].RegisterVal;
             currTextBox.Value = CurrentVal;
             SaveTextBoxValue((NsRegTextBox.RegTextBox)TextBoxes[NsCommon.Common.currentTextBox].RegisterVal);
@@ -1111,14 +1106,14 @@ namespace SmartVuEC
         private void SaveTODevice()
         {
             Timer1.Enabled = false;
-            NsCommon.Common.SaveToAPing(1);
+            NsCommon.Common.SaveToAPing(AFR201Regs.ePingVal.SAVE);
             frmProgress.Default.Text = "Saving Data to this device";
             frmProgress.Default.Show(this);
 
             for (int i = 0; i <= 22; i++)
             {
                 frmProgress.Default.ProgressBar1.Value = i;
-                Thread.Sleep(UpDownTimeHeldStep2);
+                Thread.Sleep(10);
                 Application.DoEvents();
             }
 
