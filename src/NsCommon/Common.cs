@@ -235,8 +235,8 @@ namespace NsCommon
 
             if (tempStr == (Common.IAMAFR200))
             {
-                SECMemQTY = 0x3b;
-                InitASMBSERIAL(2000);
+                SECMemQTY = MEMORYQTY;
+                InitASMBSERIAL(COMTIMEOUT);
                 frmMain.Default.Timer1.Enabled = true;
                 frmMain.Default.menuSpeedMon.Enabled = true;
                 frmMain.Default.StatusBar1.Items[2].Text = "";
@@ -245,8 +245,8 @@ namespace NsCommon
             {
                 if (tempStr == (Common.IAMAFR201))
                 {
-                    SECMemQTY = 0x3b;
-                    InitASMBSERIAL(2000);
+                    SECMemQTY = MEMORYQTY;
+                    InitASMBSERIAL(COMTIMEOUT);
                     frmMain.Default.Timer1.Enabled = true;
                     frmMain.Default.menuSpeedMon.Enabled = true;
                     frmMain.Default.StatusBar1.Items[2].Text = "";
@@ -255,8 +255,8 @@ namespace NsCommon
                 {
                     if (tempStr == (Common.IAMEDG))
                     {
-                        SECMemQTY = 0x3b;
-                        InitASMBSERIAL(2000);
+                        SECMemQTY = MEMORYQTY;
+                        InitASMBSERIAL(COMTIMEOUT);
                         frmMain.Default.Timer1.Enabled = true;
                         frmMain.Default.menuSpeedMon.Enabled = true;
                         frmMain.Default.StatusBar1.Items[2].Text = "";
@@ -266,7 +266,7 @@ namespace NsCommon
                         if (tempStr == (Common.IAMICM200))
                         {
                             SECMemQTY = 10;
-                            InitASMBSERIAL(2000);
+                            InitASMBSERIAL(COMTIMEOUT);
                         }
                     }
                 }
@@ -516,7 +516,7 @@ namespace NsCommon
                             }
                         case "A":
                             {
-                                functionReturnValue = (short)(functionReturnValue + (short)(DROOPVAL * System.Math.Pow(16.0, j)));
+                                functionReturnValue = (short)(functionReturnValue + (short)(10.0 * System.Math.Pow(16.0, j)));
                                 break;
                             }
                         case "B":
