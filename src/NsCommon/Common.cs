@@ -299,7 +299,7 @@ namespace NsCommon
             int dBits = Convert.ToInt32(Configuration[2]);
             StopBits SBits = (StopBits)Convert.ToInt32(Configuration[3]);
             #endregion
-            DeviceComm.SetupDriver(PortName, Baud, dBits, (System.IO.Ports.Parity)CommParity, (System.IO.Ports.StopBits)SBits, 200, 200, Handshake.None);
+            DeviceComm.SetupDriver(PortName, Baud, dBits, CommParity, SBits, 200, 200, Handshake.None);
             DeviceComm.Address = Convert.ToUInt16(Common.CommNode);
             DeviceComm.OpenDriver();
         }
@@ -308,8 +308,7 @@ namespace NsCommon
         #region "Aping"
         public static ushort SaveToAPing(AFR201Regs.ePingVal value)
         {
-            ushort u = SaveToAPing((ushort)value);
-            return u;
+            return SaveToAPing((ushort)value);
         }
 
         public static ushort SaveToAPing(uint value)
@@ -347,9 +346,7 @@ namespace NsCommon
                 show_error("SaveToAPing - COMMON call" + ex.ToString());
                 return 0;
             }
-            ushort _ret = DeviceComm.ReadRegister(pingreg);
-
-            return _ret;
+            return DeviceComm.ReadRegister(pingreg);
         }
         #endregion
 
@@ -455,7 +452,7 @@ namespace NsCommon
                 mycomputer.Clear();
                 frmPrintScreen.Default.ShowDialog();
                 myForm.Refresh();
-                if (answerPrintScreen == true)
+                if (answerPrintScreen)
                 {
                     destPrinter = GlobalModule.Printers[printerArray[0]];
                     short nCopies = printerArray[1];
@@ -599,15 +596,12 @@ namespace NsCommon
 
         public static bool ExamineBit(int MyByte, int MyBit)
         {
-            bool functionReturnValue;
             int value = System.Convert.ToInt32(System.Math.Pow(2, MyBit - 1));
-            functionReturnValue = (MyByte & value) > 0;
-            return functionReturnValue;
+            return (MyByte & value) > 0;
         }
 
         public static string GetIntBinaryStringRemoveZeros(int n)
         {
-            string functionReturnValue = string.Empty;
             char[] b = new char[32]; int pos = 31; int i = 0;
             while (i<32)
             {
@@ -628,8 +622,7 @@ namespace NsCommon
                 str = "0";
             }
 
-            functionReturnValue = str;
-            return functionReturnValue;
+            return str;
         }
 
         public static ushort Write_Bit(ushort Register, ushort BitNumber, bool Value)
@@ -642,7 +635,7 @@ namespace NsCommon
             Holding = DeviceComm.ReadRegister(Register);
             err = (ushort)DeviceComm.Result;
             ushort NewByte = 0;
-            if (Value == true)
+            if (Value)
             {
                 NewByte = (ushort)(Holding | (ushort)(1 << BitNumber));
             }
@@ -756,7 +749,6 @@ namespace NsCommon
 
         public static string GetDefaultDocumentPath(string AppSubDir, bool CreateIfMissing)
         {
-            string functionReturnValue = null;
             string factoryPath;
             try
             {
@@ -770,18 +762,14 @@ namespace NsCommon
             }
             catch
             {
-                functionReturnValue = "";
-                return functionReturnValue;
+                return "";
             }
-            functionReturnValue = factoryPath;
-
-            return functionReturnValue;
+            return factoryPath;
         }
 
         public static string GetDefaultDocumentPath(bool CreateIfMissing)
         {
-            string functionReturnValue = GetDefaultDocumentPath(Application.ProductName, CreateIfMissing);
-            return functionReturnValue;
+            return GetDefaultDocumentPath(Application.ProductName, CreateIfMissing);
         }
 
         #endregion
@@ -790,31 +778,26 @@ namespace NsCommon
         #region "CONVERTIONS"
         public static double ConvertCtoF(uint TempC)
         {
-            double tempF = Math.Round((double)((TempC) * 9.0 / 5 + 32));
-            return tempF;
+            return Math.Round(TempC * 9.0 / 5 + 32);
         }
 
         public static double ConvertFtoC(double TempF)
         {
-            double tempC = Math.Round((double)(((TempF - 32) * 5 / 9)));
-            return tempC;
+            return Math.Round((TempF - 32) * 5 / 9);
         }
         public static ushort PercentToSteps(double percent)
         {
-            ushort step = System.Convert.ToUInt16((percent / 100 * AFRStepperSteps));
-            return step;
+            return System.Convert.ToUInt16(percent / 100 * AFRStepperSteps);
         }
 
         public static double StepsToPercent(short steps)
         {
-            double percent = Math.Round((double)((steps * 100.0) / AFRStepperSteps));
-            return percent;
+            return Math.Round(steps * 100.0 / AFRStepperSteps);
         }
         #endregion
 
         public static short UpdateStatusBarCommStatus(StatusStrip StatusBar)
         {
-            short functionReturnValue;
             short tempIOResult = (short)(DeviceComm.Result);
             switch (tempIOResult)
             {
@@ -850,30 +833,25 @@ namespace NsCommon
                     break;
             }
             CommStatus = tempIOResult;
-            functionReturnValue = tempIOResult;
-            return functionReturnValue;
+            return tempIOResult;
         }
         public static short SetBit(short InByte, short Bit)
         {
-            short functionReturnValue = (short)(InByte | (short)System.Math.Pow(2, Bit));
-            return functionReturnValue;
+            return (short)(InByte | (short)System.Math.Pow(2, Bit));
         }
 
         public static ushort SetBit(ushort InByte, ushort Bit)
         {
-            ushort functionReturnValue = (ushort)(InByte | (ushort)System.Math.Pow(2, Bit));
-            return functionReturnValue;
+            return (ushort)(InByte | (ushort)System.Math.Pow(2, Bit));
         }
         public static short ClearBit(short InByte, short Bit)
         {
-            short functionReturnValue = (short)(InByte & ~(short)System.Math.Pow(2, Bit));
-            return functionReturnValue;
+            return (short)(InByte & ~(short)System.Math.Pow(2, Bit));
         }
 
         public static ushort ClearBit(ushort InByte, ushort Bit)
         {
-            ushort functionReturnValue = (ushort)(InByte & ~(ushort)System.Math.Pow(2, Bit));
-            return functionReturnValue;
+            return (ushort)(InByte & ~(ushort)System.Math.Pow(2, Bit));
         }
         public static bool GetBit(short InByte, short Bit)
         {
@@ -906,8 +884,7 @@ namespace NsCommon
         public static string VersionCompiled()
         {
             System.Version MyVersion = Assembly.GetExecutingAssembly().GetName().Version;
-            string functionReturnValue = String.Format("{0}", MyVersion);
-            return functionReturnValue;
+            return String.Format("{0}", MyVersion);
         }
         public static string DateCompiled()
         {
@@ -917,21 +894,17 @@ namespace NsCommon
             BornonDate = BornonDate.AddDays(MyVersion.Build);
             Bornon = BornonDate.AddSeconds(MyVersion.Revision * 2);
             // double seconds for revision gives us 0 to 131,070 possible values.
-            string functionReturnValue = String.Format("{0:MM/dd/yyyy}", Bornon);
-
-            return functionReturnValue;
+            return String.Format("{0:MM/dd/yyyy}", Bornon);
         }
 
         public static string VersionDateCompiled()
         {
-            string functionReturnValue = String.Format("V:{0}  {1:MM/dd/yyyy}", VersionCompiled(), DateCompiled());
-            return functionReturnValue;
+            return String.Format("V:{0}  {1:MM/dd/yyyy}", VersionCompiled(), DateCompiled());
         }
 
         #region "Max min"
         public static bool CheckMax(double maxnum, System.Windows.Forms.Control TextBoxCtrl)
         {
-            bool functionReturnValue;
             if (Convert.ToDouble(TextBoxCtrl.Text) > maxnum)
             {
                 TextBoxCtrl.Focus();
@@ -940,8 +913,7 @@ namespace NsCommon
                 if (myanswer == System.Windows.Forms.DialogResult.Cancel)
                 {
                     Common.currentTextVal = '0'.ToString();
-                    functionReturnValue = false;
-                    return functionReturnValue;
+                    return false;
                 }
                 else
                 {
@@ -950,31 +922,26 @@ namespace NsCommon
                     {
                         Common.currentTextVal = System.Convert.ToString(maxnum - 1);
                     }
-                    functionReturnValue = false;
-                    return functionReturnValue;
+                    return false;
                 }
             }
             else
             {
-                functionReturnValue = true;
-                return functionReturnValue;
+                return true;
             }
         }
         public static bool CheckMin(double minnum, System.Windows.Forms.Control TextBoxCtrl)//whenever I call it, I must pass the tag of the control 
         {
-            bool functionReturnValue;
             if (Convert.ToDouble(TextBoxCtrl.Text) < minnum)
             {
                 MessageBoxEx.Show("The minimum value for " + TextBoxCtrl.Tag.ToString() + " cannot be less than " + minnum.ToString(), "Minimum Exceeded!");
                 TextBoxCtrl.Text = Common.currentTextVal;
                 TextBoxCtrl.Focus();
-                functionReturnValue = false;
-                return functionReturnValue;
+                return false;
             }
             else
             {
-                functionReturnValue = true;
-                return functionReturnValue;
+                return true;
             }
         }
         #endregion
@@ -1196,8 +1163,8 @@ namespace NsCommon
                 }
                 for (ushort i = 0; i < Regs.Count; i++)
                 {
-                    lMin = System.Convert.ToUInt16( Regs.GetKey((int)i));
-                    lMax = System.Convert.ToUInt16(Regs.GetKey((int)i));
+                    lMin = System.Convert.ToUInt16( Regs.GetKey(i));
+                    lMax = System.Convert.ToUInt16(Regs.GetKey(i));
                     for (int j = i; j < Regs.Count - 1; j++)
                     {
                         if ((System.Convert.ToUInt16(Regs.GetKey(j + 1)) - System.Convert.ToUInt16(Regs.GetKey(j))) == 1)
