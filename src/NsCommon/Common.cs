@@ -82,7 +82,7 @@ namespace NsCommon
             {Common.IAMEDG,new CommSetting(2)},
             {Common.IAMICM200,new CommSetting(3)}
         };
-        public static Dictionary<int, Conversion> MapScaling1 = new Dictionary<int, Conversion>()
+        public static Dictionary<int, Conversion> MapConversion = new Dictionary<int, Conversion>()
         {
             {1,new Conversion(0.054,0.558) /*New T-MAP sensor.*/},
             {2,new Conversion(0.0255,0.204) /*Standard 15 PSI MAP Sensor.*/},
@@ -231,9 +231,9 @@ namespace NsCommon
         #region "Common Setup and Shutdown"
         public static void setupSystem()
         {
-            string tempStr = myName;
+            string deviceName = myName;
 
-            if (tempStr == (Common.IAMAFR200))
+            if (deviceName == (Common.IAMAFR200))
             {
                 SECMemQTY = MEMORYQTY;
                 InitASMBSERIAL(COMTIMEOUT);
@@ -243,7 +243,7 @@ namespace NsCommon
             }
             else
             {
-                if (tempStr == (Common.IAMAFR201))
+                if (deviceName == (Common.IAMAFR201))
                 {
                     SECMemQTY = MEMORYQTY;
                     InitASMBSERIAL(COMTIMEOUT);
@@ -253,7 +253,7 @@ namespace NsCommon
                 }
                 else
                 {
-                    if (tempStr == (Common.IAMEDG))
+                    if (deviceName == (Common.IAMEDG))
                     {
                         SECMemQTY = MEMORYQTY;
                         InitASMBSERIAL(COMTIMEOUT);
@@ -263,7 +263,7 @@ namespace NsCommon
                     }
                     else
                     {
-                        if (tempStr == (Common.IAMICM200))
+                        if (deviceName == (Common.IAMICM200))
                         {
                             SECMemQTY = 10;
                             InitASMBSERIAL(COMTIMEOUT);
@@ -357,10 +357,10 @@ namespace NsCommon
             Form MyErr = new SmartVuEC.frmError(routine);
             MyErr.ShowDialog();
         }
-        public static void show_error(Exception routine, Form myform)
+        public static void show_error(Exception ex, Form myform)
         {
             Cursor.Current = Cursors.Default;
-            Form MyErr = new SmartVuEC.frmError(routine);
+            Form MyErr = new SmartVuEC.frmError(ex);
             MyErr.ShowDialog();
         }
         public static void show_error(string routine)
@@ -428,17 +428,17 @@ namespace NsCommon
         #region "Common Subs Functions"
         public static ushort GetIndex(Control[] Boxes, Control BoxToFind)
         {
-            ushort functionReturnValue = 0;
-            foreach (Control tempLoopVar_barGraph in Boxes)
+            ushort index = 0;
+            foreach (Control box in Boxes)
             {
-                if (tempLoopVar_barGraph != null)
+                if (box != null)
                 {
-                    if (tempLoopVar_barGraph.Name == BoxToFind.Name)
+                    if (box.Name == BoxToFind.Name)
                         break;
                 }
-                functionReturnValue = (ushort)(functionReturnValue+1);
+                index = (ushort)(index+1);
             }
-            return functionReturnValue;
+            return index;
         }
 
 
@@ -448,8 +448,8 @@ namespace NsCommon
             Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6.Printer destPrinter =new Printer();
             try
             {
-                Microsoft.VisualBasic.MyServices.ClipboardProxy mycomputer = new Microsoft.VisualBasic.Devices.Computer().Clipboard;
-                mycomputer.Clear();
+                Microsoft.VisualBasic.MyServices.ClipboardProxy clipboard = new Microsoft.VisualBasic.Devices.Computer().Clipboard;
+                clipboard.Clear();
                 frmPrintScreen.Default.ShowDialog();
                 myForm.Refresh();
                 if (answerPrintScreen)
@@ -458,15 +458,15 @@ namespace NsCommon
                     short nCopies = printerArray[1];
                     destPrinter.Orientation=printerArray[2];
                     //Create a bitmap to hold the screenshot
-                    using (System.Drawing.Bitmap region1 =new Bitmap(myForm.Width,myForm.Height, System.Drawing.Imaging.PixelFormat.Format32bppPArgb))
+                    using (System.Drawing.Bitmap screenshot =new Bitmap(myForm.Width,myForm.Height, System.Drawing.Imaging.PixelFormat.Format32bppPArgb))
                     //Create a graphics object from the bitmap
-                    using (System.Drawing.Graphics gfxScreenshot = Graphics.FromImage(region1))
+                    using (System.Drawing.Graphics gfxScreenshot = Graphics.FromImage(screenshot))
                     {
                         //Get the current screen of the form
                         gfxScreenshot.CopyFromScreen(myForm.Bounds.X, myForm.Bounds.Y, 0, 0, myForm.Bounds.Size, CopyPixelOperation.SourceCopy);
                         for (short i = 1; i<= nCopies ; i+=1)
                         {
-                            destPrinter.PaintPicture(region1, destPrinter.Width / 8,destPrinter.Height / 8,destPrinter.Width * 3 / 4,destPrinter.Height * 3 / 4,0,0, destPrinter.Width + 1000, destPrinter.Height);
+                            destPrinter.PaintPicture(screenshot, destPrinter.Width / 8,destPrinter.Height / 8,destPrinter.Width * 3 / 4,destPrinter.Height * 3 / 4,0,0, destPrinter.Width + 1000, destPrinter.Height);
                             destPrinter.EndDoc();
                         }
                     }
@@ -484,7 +484,7 @@ namespace NsCommon
         {
             short functionReturnValue = 0;
             short i = 0, j = 0;
-            string nn;
+            string digit;
             try
             {
                 if (sVal == "")
@@ -494,8 +494,8 @@ namespace NsCommon
                 j = 0;
                 for (i = (short)sVal.Length; i >= 1; i = (short)(i - 1))
                 {
-                    nn = sVal.Substring(i - 1, 1);
-                    switch (nn)
+                    digit = sVal.Substring(i - 1, 1);
+                    switch (digit)
                     {
                         case "0":
                         case "1":
@@ -508,7 +508,7 @@ namespace NsCommon
                         case "8":
                         case "9":
                             {
-                                functionReturnValue = (short)(functionReturnValue + short.Parse(nn) * System.Math.Pow(16.0, j));
+                                functionReturnValue = (short)(functionReturnValue + short.Parse(digit) * System.Math.Pow(16.0, j));
                                 break;
                             }
                         case "A":
@@ -749,22 +749,22 @@ namespace NsCommon
 
         public static string GetDefaultDocumentPath(string AppSubDir, bool CreateIfMissing)
         {
-            string factoryPath;
+            string documentPath;
             try
             {
-                factoryPath = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+                documentPath = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
-                factoryPath = factoryPath + @"\" + AppSubDir;
-                if (CreateIfMissing && !Directory.Exists(factoryPath))
+                documentPath = documentPath + @"\" + AppSubDir;
+                if (CreateIfMissing && !Directory.Exists(documentPath))
                 {
-                    Directory.CreateDirectory(factoryPath);
+                    Directory.CreateDirectory(documentPath);
                 }
             }
             catch
             {
                 return "";
             }
-            return factoryPath;
+            return documentPath;
         }
 
         public static string GetDefaultDocumentPath(bool CreateIfMissing)
@@ -798,8 +798,8 @@ namespace NsCommon
 
         public static short UpdateStatusBarCommStatus(StatusStrip StatusBar)
         {
-            short tempIOResult = (short)(DeviceComm.Result);
-            switch (tempIOResult)
+            short result = (short)(DeviceComm.Result);
+            switch (result)
             {
                 case 0:
                     StatusBar.Items[1].Text = "Connected";
@@ -813,27 +813,27 @@ namespace NsCommon
                 case 4:
                 case 5:
                 case 6:
-                    StatusBar.Items[0].Text = tempIOResult.ToString();
+                    StatusBar.Items[0].Text = result.ToString();
                     StatusBar.Items[1].BackColor = System.Drawing.Color.Red;
                     StatusBar.Items[1].Text = "Modbus exception";
                     NeedToUpdateAll = true;
                     break;
 
                 case 256:
-                    StatusBar.Items[0].Text = tempIOResult.ToString();
+                    StatusBar.Items[0].Text = result.ToString();
                     StatusBar.Items[1].BackColor = System.Drawing.Color.Red;
                     StatusBar.Items[1].Text = "Modbus Timeout";
                     NeedToUpdateAll = true;
                     break;
                 default:
-                    StatusBar.Items[0].Text =tempIOResult.ToString();
+                    StatusBar.Items[0].Text =result.ToString();
                     StatusBar.Items[1].BackColor = System.Drawing.Color.Red;
                     StatusBar.Items[1].Text = "Modbus Timeout";
                     NeedToUpdateAll = true;
                     break;
             }
-            CommStatus = tempIOResult;
-            return tempIOResult;
+            CommStatus = result;
+            return result;
         }
         public static short SetBit(short InByte, short Bit)
         {
