@@ -45,28 +45,28 @@ namespace SmartVuEC
         public CommSerial(short CommPort, string CommSetup)
         {
             string port = "COM" + (CommPort).ToString();
-            string[] paramss = CommSetup.Split(new char[] { ',' });
-            int baud = Convert.ToInt32(paramss[0]);
-            Parity par = Parity.None;
-            switch (paramss[1])
+            string[] settings = CommSetup.Split(new char[] { ',' });
+            int baud = Convert.ToInt32(settings[0]);
+            Parity parity = Parity.None;
+            switch (settings[1])
             {
                 case "N":
-                    par = Parity.None;
+                    parity = Parity.None;
                     break;
                 case "E":
-                    par = Parity.Even;
+                    parity = Parity.Even;
                     break;
                 case "O":
-                    par = Parity.Odd;
+                    parity = Parity.Odd;
                     break;
                 default:
-                    par = Parity.Odd;
+                    parity = Parity.Odd;
                     break;
             }
-            int bits = Convert.ToInt32(paramss[2]);
-            StopBits status = (StopBits)Convert.ToInt32(paramss[3]);
+            int bits = Convert.ToInt32(settings[2]);
+            StopBits stopBits = (StopBits)Convert.ToInt32(settings[3]);
 
-            initPort(port, baud, par, bits, status);
+            initPort(port, baud, parity, bits, stopBits);
         }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace SmartVuEC
 
         ~CommSerial()
         {
-            if (_serialPort != null && _serialPort.IsOpen == true)
+            if (_serialPort != null && _serialPort.IsOpen)
             {
                 _serialPort.Close();
             }
@@ -148,7 +148,7 @@ namespace SmartVuEC
 
         public void ClosePort()
         {
-            if (_serialPort.IsOpen == true)
+            if (_serialPort.IsOpen)
             {
                 _serialPort.Close();
             }
@@ -191,8 +191,7 @@ namespace SmartVuEC
 
         public short ReceiveChar()
         {
-            short Character = 0;
-            Character = (short)_serialPort.ReadByte();
+            short Character = (short)_serialPort.ReadByte();
             LastReceive.Add(Character);
             return Character;
         }
@@ -278,8 +277,7 @@ namespace SmartVuEC
         {
             _serialPort.DiscardInBuffer(); // Mono's ReadExisting throws TimeoutException when nothing is waiting
             Send(Data);
-            bool bresult = WaitforChar(Data, timeout);
-            return bresult;
+            return WaitforChar(Data, timeout);
         }
 
         /// <summary>
@@ -288,8 +286,7 @@ namespace SmartVuEC
         /// <returns></returns>
         public UInt16 CommReadByte()
         {
-            UInt16 tReading = (UInt16)_serialPort.ReadByte();
-            return tReading;
+            return (UInt16)_serialPort.ReadByte();
         }
 
         private void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
