@@ -18,24 +18,24 @@ namespace NsXMLConfig
 
         public static Dictionary<ushort, Param.CParam> Registers;
 
-        public XMLConfig(Dictionary<ushort, Param.CParam> m_Registers)
+        public XMLConfig(Dictionary<ushort, Param.CParam> registers)
         {
-            Registers = m_Registers;
+            Registers = registers;
         }
 
 
         public string OpenReadFileDialog()
         {
-            OpenFileDialog saveFileDialog1 = new OpenFileDialog();
+            OpenFileDialog openFileDialog1 = new OpenFileDialog();
 
-            saveFileDialog1.FilterIndex = 1;
-            saveFileDialog1.Filter = "Configuration Files (*.xml)|*.xml|All Files (*.*)|*.*";
-            saveFileDialog1.Title = "Open Configuration Files";
-            saveFileDialog1.FileName = "";
-            saveFileDialog1.ShowReadOnly = false;
+            openFileDialog1.FilterIndex = 1;
+            openFileDialog1.Filter = "Configuration Files (*.xml)|*.xml|All Files (*.*)|*.*";
+            openFileDialog1.Title = "Open Configuration Files";
+            openFileDialog1.FileName = "";
+            openFileDialog1.ShowReadOnly = false;
 
-            saveFileDialog1.ShowDialog();
-            return (saveFileDialog1.FileName);
+            openFileDialog1.ShowDialog();
+            return (openFileDialog1.FileName);
 
         }
 
@@ -67,10 +67,10 @@ namespace NsXMLConfig
                             {
                                 continue;   // a register the file lacks keeps its value and is not written
                             }
-                            int ret = (int)MyWrite(entry.Key, Registers[entry.Key].uValueRaw);
-                            if (ret != 0)
+                            CYNOREN_RS232.BaseComm.eCommStats ret = MyWrite(entry.Key, Registers[entry.Key].uValueRaw);
+                            if (ret != CYNOREN_RS232.BaseComm.eCommStats.OK)
                             {
-                                failed += Environment.NewLine + entry.Key + ": " + (CYNOREN_RS232.BaseComm.eCommStats)ret;
+                                failed += Environment.NewLine + entry.Key + ": " + ret;
                             }
                         }
                         catch (Exception ex)
@@ -96,25 +96,25 @@ namespace NsXMLConfig
 
         private bool ReadReg(XmlDocument xmldoc, ushort reg)
         {
-            XmlElement trendingCoordinates = xmldoc.SelectSingleNode(
+            XmlElement regElement = xmldoc.SelectSingleNode(
                 string.Format("//DeviceConfig//Reg[@ID='{0}']", reg)) as XmlElement;
-            if (trendingCoordinates == null)
+            if (regElement == null)
             {
                 return false;
             }
 
-            Registers[reg].Description = trendingCoordinates["Name"].InnerText;
-            Registers[reg].uValueRaw = Convert.ToUInt16(trendingCoordinates["Value"].InnerText);
-            Registers[reg].MyDataType = (Param.CParam.DataType)Enum.Parse(typeof(Param.CParam.DataType), trendingCoordinates["DataType"].InnerText);
-            Registers[reg].maxValue = Convert.ToDouble(trendingCoordinates["DataMax"].InnerText);
-            Registers[reg].minValue = Convert.ToDouble(trendingCoordinates["DataMin"].InnerText);
-            Registers[reg].scaling.gain = Convert.ToDouble(trendingCoordinates["ScalingGain"].InnerText);
-            Registers[reg].scaling.offset = Convert.ToDouble(trendingCoordinates["ScalingOffset"].InnerText);
+            Registers[reg].Description = regElement["Name"].InnerText;
+            Registers[reg].uValueRaw = Convert.ToUInt16(regElement["Value"].InnerText);
+            Registers[reg].MyDataType = (Param.CParam.DataType)Enum.Parse(typeof(Param.CParam.DataType), regElement["DataType"].InnerText);
+            Registers[reg].maxValue = Convert.ToDouble(regElement["DataMax"].InnerText);
+            Registers[reg].minValue = Convert.ToDouble(regElement["DataMin"].InnerText);
+            Registers[reg].scaling.gain = Convert.ToDouble(regElement["ScalingGain"].InnerText);
+            Registers[reg].scaling.offset = Convert.ToDouble(regElement["ScalingOffset"].InnerText);
             return true;
         }
 
 
-        public void ReadConfigFile2()
+        public void SaveSerializedConfigFile()
         {
             try
             {
@@ -147,7 +147,6 @@ namespace NsXMLConfig
 
 
                             ushort reg = item.Key;
-                            Type myType = item.Value.GetType();
 
                             XmlSerializer xmlSer = new XmlSerializer(item.Value.GetType(), "Registers");
 
@@ -268,13 +267,13 @@ namespace NsXMLConfig
         }
         public void WriteXml(XmlWriter writer)
         {
-            XmlSerializer uintSerializer = new XmlSerializer(typeof(ushort));
+            XmlSerializer keySerializer = new XmlSerializer(typeof(ushort));
             XmlSerializer cparamSerializer = new XmlSerializer(typeof(Param.CParam));
             foreach (ushort key in Registers.Keys)
             {
                 writer.WriteStartElement("item");
                 writer.WriteStartElement("key");
-                uintSerializer.Serialize(writer, key);
+                keySerializer.Serialize(writer, key);
                 writer.WriteEndElement();
                 writer.WriteStartElement("value");
                 Param.CParam obj = Registers[key];
