@@ -82,7 +82,7 @@ namespace NsCommon
             {Common.IAMEDG,new CommSetting(2)},
             {Common.IAMICM200,new CommSetting(3)}
         };
-        public static Dictionary<int, Conversion> MapScaling1 = new Dictionary<int, Conversion>()
+        public static Dictionary<int, Conversion> MapConversion = new Dictionary<int, Conversion>()
         {
             {1,new Conversion(0.054,0.558) /*New T-MAP sensor.*/},
             {2,new Conversion(0.0255,0.204) /*Standard 15 PSI MAP Sensor.*/},
@@ -231,42 +231,42 @@ namespace NsCommon
         #region "Common Setup and Shutdown"
         public static void setupSystem()
         {
-            string tempStr = myName;
+            string deviceName = myName;
 
-            if (tempStr == (Common.IAMAFR200))
+            if (deviceName == (Common.IAMAFR200))
             {
-                SECMemQTY = 0x3b;
-                InitASMBSERIAL(2000);
+                SECMemQTY = MEMORYQTY;
+                InitASMBSERIAL(COMTIMEOUT);
                 frmMain.Default.Timer1.Enabled = true;
                 frmMain.Default.menuSpeedMon.Enabled = true;
                 frmMain.Default.StatusBar1.Items[2].Text = "";
             }
             else
             {
-                if (tempStr == (Common.IAMAFR201))
+                if (deviceName == (Common.IAMAFR201))
                 {
-                    SECMemQTY = 0x3b;
-                    InitASMBSERIAL(2000);
+                    SECMemQTY = MEMORYQTY;
+                    InitASMBSERIAL(COMTIMEOUT);
                     frmMain.Default.Timer1.Enabled = true;
                     frmMain.Default.menuSpeedMon.Enabled = true;
                     frmMain.Default.StatusBar1.Items[2].Text = "";
                 }
                 else
                 {
-                    if (tempStr == (Common.IAMEDG))
+                    if (deviceName == (Common.IAMEDG))
                     {
-                        SECMemQTY = 0x3b;
-                        InitASMBSERIAL(2000);
+                        SECMemQTY = MEMORYQTY;
+                        InitASMBSERIAL(COMTIMEOUT);
                         frmMain.Default.Timer1.Enabled = true;
                         frmMain.Default.menuSpeedMon.Enabled = true;
                         frmMain.Default.StatusBar1.Items[2].Text = "";
                     }
                     else
                     {
-                        if (tempStr == (Common.IAMICM200))
+                        if (deviceName == (Common.IAMICM200))
                         {
                             SECMemQTY = 10;
-                            InitASMBSERIAL(2000);
+                            InitASMBSERIAL(COMTIMEOUT);
                         }
                     }
                 }
@@ -299,7 +299,7 @@ namespace NsCommon
             int dBits = Convert.ToInt32(Configuration[2]);
             StopBits SBits = (StopBits)Convert.ToInt32(Configuration[3]);
             #endregion
-            DeviceComm.SetupDriver(PortName, Baud, dBits, (System.IO.Ports.Parity)CommParity, (System.IO.Ports.StopBits)SBits, 200, 200, Handshake.None);
+            DeviceComm.SetupDriver(PortName, Baud, dBits, CommParity, SBits, 200, 200, Handshake.None);
             DeviceComm.Address = Convert.ToUInt16(Common.CommNode);
             DeviceComm.OpenDriver();
         }
@@ -308,8 +308,7 @@ namespace NsCommon
         #region "Aping"
         public static ushort SaveToAPing(AFR201Regs.ePingVal value)
         {
-            ushort u = SaveToAPing((ushort)value);
-            return u;
+            return SaveToAPing((ushort)value);
         }
 
         public static ushort SaveToAPing(uint value)
@@ -347,9 +346,7 @@ namespace NsCommon
                 show_error("SaveToAPing - COMMON call" + ex.ToString());
                 return 0;
             }
-            ushort _ret = DeviceComm.ReadRegister(pingreg);
-
-            return _ret;
+            return DeviceComm.ReadRegister(pingreg);
         }
         #endregion
 
@@ -360,10 +357,10 @@ namespace NsCommon
             Form MyErr = new SmartVuEC.frmError(routine);
             MyErr.ShowDialog();
         }
-        public static void show_error(Exception routine, Form myform)
+        public static void show_error(Exception ex, Form myform)
         {
             Cursor.Current = Cursors.Default;
-            Form MyErr = new SmartVuEC.frmError(routine);
+            Form MyErr = new SmartVuEC.frmError(ex);
             MyErr.ShowDialog();
         }
         public static void show_error(string routine)
@@ -431,17 +428,17 @@ namespace NsCommon
         #region "Common Subs Functions"
         public static ushort GetIndex(Control[] Boxes, Control BoxToFind)
         {
-            ushort functionReturnValue = 0;
-            foreach (Control tempLoopVar_barGraph in Boxes)
+            ushort index = 0;
+            foreach (Control box in Boxes)
             {
-                if (tempLoopVar_barGraph != null)
+                if (box != null)
                 {
-                    if (tempLoopVar_barGraph.Name == BoxToFind.Name)
+                    if (box.Name == BoxToFind.Name)
                         break;
                 }
-                functionReturnValue = (ushort)(functionReturnValue+1);
+                index = (ushort)(index+1);
             }
-            return functionReturnValue;
+            return index;
         }
 
 
@@ -451,25 +448,25 @@ namespace NsCommon
             Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6.Printer destPrinter =new Printer();
             try
             {
-                Microsoft.VisualBasic.MyServices.ClipboardProxy mycomputer = new Microsoft.VisualBasic.Devices.Computer().Clipboard;
-                mycomputer.Clear();
+                Microsoft.VisualBasic.MyServices.ClipboardProxy clipboard = new Microsoft.VisualBasic.Devices.Computer().Clipboard;
+                clipboard.Clear();
                 frmPrintScreen.Default.ShowDialog();
                 myForm.Refresh();
-                if (answerPrintScreen == true)
+                if (answerPrintScreen)
                 {
                     destPrinter = GlobalModule.Printers[printerArray[0]];
                     short nCopies = printerArray[1];
                     destPrinter.Orientation=printerArray[2];
                     //Create a bitmap to hold the screenshot
-                    using (System.Drawing.Bitmap region1 =new Bitmap(myForm.Width,myForm.Height, System.Drawing.Imaging.PixelFormat.Format32bppPArgb))
+                    using (System.Drawing.Bitmap screenshot =new Bitmap(myForm.Width,myForm.Height, System.Drawing.Imaging.PixelFormat.Format32bppPArgb))
                     //Create a graphics object from the bitmap
-                    using (System.Drawing.Graphics gfxScreenshot = Graphics.FromImage(region1))
+                    using (System.Drawing.Graphics gfxScreenshot = Graphics.FromImage(screenshot))
                     {
                         //Get the current screen of the form
                         gfxScreenshot.CopyFromScreen(myForm.Bounds.X, myForm.Bounds.Y, 0, 0, myForm.Bounds.Size, CopyPixelOperation.SourceCopy);
                         for (short i = 1; i<= nCopies ; i+=1)
                         {
-                            destPrinter.PaintPicture(region1, destPrinter.Width / 8,destPrinter.Height / 8,destPrinter.Width * 3 / 4,destPrinter.Height * 3 / 4,0,0, destPrinter.Width + 1000, destPrinter.Height);
+                            destPrinter.PaintPicture(screenshot, destPrinter.Width / 8,destPrinter.Height / 8,destPrinter.Width * 3 / 4,destPrinter.Height * 3 / 4,0,0, destPrinter.Width + 1000, destPrinter.Height);
                             destPrinter.EndDoc();
                         }
                     }
@@ -487,7 +484,7 @@ namespace NsCommon
         {
             short functionReturnValue = 0;
             short i = 0, j = 0;
-            string nn;
+            string digit;
             try
             {
                 if (sVal == "")
@@ -497,8 +494,8 @@ namespace NsCommon
                 j = 0;
                 for (i = (short)sVal.Length; i >= 1; i = (short)(i - 1))
                 {
-                    nn = sVal.Substring(i - 1, 1);
-                    switch (nn)
+                    digit = sVal.Substring(i - 1, 1);
+                    switch (digit)
                     {
                         case "0":
                         case "1":
@@ -511,12 +508,12 @@ namespace NsCommon
                         case "8":
                         case "9":
                             {
-                                functionReturnValue = (short)(functionReturnValue + short.Parse(nn) * System.Math.Pow(16.0, j));
+                                functionReturnValue = (short)(functionReturnValue + short.Parse(digit) * System.Math.Pow(16.0, j));
                                 break;
                             }
                         case "A":
                             {
-                                functionReturnValue = (short)(functionReturnValue + (short)(DROOPVAL * System.Math.Pow(16.0, j)));
+                                functionReturnValue = (short)(functionReturnValue + (short)(10.0 * System.Math.Pow(16.0, j)));
                                 break;
                             }
                         case "B":
@@ -599,15 +596,12 @@ namespace NsCommon
 
         public static bool ExamineBit(int MyByte, int MyBit)
         {
-            bool functionReturnValue;
             int value = System.Convert.ToInt32(System.Math.Pow(2, MyBit - 1));
-            functionReturnValue = (MyByte & value) > 0;
-            return functionReturnValue;
+            return (MyByte & value) > 0;
         }
 
         public static string GetIntBinaryStringRemoveZeros(int n)
         {
-            string functionReturnValue = string.Empty;
             char[] b = new char[32]; int pos = 31; int i = 0;
             while (i<32)
             {
@@ -628,8 +622,7 @@ namespace NsCommon
                 str = "0";
             }
 
-            functionReturnValue = str;
-            return functionReturnValue;
+            return str;
         }
 
         public static ushort Write_Bit(ushort Register, ushort BitNumber, bool Value)
@@ -642,7 +635,7 @@ namespace NsCommon
             Holding = DeviceComm.ReadRegister(Register);
             err = (ushort)DeviceComm.Result;
             ushort NewByte = 0;
-            if (Value == true)
+            if (Value)
             {
                 NewByte = (ushort)(Holding | (ushort)(1 << BitNumber));
             }
@@ -756,32 +749,27 @@ namespace NsCommon
 
         public static string GetDefaultDocumentPath(string AppSubDir, bool CreateIfMissing)
         {
-            string functionReturnValue = null;
-            string factoryPath;
+            string documentPath;
             try
             {
-                factoryPath = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+                documentPath = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
-                factoryPath = factoryPath + @"\" + AppSubDir;
-                if (CreateIfMissing && !Directory.Exists(factoryPath))
+                documentPath = documentPath + @"\" + AppSubDir;
+                if (CreateIfMissing && !Directory.Exists(documentPath))
                 {
-                    Directory.CreateDirectory(factoryPath);
+                    Directory.CreateDirectory(documentPath);
                 }
             }
             catch
             {
-                functionReturnValue = "";
-                return functionReturnValue;
+                return "";
             }
-            functionReturnValue = factoryPath;
-
-            return functionReturnValue;
+            return documentPath;
         }
 
         public static string GetDefaultDocumentPath(bool CreateIfMissing)
         {
-            string functionReturnValue = GetDefaultDocumentPath(Application.ProductName, CreateIfMissing);
-            return functionReturnValue;
+            return GetDefaultDocumentPath(Application.ProductName, CreateIfMissing);
         }
 
         #endregion
@@ -790,33 +778,28 @@ namespace NsCommon
         #region "CONVERTIONS"
         public static double ConvertCtoF(uint TempC)
         {
-            double tempF = Math.Round((double)((TempC) * 9.0 / 5 + 32));
-            return tempF;
+            return Math.Round(TempC * 9.0 / 5 + 32);
         }
 
         public static double ConvertFtoC(double TempF)
         {
-            double tempC = Math.Round((double)(((TempF - 32) * 5 / 9)));
-            return tempC;
+            return Math.Round((TempF - 32) * 5 / 9);
         }
         public static ushort PercentToSteps(double percent)
         {
-            ushort step = System.Convert.ToUInt16((percent / 100 * AFRStepperSteps));
-            return step;
+            return System.Convert.ToUInt16(percent / 100 * AFRStepperSteps);
         }
 
         public static double StepsToPercent(short steps)
         {
-            double percent = Math.Round((double)((steps * 100.0) / AFRStepperSteps));
-            return percent;
+            return Math.Round(steps * 100.0 / AFRStepperSteps);
         }
         #endregion
 
         public static short UpdateStatusBarCommStatus(StatusStrip StatusBar)
         {
-            short functionReturnValue;
-            short tempIOResult = (short)(DeviceComm.Result);
-            switch (tempIOResult)
+            short result = (short)(DeviceComm.Result);
+            switch (result)
             {
                 case 0:
                     StatusBar.Items[1].Text = "Connected";
@@ -830,50 +813,45 @@ namespace NsCommon
                 case 4:
                 case 5:
                 case 6:
-                    StatusBar.Items[0].Text = tempIOResult.ToString();
+                    StatusBar.Items[0].Text = result.ToString();
                     StatusBar.Items[1].BackColor = System.Drawing.Color.Red;
                     StatusBar.Items[1].Text = "Modbus exception";
                     NeedToUpdateAll = true;
                     break;
 
                 case 256:
-                    StatusBar.Items[0].Text = tempIOResult.ToString();
+                    StatusBar.Items[0].Text = result.ToString();
                     StatusBar.Items[1].BackColor = System.Drawing.Color.Red;
                     StatusBar.Items[1].Text = "Modbus Timeout";
                     NeedToUpdateAll = true;
                     break;
                 default:
-                    StatusBar.Items[0].Text =tempIOResult.ToString();
+                    StatusBar.Items[0].Text =result.ToString();
                     StatusBar.Items[1].BackColor = System.Drawing.Color.Red;
                     StatusBar.Items[1].Text = "Modbus Timeout";
                     NeedToUpdateAll = true;
                     break;
             }
-            CommStatus = tempIOResult;
-            functionReturnValue = tempIOResult;
-            return functionReturnValue;
+            CommStatus = result;
+            return result;
         }
         public static short SetBit(short InByte, short Bit)
         {
-            short functionReturnValue = (short)(InByte | (short)System.Math.Pow(2, Bit));
-            return functionReturnValue;
+            return (short)(InByte | (short)System.Math.Pow(2, Bit));
         }
 
         public static ushort SetBit(ushort InByte, ushort Bit)
         {
-            ushort functionReturnValue = (ushort)(InByte | (ushort)System.Math.Pow(2, Bit));
-            return functionReturnValue;
+            return (ushort)(InByte | (ushort)System.Math.Pow(2, Bit));
         }
         public static short ClearBit(short InByte, short Bit)
         {
-            short functionReturnValue = (short)(InByte & ~(short)System.Math.Pow(2, Bit));
-            return functionReturnValue;
+            return (short)(InByte & ~(short)System.Math.Pow(2, Bit));
         }
 
         public static ushort ClearBit(ushort InByte, ushort Bit)
         {
-            ushort functionReturnValue = (ushort)(InByte & ~(ushort)System.Math.Pow(2, Bit));
-            return functionReturnValue;
+            return (ushort)(InByte & ~(ushort)System.Math.Pow(2, Bit));
         }
         public static bool GetBit(short InByte, short Bit)
         {
@@ -906,8 +884,7 @@ namespace NsCommon
         public static string VersionCompiled()
         {
             System.Version MyVersion = Assembly.GetExecutingAssembly().GetName().Version;
-            string functionReturnValue = String.Format("{0}", MyVersion);
-            return functionReturnValue;
+            return String.Format("{0}", MyVersion);
         }
         public static string DateCompiled()
         {
@@ -917,21 +894,17 @@ namespace NsCommon
             BornonDate = BornonDate.AddDays(MyVersion.Build);
             Bornon = BornonDate.AddSeconds(MyVersion.Revision * 2);
             // double seconds for revision gives us 0 to 131,070 possible values.
-            string functionReturnValue = String.Format("{0:MM/dd/yyyy}", Bornon);
-
-            return functionReturnValue;
+            return String.Format("{0:MM/dd/yyyy}", Bornon);
         }
 
         public static string VersionDateCompiled()
         {
-            string functionReturnValue = String.Format("V:{0}  {1:MM/dd/yyyy}", VersionCompiled(), DateCompiled());
-            return functionReturnValue;
+            return String.Format("V:{0}  {1:MM/dd/yyyy}", VersionCompiled(), DateCompiled());
         }
 
         #region "Max min"
         public static bool CheckMax(double maxnum, System.Windows.Forms.Control TextBoxCtrl)
         {
-            bool functionReturnValue;
             if (Convert.ToDouble(TextBoxCtrl.Text) > maxnum)
             {
                 TextBoxCtrl.Focus();
@@ -940,8 +913,7 @@ namespace NsCommon
                 if (myanswer == System.Windows.Forms.DialogResult.Cancel)
                 {
                     Common.currentTextVal = '0'.ToString();
-                    functionReturnValue = false;
-                    return functionReturnValue;
+                    return false;
                 }
                 else
                 {
@@ -950,31 +922,26 @@ namespace NsCommon
                     {
                         Common.currentTextVal = System.Convert.ToString(maxnum - 1);
                     }
-                    functionReturnValue = false;
-                    return functionReturnValue;
+                    return false;
                 }
             }
             else
             {
-                functionReturnValue = true;
-                return functionReturnValue;
+                return true;
             }
         }
         public static bool CheckMin(double minnum, System.Windows.Forms.Control TextBoxCtrl)//whenever I call it, I must pass the tag of the control 
         {
-            bool functionReturnValue;
             if (Convert.ToDouble(TextBoxCtrl.Text) < minnum)
             {
                 MessageBoxEx.Show("The minimum value for " + TextBoxCtrl.Tag.ToString() + " cannot be less than " + minnum.ToString(), "Minimum Exceeded!");
                 TextBoxCtrl.Text = Common.currentTextVal;
                 TextBoxCtrl.Focus();
-                functionReturnValue = false;
-                return functionReturnValue;
+                return false;
             }
             else
             {
-                functionReturnValue = true;
-                return functionReturnValue;
+                return true;
             }
         }
         #endregion
@@ -1196,8 +1163,8 @@ namespace NsCommon
                 }
                 for (ushort i = 0; i < Regs.Count; i++)
                 {
-                    lMin = System.Convert.ToUInt16( Regs.GetKey((int)i));
-                    lMax = System.Convert.ToUInt16(Regs.GetKey((int)i));
+                    lMin = System.Convert.ToUInt16( Regs.GetKey(i));
+                    lMax = System.Convert.ToUInt16(Regs.GetKey(i));
                     for (int j = i; j < Regs.Count - 1; j++)
                     {
                         if ((System.Convert.ToUInt16(Regs.GetKey(j + 1)) - System.Convert.ToUInt16(Regs.GetKey(j))) == 1)
