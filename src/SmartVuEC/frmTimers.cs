@@ -21,17 +21,13 @@ namespace SmartVuEC
         {
             get
             {
-                frmTimers instance;
-                bool isdefault;
-                isdefault = (defaultInstance != null) && (defaultInstance.IsDisposed == false);
-                if (!isdefault)
+                if ((defaultInstance == null) || defaultInstance.IsDisposed)
                 {
                     defaultInstance = new frmTimers();
                     defaultInstance.FormClosed += defaultInstance_FormClosed;
                 }
 
-                instance = defaultInstance;
-                return instance;
+                return defaultInstance;
             }
         }
 
@@ -70,8 +66,7 @@ namespace SmartVuEC
                 lblO21HM.Text = "- - - - -";
                 lblO21DY.Text = "- - -";
                 lblO21YR.Text = "- -";
-                var waStart = 200;
-                Common.Wait(waStart);
+                Common.Wait(200);
                 getTimers(0);
                 lblENGHM.Text = hourminstr;
                 lblENGDY.Text = daystr;
@@ -677,7 +672,7 @@ namespace SmartVuEC
                 Microsoft.VisualBasic.FileSystem.FileOpen(fileNumber, appPath + "\\OBD-Codes.gac", Microsoft.VisualBasic.OpenMode.Input,
                     Microsoft.VisualBasic.OpenAccess.Default, Microsoft.VisualBasic.OpenShare.Default, -1);
 
-                while (Microsoft.VisualBasic.FileSystem.EOF(1) != true)
+                while (!Microsoft.VisualBasic.FileSystem.EOF(1))
                 {  //Read the file until end-of-file flag found
                     Microsoft.VisualBasic.FileSystem.Input(fileNumber, ref btempCodeIndex);
                     Microsoft.VisualBasic.FileSystem.Input(fileNumber, ref btempCodeDescr);
@@ -749,8 +744,7 @@ namespace SmartVuEC
 
         public void mnuAbout_Click(object eventSender, EventArgs eventArgs)
         {
-            var frmAbout1 = new frmAbout();
-            frmAbout1.ShowDialog(this);
+            new frmAbout().ShowDialog(this);
         }
 
         public void mnuPass_Click(object eventSender, EventArgs eventArgs)
@@ -765,7 +759,7 @@ namespace SmartVuEC
 
         public void frmTimers_KeyPress(object eventSender, KeyPressEventArgs eventArgs)
         {
-            int KeyAscii = (int)eventArgs.KeyChar;
+            int KeyAscii = eventArgs.KeyChar;
             if (KeyAscii == 27)
             {
                 this.Close();
