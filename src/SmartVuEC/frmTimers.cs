@@ -111,7 +111,7 @@ namespace SmartVuEC
             }
             resetTimes(200);
             Cursor.Current = Cursors.WaitCursor;
-            Common.SaveToAPing(100U);
+            Common.SaveToAPing(AFR201Regs.ePingVal.RESET_ENGINE_TIME);
             showTimes(200);
             Cursor.Current = Cursors.Default;
         }
@@ -134,7 +134,7 @@ namespace SmartVuEC
             }
             resetTimes(201);
             Cursor.Current = Cursors.WaitCursor;
-            Common.SaveToAPing(101U);
+            Common.SaveToAPing(AFR201Regs.ePingVal.RESET_O2_TIMER);
             showTimes(201);
             Cursor.Current = Cursors.Default;
         }
@@ -179,7 +179,7 @@ namespace SmartVuEC
                 return;
             }
 
-            Common.SaveToAPing(105U);
+            Common.SaveToAPing(AFR201Regs.ePingVal.RESET_ALL_TIMERS);
             resetTimes(200);
             resetTimes(201);
             resetTimes(202);
@@ -220,7 +220,7 @@ namespace SmartVuEC
                 return;
             }
 
-            Common.SaveToAPing(5001U);
+            Common.SaveToAPing(AFR201Regs.ePingVal.RESET_FAULT_LOG);
             cmdScan_Click(cmdScan, new EventArgs());
         }
 
@@ -473,11 +473,11 @@ namespace SmartVuEC
                 ushort TotalCode;
                 ushort i;
 
-                var aIndex = Common.DeviceComm.ReadMultiRegisters(50, 7);
+                var aIndex = Common.DeviceComm.ReadMultiRegisters(AFR201Regs.UPPER_TIMER_VALUE, 7);
                 stopMe = false;
                 
                 Cursor.Current = Cursors.WaitCursor;
-                Common.SaveToAPing(1000U);
+                Common.SaveToAPing(AFR201Regs.ePingVal.FAULT_LOG_DISPLAY);
 
                 //read header, return with index reset
                 aIndex = writeEventIndex(0);    
@@ -524,14 +524,14 @@ namespace SmartVuEC
                 cmdStop.Enabled = false;
                 cmdScan.Enabled = true;
                 Cursor.Current = Cursors.Default;
-                Common.SaveToAPing(1001U);
+                Common.SaveToAPing(AFR201Regs.ePingVal.FAULT_LOG_FINSIHED);
             }
             catch (Exception err)
             {
                 cmdStop.Enabled = false;
                 cmdScan.Enabled = true;
                 Cursor.Current = Cursors.Default;
-                Common.SaveToAPing(1001U);
+                Common.SaveToAPing(AFR201Regs.ePingVal.FAULT_LOG_FINSIHED);
                 Common.show_error(err.ToString() + " cmdScan", this);
             }
         }
@@ -604,7 +604,7 @@ namespace SmartVuEC
             int myTimer;
             try
             {
-                var reg = Common.DeviceComm.ReadMultiRegisters(50, 2);
+                var reg = Common.DeviceComm.ReadMultiRegisters(AFR201Regs.UPPER_TIMER_VALUE, 2);
                 myWord = ConvToLong(reg[0]) * 65536;
                 myTimer = ConvToLong(reg[1]);
                 int EngS;
@@ -633,9 +633,8 @@ namespace SmartVuEC
 
         private List<ushort> writeEventIndex(ushort index)
         {
-            Common.DeviceComm.WriteRegister(52, index);
-            var res = Common.DeviceComm.ReadMultiRegisters(50, 7);
-            return res;
+            Common.DeviceComm.WriteRegister(AFR201Regs.EVENTS_INDEX, index);
+            return Common.DeviceComm.ReadMultiRegisters(AFR201Regs.UPPER_TIMER_VALUE, 7);
         }
 
         private string getEIDtring(ushort index)
