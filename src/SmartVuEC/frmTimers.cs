@@ -463,7 +463,7 @@ namespace SmartVuEC
             }
         }
 
-        public void RefresLog()
+        public void RefreshLog()
         {
             try
             {
@@ -471,19 +471,19 @@ namespace SmartVuEC
                 string hourmin;
                 string myEventDescription;
                 ushort TotalCode;
-                ushort i;
+                ushort eventId;
 
-                var aIndex = Common.DeviceComm.ReadMultiRegisters(AFR201Regs.UPPER_TIMER_VALUE, 7);
+                var logRegisters = Common.DeviceComm.ReadMultiRegisters(AFR201Regs.UPPER_TIMER_VALUE, 7);
                 stopMe = false;
                 
                 Cursor.Current = Cursors.WaitCursor;
                 Common.SaveToAPing(AFR201Regs.ePingVal.FAULT_LOG_DISPLAY);
 
                 //read header, return with index reset
-                aIndex = writeEventIndex(0);    
-                TotalCode = aIndex[2];
+                logRegisters = writeEventIndex(0);    
+                TotalCode = logRegisters[2];
                 lblTotal.Text = TotalCode.ToString();
-                ushort CodeMax = aIndex[3];
+                ushort CodeMax = logRegisters[3];
                 Common.diagStrings = new string[CodeMax + 1, 4];  // first ID then Description
                 dataGridView1.Rows.Clear();
 
@@ -503,9 +503,9 @@ namespace SmartVuEC
                         cmdStop.Enabled = true;
                     }
 
-                    i = aIndex[4];
-                    myEventString = getEIDtring(i);
-                    myEventDescription = getIDtring(i);
+                    eventId = logRegisters[4];
+                    myEventString = getEIDtring(eventId);
+                    myEventDescription = getIDtring(eventId);
                     hourmin = getHMTimer();
                     // Add the values in the DataGridView
                     dataGridView1.Rows.Add(myEventString, myEventDescription, hourmin);
@@ -514,8 +514,8 @@ namespace SmartVuEC
                     Common.diagStrings[dataGridView1.RowCount, 1] = myEventDescription;
                     Common.diagStrings[dataGridView1.RowCount, 2] = hourmin;
                     // Write the next event index and read the next line from the log.
-                    aIndex = writeEventIndex((ushort)(TotalCode + 1U));
-                    TotalCode = aIndex[2];
+                    logRegisters = writeEventIndex((ushort)(TotalCode + 1U));
+                    TotalCode = logRegisters[2];
                     this.TotalCode = TotalCode;
                     lblTotal.Text = this.TotalCode.ToString();
                     Application.DoEvents();
@@ -538,7 +538,7 @@ namespace SmartVuEC
 
         public void cmdScan_Click(object eventSender, EventArgs eventArgs)
         {
-            RefresLog();
+            RefreshLog();
         }
 
         private void getTimers(ushort index)
@@ -658,11 +658,11 @@ namespace SmartVuEC
 
         private string getIDtring(ushort index)
         {
-            string myIDs = "";
+            string description = "";
             int fileNumber = 0;
-            short bltempIndex;
-            string btempCodeIndex = "";
-            string btempCodeDescr = "";
+            short codeId;
+            string code = "";
+            string codeDescription = "";
             try
             {
                 fileNumber = Microsoft.VisualBasic.FileSystem.FreeFile();
@@ -673,17 +673,17 @@ namespace SmartVuEC
 
                 while (!Microsoft.VisualBasic.FileSystem.EOF(1))
                 {  //Read the file until end-of-file flag found
-                    Microsoft.VisualBasic.FileSystem.Input(fileNumber, ref btempCodeIndex);
-                    Microsoft.VisualBasic.FileSystem.Input(fileNumber, ref btempCodeDescr);
-                    bltempIndex = short.Parse(btempCodeIndex.Substring(1, 4));
-                    if (bltempIndex == index)
+                    Microsoft.VisualBasic.FileSystem.Input(fileNumber, ref code);
+                    Microsoft.VisualBasic.FileSystem.Input(fileNumber, ref codeDescription);
+                    codeId = short.Parse(code.Substring(1, 4));
+                    if (codeId == index)
                     {
-                        myIDs = btempCodeDescr;
+                        description = codeDescription;
                         Microsoft.VisualBasic.FileSystem.FileClose(fileNumber);
-                        return myIDs;
+                        return description;
                     }
                 }
-                myIDs = "Data does not exist for this identification";
+                description = "Data does not exist for this identification";
                 Microsoft.VisualBasic.FileSystem.FileClose(fileNumber);
             }
             catch (Exception err)
@@ -692,7 +692,7 @@ namespace SmartVuEC
                 Cursor.Current = Cursors.Default;
                 Common.show_error("getIDtring " + err.ToString(), this);
             }
-            return myIDs;
+            return description;
         }
 
         public void mnuExit_Click(object eventSender, EventArgs eventArgs)
@@ -715,9 +715,9 @@ namespace SmartVuEC
                     ModbusFail();
                 }
             }
-            catch (Exception _Exception)
+            catch (Exception err)
             {
-                Common.show_error("Timers_Timer " + _Exception.ToString(), this);
+                Common.show_error("Timers_Timer " + err.ToString(), this);
                 this.Close();
             }
         }
@@ -786,7 +786,7 @@ namespace SmartVuEC
         {
             if (sstDiag.SelectedTab == _sstDiag_TabPage1)
             {
-                RefresLog();
+                RefreshLog();
             }
         }
     }

@@ -7,7 +7,7 @@
 // timers to 0 (RESET_ALL_TIMERS all resettable ones, 200-205).
 // Event log: a list of events (id, engine time in seconds). FAULT_LOG_DISPLAY starts a read: the line number
 // written to register 52 then selects a line, and registers 50-51 hold its time, 53 the number of events and
-// 54 its id (as frmTimers.RefresLog reads 50-56); FAULT_LOG_FINSIHED ends the read, RESET_FAULT_LOG empties the log.
+// 54 its id (as frmTimers.RefreshLog reads 50-56); FAULT_LOG_FINSIHED ends the read, RESET_FAULT_LOG empties the log.
 using System;
 using System.Collections.Generic;
 using System.Threading;
