@@ -1683,17 +1683,17 @@ namespace SmartVuEC
 				NsCommon.Common.Write_Bit(AFR201Regs.INTERFACE_TABLE_ADJUST_FLAGS, key, false);
 			}
 
-			if (key == 10) {
+			if (key == ENABLE_O2_SCALING) {
 				//read back all flags to compare the result for the new upper and lower limit for O2 sensor
 				backError = NsCommon.Common.UpdateRegisters(AFR201Regs.INTERFACE_TABLE_ADJUST_FLAGS, 1, false);
 				if (backError == CYNOREN_RS232.BaseComm.eCommStats.OK) {
 					//and select the format accorcing to the bit 10 "Enabled O2 sensor updating"
-					if ((MyRegs.Register(AFR201Regs.INTERFACE_TABLE_ADJUST_FLAGS).uValueRaw & 1 << 10) == 1 << 10) {
+					if ((MyRegs.Register(AFR201Regs.INTERFACE_TABLE_ADJUST_FLAGS).uValueRaw & 1 << ENABLE_O2_SCALING) == 1 << ENABLE_O2_SCALING) {
 						//adjusting scaling for O2 +0.891 +1.349
 						NsCommon.Common.OxygenSensorScaling = 1.6276041666666666666;
 					} else {
 						//adjusting scaling for O2 +0.500 +0.999
-						NsCommon.Common.OxygenSensorScaling = 0.9765625;
+						NsCommon.Common.OxygenSensorScaling = NsCommon.Common.OxygenSensorNoScaling;
 					}
 					//set the new scaling
 					MyRegs.Register(AFR201Regs.INTERFACE_O2_UPPER_LIMIT).scaling.gain = NsCommon.Common.OxygenSensorScaling;
