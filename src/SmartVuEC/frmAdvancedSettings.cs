@@ -1244,7 +1244,7 @@ namespace SmartVuEC
 
 						//add units if any
 						if (RegItm.Units != null) {
-							RegItm.Units.Text = NsCommon.Common.GetStringValue((Enum)MyRegs.Register(RegText.Register).unitTypeDisplay);
+							RegItm.Units.Text = NsCommon.Common.GetStringValue(MyRegs.Register(RegText.Register).unitTypeDisplay);
 						}
 
 						//setup the numeric value
@@ -1264,7 +1264,7 @@ namespace SmartVuEC
 						RegLabel = (NsRegLabel.RegLabel)RegItm.RegisterVal;
 						//add units if any
 						if (RegItm.Units != null) {
-							RegItm.Units.Text = NsCommon.Common.GetStringValue((Enum)MyRegs.Register(RegLabel.Register).unitTypeDisplay);
+							RegItm.Units.Text = NsCommon.Common.GetStringValue(MyRegs.Register(RegLabel.Register).unitTypeDisplay);
 							if (NsCommon.Common.TempUnits == NsCommon.Common.eTempUnit.eF && MyRegs.Register(RegLabel.Register).unitTypeDisplay == Param.CParam.Units.tC) {
 								RegItm.Units.Text = "F";
 							}
@@ -1550,7 +1550,7 @@ namespace SmartVuEC
 
 			Timer1.Enabled = false;
 
-			double value = Convert.ToDouble(sender.Value);
+			double value = sender.Value;
 			if (NsCommon.Common.TempUnits == NsCommon.Common.eTempUnit.eF && MyRegs.Register(sender.Register).unitTypeDisplay == Param.CParam.Units.tC) {
 				value = NsCommon.Common.ConvertFtoC(value);
 			}

@@ -1044,17 +1044,17 @@ namespace SmartVuEC
 			_Text2_100.Register = AFR201Regs.INTERFACE_PID_UPDATE_TIME;
 			TextBoxes.Add(_Text2_100.Register, new NsRegisterDisplay.RegisterDisplay(_Text2_100, _Label1_8, _Label2_8));
 			_Text2_104.Register = AFR201Regs.INTERFACE_P_SCALE;
-			TextBoxes.Add(_Text2_104.Register, new NsRegisterDisplay.RegisterDisplay(_Text2_104, _Label1_14, (System.Windows.Forms.Label)null));
+			TextBoxes.Add(_Text2_104.Register, new NsRegisterDisplay.RegisterDisplay(_Text2_104, _Label1_14, null));
 			_Text2_105.Register = AFR201Regs.INTERFACE_I_SCALE;
-			TextBoxes.Add(_Text2_105.Register, new NsRegisterDisplay.RegisterDisplay(_Text2_105, _Label1_13, (System.Windows.Forms.Label)null));
+			TextBoxes.Add(_Text2_105.Register, new NsRegisterDisplay.RegisterDisplay(_Text2_105, _Label1_13, null));
 			_Text2_106.Register = AFR201Regs.INTERFACE_D_SCALE;
-			TextBoxes.Add(_Text2_106.Register, new NsRegisterDisplay.RegisterDisplay(_Text2_106, _Label1_11, (System.Windows.Forms.Label)null));
+			TextBoxes.Add(_Text2_106.Register, new NsRegisterDisplay.RegisterDisplay(_Text2_106, _Label1_11, null));
 			_Text2_108.Register = AFR201Regs.INTERFACE_LSS_UPPER;
 			TextBoxes.Add(_Text2_108.Register, new NsRegisterDisplay.RegisterDisplay(_Text2_108, label10, label7));
 			_Text2_109.Register = AFR201Regs.INTERFACE_LSS_LOWER;
 			TextBoxes.Add(_Text2_109.Register, new NsRegisterDisplay.RegisterDisplay(_Text2_109, label6, label3));
 			_Text2_111.Register = AFR201Regs.INTERFACE_FILTER_SAMPLES;
-			TextBoxes.Add(_Text2_111.Register, new NsRegisterDisplay.RegisterDisplay(_Text2_111, _Label1_12, (System.Windows.Forms.Label)null));
+			TextBoxes.Add(_Text2_111.Register, new NsRegisterDisplay.RegisterDisplay(_Text2_111, _Label1_12, null));
 			_Text2_113.Register = AFR201Regs.INTERFACE_CURRENT_SETTINGS;
 			TextBoxes.Add(_Text2_113.Register, new NsRegisterDisplay.RegisterDisplay(_Text2_113, label2, label1));
 			_Text2_114.Register = AFR201Regs.INTERFACE_CURRENT_READ;
@@ -1170,7 +1170,6 @@ namespace SmartVuEC
 				turnMeOFF();
 				StatusBar1.Items[0].Text = "0000";
 				StatusBar1.Items[2].Text = "Unknown problem - please restart";
-				StackTrace st = new StackTrace(true);
 				NsCommon.Common.show_error("Timer1_Timer, a modbus error occured " + ex.ToString(), this);
 				MakeUIEventHandlersActive(true);
 			}
@@ -1377,7 +1376,7 @@ namespace SmartVuEC
 		private bool SaveTextBoxValue(NsRegTextBox.RegTextBox sender)
 		{
 			Timer1.Enabled = false;
-			CYNOREN_RS232.BaseComm.eCommStats status = SaveValueToUnit(sender.Register, (ushort)MyRegs.Register(sender.Register).ConvertToRaw(Conversions.ToDouble(sender.Value)));
+			CYNOREN_RS232.BaseComm.eCommStats status = SaveValueToUnit(sender.Register, (ushort)MyRegs.Register(sender.Register).ConvertToRaw(sender.Value));
 			Text1.Focus();
 			Timer1.Enabled = true;
 			return status == CYNOREN_RS232.BaseComm.eCommStats.OK;
@@ -1398,7 +1397,7 @@ namespace SmartVuEC
 				// seems to write a configuration register sometime takes up to 0.7 of second.
 				do
 				{
-					Verification = (ushort)NsCommon.Common.DeviceComm.ReadRegister(Register);
+					Verification = NsCommon.Common.DeviceComm.ReadRegister(Register);
 				}
 				while (Verification != Value && AttemptVerification-- > 0);
 			}
