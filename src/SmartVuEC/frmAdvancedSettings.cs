@@ -1234,8 +1234,8 @@ namespace SmartVuEC
 			NsRegLabel.RegLabel RegLabel;
 
 			if (active) {
-				foreach (KeyValuePair<ushort, NsRegisterDisplay.RegisterDisplay> RegItm_loopVariable in TextBoxes) {
-					RegItm = RegItm_loopVariable.Value;
+				foreach (KeyValuePair<ushort, NsRegisterDisplay.RegisterDisplay> item in TextBoxes) {
+					RegItm = item.Value;
 					if (RegItm.RegisterVal is NsRegTextBox.RegTextBox) {
 						RegText = (NsRegTextBox.RegTextBox)RegItm.RegisterVal;
 
@@ -1272,8 +1272,8 @@ namespace SmartVuEC
 					}
 				}
 			} else {
-				foreach (KeyValuePair<ushort, NsRegisterDisplay.RegisterDisplay> RegItm_loopVariable in TextBoxes) {
-					RegItm = RegItm_loopVariable.Value;
+				foreach (KeyValuePair<ushort, NsRegisterDisplay.RegisterDisplay> item in TextBoxes) {
+					RegItm = item.Value;
 					if (RegItm.RegisterVal is NsRegTextBox.RegTextBox) {
 						RegText = (NsRegTextBox.RegTextBox)RegItm.RegisterVal;
 						RegText.SaveHandler -= this.SaveTextBoxValue;
@@ -1491,19 +1491,19 @@ namespace SmartVuEC
 
 
 				// temperature is a bit weird
-				double misc;
+				double fahrenheit;
 				if (NsCommon.Common.TempUnits == NsCommon.Common.eTempUnit.eF) {
-					misc = NsCommon.Common.ConvertCtoF(MyRegs.Register(AFR201Regs.INTERFACE_THERMO_SENSOR_VALUE).uValueRaw);
-					TextBoxes[AFR201Regs.INTERFACE_THERMO_SENSOR_VALUE].RegisterVal.Text = misc.ToString();
+					fahrenheit = NsCommon.Common.ConvertCtoF(MyRegs.Register(AFR201Regs.INTERFACE_THERMO_SENSOR_VALUE).uValueRaw);
+					TextBoxes[AFR201Regs.INTERFACE_THERMO_SENSOR_VALUE].RegisterVal.Text = fahrenheit.ToString();
 
-					misc = NsCommon.Common.ConvertCtoF(MyRegs.Register(AFR201Regs.INTERFACE_THERMO_UPPER_LIMIT).uValueRaw);
-					TextBoxes[AFR201Regs.INTERFACE_THERMO_UPPER_LIMIT].RegisterVal.Text = misc.ToString();
+					fahrenheit = NsCommon.Common.ConvertCtoF(MyRegs.Register(AFR201Regs.INTERFACE_THERMO_UPPER_LIMIT).uValueRaw);
+					TextBoxes[AFR201Regs.INTERFACE_THERMO_UPPER_LIMIT].RegisterVal.Text = fahrenheit.ToString();
 
-					misc = NsCommon.Common.ConvertCtoF(MyRegs.Register(AFR201Regs.INTERFACE_THERMO_LOWER_LIMIT).uValueRaw);
-					TextBoxes[AFR201Regs.INTERFACE_THERMO_LOWER_LIMIT].RegisterVal.Text = misc.ToString();
+					fahrenheit = NsCommon.Common.ConvertCtoF(MyRegs.Register(AFR201Regs.INTERFACE_THERMO_LOWER_LIMIT).uValueRaw);
+					TextBoxes[AFR201Regs.INTERFACE_THERMO_LOWER_LIMIT].RegisterVal.Text = fahrenheit.ToString();
 
-					misc = NsCommon.Common.ConvertCtoF(MyRegs.Register(AFR201Regs.INTERFACE_COOLANT_CUT_OFF).uValueRaw);
-					TextBoxes[AFR201Regs.INTERFACE_COOLANT_CUT_OFF].RegisterVal.Text = misc.ToString();
+					fahrenheit = NsCommon.Common.ConvertCtoF(MyRegs.Register(AFR201Regs.INTERFACE_COOLANT_CUT_OFF).uValueRaw);
+					TextBoxes[AFR201Regs.INTERFACE_COOLANT_CUT_OFF].RegisterVal.Text = fahrenheit.ToString();
 
 					Labels2[8].Text = "F";
 					Labels2[14].Text = "F";
