@@ -847,9 +847,9 @@ namespace SmartVuEC
 			this.MinimizeBox = false;
 			this.Name = "frmGovSpecialFunctions";
 			this.ToolTip1.SetToolTip(this, resources.GetString("$this.ToolTip"));
-			this.Load += new System.EventHandler(this.frmAdvancedSettings_Load);
-			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmAdvancedSettings_FormClosed);
-			this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.frmAdvancedSettings_KeyPress);
+			this.Load += new System.EventHandler(this.frmGovSpecialFunctions_Load);
+			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmGovSpecialFunctions_FormClosed);
+			this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.frmGovSpecialFunctions_KeyPress);
 			this.StatusBar1.ResumeLayout(false);
 			this.StatusBar1.PerformLayout();
 			this.groupBox3.ResumeLayout(false);
@@ -890,7 +890,7 @@ namespace SmartVuEC
 			Timer1.Enabled = true;
 		}
 
-		public void frmAdvancedSettings_KeyPress(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs)
+		public void frmGovSpecialFunctions_KeyPress(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs)
 		{
 			char KeyCode = eventArgs.KeyChar;
 			if (KeyCode == 27)
@@ -905,7 +905,7 @@ namespace SmartVuEC
 			}
 		}
 
-		public void frmAdvancedSettings_Load(object eventSender, EventArgs eventArgs)
+		public void frmGovSpecialFunctions_Load(object eventSender, EventArgs eventArgs)
 		{
 			try
 			{
@@ -973,7 +973,7 @@ namespace SmartVuEC
 			}
 		}
 
-		private void frmAdvancedSettings_FormClosed(object eventSender, FormClosedEventArgs eventArgs)
+		private void frmGovSpecialFunctions_FormClosed(object eventSender, FormClosedEventArgs eventArgs)
 		{
 			switch (NsCommon.Common.myName ?? "")
 			{
@@ -1018,10 +1018,10 @@ namespace SmartVuEC
 
 					if (item.Value.RegisterVal is NsRegLabel.RegLabel)
 					{
-						var registerTextBox = (NsRegLabel.RegLabel)item.Value.RegisterVal;
+						var registerLabel = (NsRegLabel.RegLabel)item.Value.RegisterVal;
 						if (item.Value.Units is object)
 						{
-							item.Value.Units.Text = NsCommon.Common.GetStringValue(MyRegs.Register(registerTextBox.Register).unitTypeDisplay);
+							item.Value.Units.Text = NsCommon.Common.GetStringValue(MyRegs.Register(registerLabel.Register).unitTypeDisplay);
 						}
 					}
 				}
@@ -1233,36 +1233,36 @@ namespace SmartVuEC
 
 		private void InitCheckBoxes()
 		{
-			ushort DispByte = 0;
-			DispByte = NsCommon.Common.DeviceComm.ReadRegister(AFR201Regs.INTERFACE_SPECIAL_FUNCTION_REG);
+			ushort flags = 0;
+			flags = NsCommon.Common.DeviceComm.ReadRegister(AFR201Regs.INTERFACE_SPECIAL_FUNCTION_REG);
 			startUp = true;
 			short index = 0;
 			foreach (var checkboxEntry in CheckBoxesSpecial)
 			{
 				if (checkboxEntry.Value is object)
-					checkboxEntry.Value.Checked = (DispByte & (1 << index)) > 0;
+					checkboxEntry.Value.Checked = (flags & (1 << index)) > 0;
 				index += 1;
 			}
 
-			DispByte = 0;
-			DispByte = NsCommon.Common.DeviceComm.ReadRegister(AFR201Regs.INTERFACE_LSS_FUNC);
+			flags = 0;
+			flags = NsCommon.Common.DeviceComm.ReadRegister(AFR201Regs.INTERFACE_LSS_FUNC);
 			startUp = true;
 			index = 0;
 			foreach (var checkboxEntry in CheckBoxesLSS)
 			{
 				if (checkboxEntry.Value is object)
-					checkboxEntry.Value.Checked = (DispByte & (1 << index)) > 0;
+					checkboxEntry.Value.Checked = (flags & (1 << index)) > 0;
 				index += 1;
 			}
 
-			DispByte = NsCommon.Common.DeviceComm.ReadRegister(AFR201Regs.INTERFACE_GOVERNOR_FLAGS);
+			flags = NsCommon.Common.DeviceComm.ReadRegister(AFR201Regs.INTERFACE_GOVERNOR_FLAGS);
 			startUp = true;
 			index = 0;
 			foreach (var checkboxEntry in CheckBoxesGovFlags)
 			{
 				if (checkboxEntry.Value is object)
 				{
-					checkboxEntry.Value.Checked = (DispByte & (1 << index)) > 0;
+					checkboxEntry.Value.Checked = (flags & (1 << index)) > 0;
 				}
 
 				index += 1;
@@ -1423,40 +1423,40 @@ namespace SmartVuEC
 		{
 			try
 			{
-				var tmpRM = new System.Resources.ResourceManager("SmartVuEC.AFR_Registers", typeof(frmAdvancedSettings).Assembly);
-				string nullableResource = null;
+				var resManager = new System.Resources.ResourceManager("SmartVuEC.AFR_Registers", typeof(frmAdvancedSettings).Assembly);
+				string translated = null;
 				foreach (var item in TextBoxes)
 				{
 					if (item.Value.RegisterVal is NsRegTextBox.RegTextBox)
 					{
-						NsRegTextBox.RegTextBox newregister = (NsRegTextBox.RegTextBox)item.Value.RegisterVal;
+						NsRegTextBox.RegTextBox registerTextBox = (NsRegTextBox.RegTextBox)item.Value.RegisterVal;
 						if (item.Value.Description is object)
 						{
-							nullableResource = tmpRM.GetString(MyRegs.Register(newregister.Register).Description, culture);
-							if (nullableResource is object)
+							translated = resManager.GetString(MyRegs.Register(registerTextBox.Register).Description, culture);
+							if (translated is object)
 							{
-								item.Value.Description.Text = nullableResource;
+								item.Value.Description.Text = translated;
 							}
 							else
 							{
-								item.Value.Description.Text = MyRegs.Register(newregister.Register).Description;
+								item.Value.Description.Text = MyRegs.Register(registerTextBox.Register).Description;
 							}
 						}
 					}
 
 					if (item.Value.RegisterVal is NsRegLabel.RegLabel)
 					{
-						NsRegLabel.RegLabel newregister = (NsRegLabel.RegLabel)item.Value.RegisterVal;
+						NsRegLabel.RegLabel registerLabel = (NsRegLabel.RegLabel)item.Value.RegisterVal;
 						if (item.Value.Description is object)
 						{
-							nullableResource = tmpRM.GetString(MyRegs.Register(newregister.Register).Description, culture);
-							if (nullableResource is object)
+							translated = resManager.GetString(MyRegs.Register(registerLabel.Register).Description, culture);
+							if (translated is object)
 							{
-								item.Value.Description.Text = nullableResource;
+								item.Value.Description.Text = translated;
 							}
 							else
 							{
-								item.Value.Description.Text = MyRegs.Register(newregister.Register).Description;
+								item.Value.Description.Text = MyRegs.Register(registerLabel.Register).Description;
 							}
 						}
 					}

@@ -169,7 +169,7 @@ namespace SmartVuEC.Tests
                 ushort ping = 0;
                 frmMain next = frmMain.Default;
                 next.HandleCreated += (s, e) => ping = Read(AFR201Regs.PING);   // before the main window's own Load
-                form.frmAdvancedSettings_KeyPress(form, new KeyPressEventArgs((char)27));
+                form.frmGovSpecialFunctions_KeyPress(form, new KeyPressEventArgs((char)27));
                 Assert.Equal((ushort)AFR201Regs.ePingVal.INPUT_TEST, ping);
                 Assert.True(next.Visible);
                 Ui.WaitFor(() => next.StatusBar1.Items[1].Text == "Connected");
