@@ -94,7 +94,7 @@ namespace SmartVuEC
 		{
 			if (Disposing)
 			{
-				if (!(components is null))
+				if (components != null)
 				{
 					components.Dispose();
 				}
@@ -912,7 +912,7 @@ namespace SmartVuEC
 				NsCommon.Common.SECMemQTY = 21;
 				NsCommon.Common.InitASMBSERIAL(2000);
 				MakeControlArrays();
-				switch (NsCommon.Common.myName ?? "")
+				switch (NsCommon.Common.myName)
 				{
 					case "ICM200":
 					case "AFR2X0":
@@ -975,7 +975,7 @@ namespace SmartVuEC
 
 		private void frmGovSpecialFunctions_FormClosed(object eventSender, FormClosedEventArgs eventArgs)
 		{
-			switch (NsCommon.Common.myName ?? "")
+			switch (NsCommon.Common.myName)
 			{
 				case "AFR2X0":
 				case "AFR2X1":
@@ -1006,7 +1006,7 @@ namespace SmartVuEC
 						var registerTextBox = (NsRegTextBox.RegTextBox)item.Value.RegisterVal;
 						registerTextBox.SaveHandler -= SaveTextBoxValue;
 						registerTextBox.SaveHandler += SaveTextBoxValue;
-						if (item.Value.Units is object)
+						if (item.Value.Units != null)
 						{
 							item.Value.Units.Text = NsCommon.Common.GetStringValue(MyRegs.Register(registerTextBox.Register).unitTypeDisplay);
 						}
@@ -1019,7 +1019,7 @@ namespace SmartVuEC
 					if (item.Value.RegisterVal is NsRegLabel.RegLabel)
 					{
 						var registerLabel = (NsRegLabel.RegLabel)item.Value.RegisterVal;
-						if (item.Value.Units is object)
+						if (item.Value.Units != null)
 						{
 							item.Value.Units.Text = NsCommon.Common.GetStringValue(MyRegs.Register(registerLabel.Register).unitTypeDisplay);
 						}
@@ -1073,7 +1073,7 @@ namespace SmartVuEC
 			CheckBoxesSpecial.Add(7, cbSpecialFunct7);
 			foreach (var item in CheckBoxesSpecial)
 			{
-				if (item.Value is object)
+				if (item.Value != null)
 					item.Value.CheckedChanged += CheckBoxesSpecial_CheckedChanged;
 			}
 
@@ -1082,7 +1082,7 @@ namespace SmartVuEC
 			CheckBoxesLSS.Add(2, cbLSSFunc2);
 			foreach (var item in CheckBoxesLSS)
 			{
-				if (item.Value is object)
+				if (item.Value != null)
 					item.Value.CheckedChanged += CheckBoxesLSS_CheckedChanged;
 			}
 
@@ -1092,7 +1092,7 @@ namespace SmartVuEC
 			CheckBoxesGovFlags.Add(3, cbGovFlags2);
 			foreach (var item in CheckBoxesGovFlags)
 			{
-				if (item.Value is object)
+				if (item.Value != null)
 					item.Value.CheckedChanged += CheckBoxesGovFlags_CheckedChanged;
 			}
 
@@ -1239,7 +1239,7 @@ namespace SmartVuEC
 			short index = 0;
 			foreach (var checkboxEntry in CheckBoxesSpecial)
 			{
-				if (checkboxEntry.Value is object)
+				if (checkboxEntry.Value != null)
 					checkboxEntry.Value.Checked = (flags & (1 << index)) > 0;
 				index += 1;
 			}
@@ -1250,7 +1250,7 @@ namespace SmartVuEC
 			index = 0;
 			foreach (var checkboxEntry in CheckBoxesLSS)
 			{
-				if (checkboxEntry.Value is object)
+				if (checkboxEntry.Value != null)
 					checkboxEntry.Value.Checked = (flags & (1 << index)) > 0;
 				index += 1;
 			}
@@ -1260,7 +1260,7 @@ namespace SmartVuEC
 			index = 0;
 			foreach (var checkboxEntry in CheckBoxesGovFlags)
 			{
-				if (checkboxEntry.Value is object)
+				if (checkboxEntry.Value != null)
 				{
 					checkboxEntry.Value.Checked = (flags & (1 << index)) > 0;
 				}
@@ -1291,7 +1291,7 @@ namespace SmartVuEC
 				return;
 			}
 
-			if (theSender.Checked == true)
+			if (theSender.Checked)
 			{
 				NsCommon.Common.Write_Bit(AFR201Regs.INTERFACE_SPECIAL_FUNCTION_REG, Index, true);
 			}
@@ -1322,7 +1322,7 @@ namespace SmartVuEC
 				return;
 			}
 
-			if (theSender.Checked == true)
+			if (theSender.Checked)
 			{
 				NsCommon.Common.Write_Bit(AFR201Regs.INTERFACE_GOVERNOR_FLAGS, Index, true);
 			}
@@ -1430,10 +1430,10 @@ namespace SmartVuEC
 					if (item.Value.RegisterVal is NsRegTextBox.RegTextBox)
 					{
 						NsRegTextBox.RegTextBox registerTextBox = (NsRegTextBox.RegTextBox)item.Value.RegisterVal;
-						if (item.Value.Description is object)
+						if (item.Value.Description != null)
 						{
 							translated = resManager.GetString(MyRegs.Register(registerTextBox.Register).Description, culture);
-							if (translated is object)
+							if (translated != null)
 							{
 								item.Value.Description.Text = translated;
 							}
@@ -1447,10 +1447,10 @@ namespace SmartVuEC
 					if (item.Value.RegisterVal is NsRegLabel.RegLabel)
 					{
 						NsRegLabel.RegLabel registerLabel = (NsRegLabel.RegLabel)item.Value.RegisterVal;
-						if (item.Value.Description is object)
+						if (item.Value.Description != null)
 						{
 							translated = resManager.GetString(MyRegs.Register(registerLabel.Register).Description, culture);
-							if (translated is object)
+							if (translated != null)
 							{
 								item.Value.Description.Text = translated;
 							}
