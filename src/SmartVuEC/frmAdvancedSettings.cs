@@ -1234,8 +1234,8 @@ namespace SmartVuEC
 			NsRegLabel.RegLabel RegLabel;
 
 			if (active) {
-				foreach (KeyValuePair<ushort, NsRegisterDisplay.RegisterDisplay> RegItm_loopVariable in TextBoxes) {
-					RegItm = RegItm_loopVariable.Value;
+				foreach (KeyValuePair<ushort, NsRegisterDisplay.RegisterDisplay> item in TextBoxes) {
+					RegItm = item.Value;
 					if (RegItm.RegisterVal is NsRegTextBox.RegTextBox) {
 						RegText = (NsRegTextBox.RegTextBox)RegItm.RegisterVal;
 
@@ -1244,7 +1244,7 @@ namespace SmartVuEC
 
 						//add units if any
 						if (RegItm.Units != null) {
-							RegItm.Units.Text = NsCommon.Common.GetStringValue((Enum)MyRegs.Register(RegText.Register).unitTypeDisplay);
+							RegItm.Units.Text = NsCommon.Common.GetStringValue(MyRegs.Register(RegText.Register).unitTypeDisplay);
 						}
 
 						//setup the numeric value
@@ -1264,7 +1264,7 @@ namespace SmartVuEC
 						RegLabel = (NsRegLabel.RegLabel)RegItm.RegisterVal;
 						//add units if any
 						if (RegItm.Units != null) {
-							RegItm.Units.Text = NsCommon.Common.GetStringValue((Enum)MyRegs.Register(RegLabel.Register).unitTypeDisplay);
+							RegItm.Units.Text = NsCommon.Common.GetStringValue(MyRegs.Register(RegLabel.Register).unitTypeDisplay);
 							if (NsCommon.Common.TempUnits == NsCommon.Common.eTempUnit.eF && MyRegs.Register(RegLabel.Register).unitTypeDisplay == Param.CParam.Units.tC) {
 								RegItm.Units.Text = "F";
 							}
@@ -1272,8 +1272,8 @@ namespace SmartVuEC
 					}
 				}
 			} else {
-				foreach (KeyValuePair<ushort, NsRegisterDisplay.RegisterDisplay> RegItm_loopVariable in TextBoxes) {
-					RegItm = RegItm_loopVariable.Value;
+				foreach (KeyValuePair<ushort, NsRegisterDisplay.RegisterDisplay> item in TextBoxes) {
+					RegItm = item.Value;
 					if (RegItm.RegisterVal is NsRegTextBox.RegTextBox) {
 						RegText = (NsRegTextBox.RegTextBox)RegItm.RegisterVal;
 						RegText.SaveHandler -= this.SaveTextBoxValue;
@@ -1491,19 +1491,19 @@ namespace SmartVuEC
 
 
 				// temperature is a bit weird
-				double misc;
+				double fahrenheit;
 				if (NsCommon.Common.TempUnits == NsCommon.Common.eTempUnit.eF) {
-					misc = NsCommon.Common.ConvertCtoF(MyRegs.Register(AFR201Regs.INTERFACE_THERMO_SENSOR_VALUE).uValueRaw);
-					TextBoxes[AFR201Regs.INTERFACE_THERMO_SENSOR_VALUE].RegisterVal.Text = misc.ToString();
+					fahrenheit = NsCommon.Common.ConvertCtoF(MyRegs.Register(AFR201Regs.INTERFACE_THERMO_SENSOR_VALUE).uValueRaw);
+					TextBoxes[AFR201Regs.INTERFACE_THERMO_SENSOR_VALUE].RegisterVal.Text = fahrenheit.ToString();
 
-					misc = NsCommon.Common.ConvertCtoF(MyRegs.Register(AFR201Regs.INTERFACE_THERMO_UPPER_LIMIT).uValueRaw);
-					TextBoxes[AFR201Regs.INTERFACE_THERMO_UPPER_LIMIT].RegisterVal.Text = misc.ToString();
+					fahrenheit = NsCommon.Common.ConvertCtoF(MyRegs.Register(AFR201Regs.INTERFACE_THERMO_UPPER_LIMIT).uValueRaw);
+					TextBoxes[AFR201Regs.INTERFACE_THERMO_UPPER_LIMIT].RegisterVal.Text = fahrenheit.ToString();
 
-					misc = NsCommon.Common.ConvertCtoF(MyRegs.Register(AFR201Regs.INTERFACE_THERMO_LOWER_LIMIT).uValueRaw);
-					TextBoxes[AFR201Regs.INTERFACE_THERMO_LOWER_LIMIT].RegisterVal.Text = misc.ToString();
+					fahrenheit = NsCommon.Common.ConvertCtoF(MyRegs.Register(AFR201Regs.INTERFACE_THERMO_LOWER_LIMIT).uValueRaw);
+					TextBoxes[AFR201Regs.INTERFACE_THERMO_LOWER_LIMIT].RegisterVal.Text = fahrenheit.ToString();
 
-					misc = NsCommon.Common.ConvertCtoF(MyRegs.Register(AFR201Regs.INTERFACE_COOLANT_CUT_OFF).uValueRaw);
-					TextBoxes[AFR201Regs.INTERFACE_COOLANT_CUT_OFF].RegisterVal.Text = misc.ToString();
+					fahrenheit = NsCommon.Common.ConvertCtoF(MyRegs.Register(AFR201Regs.INTERFACE_COOLANT_CUT_OFF).uValueRaw);
+					TextBoxes[AFR201Regs.INTERFACE_COOLANT_CUT_OFF].RegisterVal.Text = fahrenheit.ToString();
 
 					Labels2[8].Text = "F";
 					Labels2[14].Text = "F";
@@ -1550,7 +1550,7 @@ namespace SmartVuEC
 
 			Timer1.Enabled = false;
 
-			double value = Convert.ToDouble(sender.Value);
+			double value = sender.Value;
 			if (NsCommon.Common.TempUnits == NsCommon.Common.eTempUnit.eF && MyRegs.Register(sender.Register).unitTypeDisplay == Param.CParam.Units.tC) {
 				value = NsCommon.Common.ConvertFtoC(value);
 			}
@@ -1683,17 +1683,17 @@ namespace SmartVuEC
 				NsCommon.Common.Write_Bit(AFR201Regs.INTERFACE_TABLE_ADJUST_FLAGS, key, false);
 			}
 
-			if (key == 10) {
+			if (key == ENABLE_O2_SCALING) {
 				//read back all flags to compare the result for the new upper and lower limit for O2 sensor
 				backError = NsCommon.Common.UpdateRegisters(AFR201Regs.INTERFACE_TABLE_ADJUST_FLAGS, 1, false);
 				if (backError == CYNOREN_RS232.BaseComm.eCommStats.OK) {
 					//and select the format accorcing to the bit 10 "Enabled O2 sensor updating"
-					if ((MyRegs.Register(AFR201Regs.INTERFACE_TABLE_ADJUST_FLAGS).uValueRaw & 1 << 10) == 1 << 10) {
+					if ((MyRegs.Register(AFR201Regs.INTERFACE_TABLE_ADJUST_FLAGS).uValueRaw & 1 << ENABLE_O2_SCALING) == 1 << ENABLE_O2_SCALING) {
 						//adjusting scaling for O2 +0.891 +1.349
 						NsCommon.Common.OxygenSensorScaling = 1.6276041666666666666;
 					} else {
 						//adjusting scaling for O2 +0.500 +0.999
-						NsCommon.Common.OxygenSensorScaling = 0.9765625;
+						NsCommon.Common.OxygenSensorScaling = NsCommon.Common.OxygenSensorNoScaling;
 					}
 					//set the new scaling
 					MyRegs.Register(AFR201Regs.INTERFACE_O2_UPPER_LIMIT).scaling.gain = NsCommon.Common.OxygenSensorScaling;

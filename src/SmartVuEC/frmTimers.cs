@@ -21,17 +21,13 @@ namespace SmartVuEC
         {
             get
             {
-                frmTimers instance;
-                bool isdefault;
-                isdefault = (defaultInstance != null) && (defaultInstance.IsDisposed == false);
-                if (!isdefault)
+                if ((defaultInstance == null) || defaultInstance.IsDisposed)
                 {
                     defaultInstance = new frmTimers();
                     defaultInstance.FormClosed += defaultInstance_FormClosed;
                 }
 
-                instance = defaultInstance;
-                return instance;
+                return defaultInstance;
             }
         }
 
@@ -70,8 +66,7 @@ namespace SmartVuEC
                 lblO21HM.Text = "- - - - -";
                 lblO21DY.Text = "- - -";
                 lblO21YR.Text = "- -";
-                var waStart = 200;
-                Common.Wait(waStart);
+                Common.Wait(200);
                 getTimers(0);
                 lblENGHM.Text = hourminstr;
                 lblENGDY.Text = daystr;
@@ -116,7 +111,7 @@ namespace SmartVuEC
             }
             resetTimes(200);
             Cursor.Current = Cursors.WaitCursor;
-            Common.SaveToAPing(100U);
+            Common.SaveToAPing(AFR201Regs.ePingVal.RESET_ENGINE_TIME);
             showTimes(200);
             Cursor.Current = Cursors.Default;
         }
@@ -139,7 +134,7 @@ namespace SmartVuEC
             }
             resetTimes(201);
             Cursor.Current = Cursors.WaitCursor;
-            Common.SaveToAPing(101U);
+            Common.SaveToAPing(AFR201Regs.ePingVal.RESET_O2_TIMER);
             showTimes(201);
             Cursor.Current = Cursors.Default;
         }
@@ -184,7 +179,7 @@ namespace SmartVuEC
                 return;
             }
 
-            Common.SaveToAPing(105U);
+            Common.SaveToAPing(AFR201Regs.ePingVal.RESET_ALL_TIMERS);
             resetTimes(200);
             resetTimes(201);
             resetTimes(202);
@@ -225,7 +220,7 @@ namespace SmartVuEC
                 return;
             }
 
-            Common.SaveToAPing(5001U);
+            Common.SaveToAPing(AFR201Regs.ePingVal.RESET_FAULT_LOG);
             cmdScan_Click(cmdScan, new EventArgs());
         }
 
@@ -468,7 +463,7 @@ namespace SmartVuEC
             }
         }
 
-        public void RefresLog()
+        public void RefreshLog()
         {
             try
             {
@@ -476,19 +471,19 @@ namespace SmartVuEC
                 string hourmin;
                 string myEventDescription;
                 ushort TotalCode;
-                ushort i;
+                ushort eventId;
 
-                var aIndex = Common.DeviceComm.ReadMultiRegisters(50, 7);
+                var logRegisters = Common.DeviceComm.ReadMultiRegisters(AFR201Regs.UPPER_TIMER_VALUE, 7);
                 stopMe = false;
                 
                 Cursor.Current = Cursors.WaitCursor;
-                Common.SaveToAPing(1000U);
+                Common.SaveToAPing(AFR201Regs.ePingVal.FAULT_LOG_DISPLAY);
 
                 //read header, return with index reset
-                aIndex = writeEventIndex(0);    
-                TotalCode = aIndex[2];
+                logRegisters = writeEventIndex(0);    
+                TotalCode = logRegisters[2];
                 lblTotal.Text = TotalCode.ToString();
-                ushort CodeMax = aIndex[3];
+                ushort CodeMax = logRegisters[3];
                 Common.diagStrings = new string[CodeMax + 1, 4];  // first ID then Description
                 dataGridView1.Rows.Clear();
 
@@ -508,9 +503,9 @@ namespace SmartVuEC
                         cmdStop.Enabled = true;
                     }
 
-                    i = aIndex[4];
-                    myEventString = getEIDtring(i);
-                    myEventDescription = getIDtring(i);
+                    eventId = logRegisters[4];
+                    myEventString = getEIDtring(eventId);
+                    myEventDescription = getIDtring(eventId);
                     hourmin = getHMTimer();
                     // Add the values in the DataGridView
                     dataGridView1.Rows.Add(myEventString, myEventDescription, hourmin);
@@ -519,8 +514,8 @@ namespace SmartVuEC
                     Common.diagStrings[dataGridView1.RowCount, 1] = myEventDescription;
                     Common.diagStrings[dataGridView1.RowCount, 2] = hourmin;
                     // Write the next event index and read the next line from the log.
-                    aIndex = writeEventIndex((ushort)(TotalCode + 1U));
-                    TotalCode = aIndex[2];
+                    logRegisters = writeEventIndex((ushort)(TotalCode + 1U));
+                    TotalCode = logRegisters[2];
                     this.TotalCode = TotalCode;
                     lblTotal.Text = this.TotalCode.ToString();
                     Application.DoEvents();
@@ -529,21 +524,21 @@ namespace SmartVuEC
                 cmdStop.Enabled = false;
                 cmdScan.Enabled = true;
                 Cursor.Current = Cursors.Default;
-                Common.SaveToAPing(1001U);
+                Common.SaveToAPing(AFR201Regs.ePingVal.FAULT_LOG_FINSIHED);
             }
             catch (Exception err)
             {
                 cmdStop.Enabled = false;
                 cmdScan.Enabled = true;
                 Cursor.Current = Cursors.Default;
-                Common.SaveToAPing(1001U);
+                Common.SaveToAPing(AFR201Regs.ePingVal.FAULT_LOG_FINSIHED);
                 Common.show_error(err.ToString() + " cmdScan", this);
             }
         }
 
         public void cmdScan_Click(object eventSender, EventArgs eventArgs)
         {
-            RefresLog();
+            RefreshLog();
         }
 
         private void getTimers(ushort index)
@@ -609,7 +604,7 @@ namespace SmartVuEC
             int myTimer;
             try
             {
-                var reg = Common.DeviceComm.ReadMultiRegisters(50, 2);
+                var reg = Common.DeviceComm.ReadMultiRegisters(AFR201Regs.UPPER_TIMER_VALUE, 2);
                 myWord = ConvToLong(reg[0]) * 65536;
                 myTimer = ConvToLong(reg[1]);
                 int EngS;
@@ -638,9 +633,8 @@ namespace SmartVuEC
 
         private List<ushort> writeEventIndex(ushort index)
         {
-            Common.DeviceComm.WriteRegister(52, index);
-            var res = Common.DeviceComm.ReadMultiRegisters(50, 7);
-            return res;
+            Common.DeviceComm.WriteRegister(AFR201Regs.EVENTS_INDEX, index);
+            return Common.DeviceComm.ReadMultiRegisters(AFR201Regs.UPPER_TIMER_VALUE, 7);
         }
 
         private string getEIDtring(ushort index)
@@ -664,11 +658,11 @@ namespace SmartVuEC
 
         private string getIDtring(ushort index)
         {
-            string myIDs = "";
+            string description = "";
             int fileNumber = 0;
-            short bltempIndex;
-            string btempCodeIndex = "";
-            string btempCodeDescr = "";
+            short codeId;
+            string code = "";
+            string codeDescription = "";
             try
             {
                 fileNumber = Microsoft.VisualBasic.FileSystem.FreeFile();
@@ -677,19 +671,19 @@ namespace SmartVuEC
                 Microsoft.VisualBasic.FileSystem.FileOpen(fileNumber, appPath + "\\OBD-Codes.gac", Microsoft.VisualBasic.OpenMode.Input,
                     Microsoft.VisualBasic.OpenAccess.Default, Microsoft.VisualBasic.OpenShare.Default, -1);
 
-                while (Microsoft.VisualBasic.FileSystem.EOF(1) != true)
+                while (!Microsoft.VisualBasic.FileSystem.EOF(1))
                 {  //Read the file until end-of-file flag found
-                    Microsoft.VisualBasic.FileSystem.Input(fileNumber, ref btempCodeIndex);
-                    Microsoft.VisualBasic.FileSystem.Input(fileNumber, ref btempCodeDescr);
-                    bltempIndex = short.Parse(btempCodeIndex.Substring(1, 4));
-                    if (bltempIndex == index)
+                    Microsoft.VisualBasic.FileSystem.Input(fileNumber, ref code);
+                    Microsoft.VisualBasic.FileSystem.Input(fileNumber, ref codeDescription);
+                    codeId = short.Parse(code.Substring(1, 4));
+                    if (codeId == index)
                     {
-                        myIDs = btempCodeDescr;
+                        description = codeDescription;
                         Microsoft.VisualBasic.FileSystem.FileClose(fileNumber);
-                        return myIDs;
+                        return description;
                     }
                 }
-                myIDs = "Data does not exist for this identification";
+                description = "Data does not exist for this identification";
                 Microsoft.VisualBasic.FileSystem.FileClose(fileNumber);
             }
             catch (Exception err)
@@ -698,7 +692,7 @@ namespace SmartVuEC
                 Cursor.Current = Cursors.Default;
                 Common.show_error("getIDtring " + err.ToString(), this);
             }
-            return myIDs;
+            return description;
         }
 
         public void mnuExit_Click(object eventSender, EventArgs eventArgs)
@@ -721,9 +715,9 @@ namespace SmartVuEC
                     ModbusFail();
                 }
             }
-            catch (Exception _Exception)
+            catch (Exception err)
             {
-                Common.show_error("Timers_Timer " + _Exception.ToString(), this);
+                Common.show_error("Timers_Timer " + err.ToString(), this);
                 this.Close();
             }
         }
@@ -749,8 +743,7 @@ namespace SmartVuEC
 
         public void mnuAbout_Click(object eventSender, EventArgs eventArgs)
         {
-            var frmAbout1 = new frmAbout();
-            frmAbout1.ShowDialog(this);
+            new frmAbout().ShowDialog(this);
         }
 
         public void mnuPass_Click(object eventSender, EventArgs eventArgs)
@@ -765,7 +758,7 @@ namespace SmartVuEC
 
         public void frmTimers_KeyPress(object eventSender, KeyPressEventArgs eventArgs)
         {
-            int KeyAscii = (int)eventArgs.KeyChar;
+            int KeyAscii = eventArgs.KeyChar;
             if (KeyAscii == 27)
             {
                 this.Close();
@@ -793,7 +786,7 @@ namespace SmartVuEC
         {
             if (sstDiag.SelectedTab == _sstDiag_TabPage1)
             {
-                RefresLog();
+                RefreshLog();
             }
         }
     }

@@ -94,7 +94,7 @@ namespace SmartVuEC
 		{
 			if (Disposing)
 			{
-				if (!(components is null))
+				if (components != null)
 				{
 					components.Dispose();
 				}
@@ -847,9 +847,9 @@ namespace SmartVuEC
 			this.MinimizeBox = false;
 			this.Name = "frmGovSpecialFunctions";
 			this.ToolTip1.SetToolTip(this, resources.GetString("$this.ToolTip"));
-			this.Load += new System.EventHandler(this.frmAdvancedSettings_Load);
-			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmAdvancedSettings_FormClosed);
-			this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.frmAdvancedSettings_KeyPress);
+			this.Load += new System.EventHandler(this.frmGovSpecialFunctions_Load);
+			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmGovSpecialFunctions_FormClosed);
+			this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.frmGovSpecialFunctions_KeyPress);
 			this.StatusBar1.ResumeLayout(false);
 			this.StatusBar1.PerformLayout();
 			this.groupBox3.ResumeLayout(false);
@@ -890,7 +890,7 @@ namespace SmartVuEC
 			Timer1.Enabled = true;
 		}
 
-		public void frmAdvancedSettings_KeyPress(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs)
+		public void frmGovSpecialFunctions_KeyPress(object eventSender, System.Windows.Forms.KeyPressEventArgs eventArgs)
 		{
 			char KeyCode = eventArgs.KeyChar;
 			if (KeyCode == 27)
@@ -905,14 +905,14 @@ namespace SmartVuEC
 			}
 		}
 
-		public void frmAdvancedSettings_Load(object eventSender, EventArgs eventArgs)
+		public void frmGovSpecialFunctions_Load(object eventSender, EventArgs eventArgs)
 		{
 			try
 			{
 				NsCommon.Common.SECMemQTY = 21;
 				NsCommon.Common.InitASMBSERIAL(2000);
 				MakeControlArrays();
-				switch (NsCommon.Common.myName ?? "")
+				switch (NsCommon.Common.myName)
 				{
 					case "ICM200":
 					case "AFR2X0":
@@ -973,9 +973,9 @@ namespace SmartVuEC
 			}
 		}
 
-		private void frmAdvancedSettings_FormClosed(object eventSender, FormClosedEventArgs eventArgs)
+		private void frmGovSpecialFunctions_FormClosed(object eventSender, FormClosedEventArgs eventArgs)
 		{
-			switch (NsCommon.Common.myName ?? "")
+			switch (NsCommon.Common.myName)
 			{
 				case "AFR2X0":
 				case "AFR2X1":
@@ -1006,7 +1006,7 @@ namespace SmartVuEC
 						var registerTextBox = (NsRegTextBox.RegTextBox)item.Value.RegisterVal;
 						registerTextBox.SaveHandler -= SaveTextBoxValue;
 						registerTextBox.SaveHandler += SaveTextBoxValue;
-						if (item.Value.Units is object)
+						if (item.Value.Units != null)
 						{
 							item.Value.Units.Text = NsCommon.Common.GetStringValue(MyRegs.Register(registerTextBox.Register).unitTypeDisplay);
 						}
@@ -1018,10 +1018,10 @@ namespace SmartVuEC
 
 					if (item.Value.RegisterVal is NsRegLabel.RegLabel)
 					{
-						var registerTextBox = (NsRegLabel.RegLabel)item.Value.RegisterVal;
-						if (item.Value.Units is object)
+						var registerLabel = (NsRegLabel.RegLabel)item.Value.RegisterVal;
+						if (item.Value.Units != null)
 						{
-							item.Value.Units.Text = NsCommon.Common.GetStringValue(MyRegs.Register(registerTextBox.Register).unitTypeDisplay);
+							item.Value.Units.Text = NsCommon.Common.GetStringValue(MyRegs.Register(registerLabel.Register).unitTypeDisplay);
 						}
 					}
 				}
@@ -1044,17 +1044,17 @@ namespace SmartVuEC
 			_Text2_100.Register = AFR201Regs.INTERFACE_PID_UPDATE_TIME;
 			TextBoxes.Add(_Text2_100.Register, new NsRegisterDisplay.RegisterDisplay(_Text2_100, _Label1_8, _Label2_8));
 			_Text2_104.Register = AFR201Regs.INTERFACE_P_SCALE;
-			TextBoxes.Add(_Text2_104.Register, new NsRegisterDisplay.RegisterDisplay(_Text2_104, _Label1_14, (System.Windows.Forms.Label)null));
+			TextBoxes.Add(_Text2_104.Register, new NsRegisterDisplay.RegisterDisplay(_Text2_104, _Label1_14, null));
 			_Text2_105.Register = AFR201Regs.INTERFACE_I_SCALE;
-			TextBoxes.Add(_Text2_105.Register, new NsRegisterDisplay.RegisterDisplay(_Text2_105, _Label1_13, (System.Windows.Forms.Label)null));
+			TextBoxes.Add(_Text2_105.Register, new NsRegisterDisplay.RegisterDisplay(_Text2_105, _Label1_13, null));
 			_Text2_106.Register = AFR201Regs.INTERFACE_D_SCALE;
-			TextBoxes.Add(_Text2_106.Register, new NsRegisterDisplay.RegisterDisplay(_Text2_106, _Label1_11, (System.Windows.Forms.Label)null));
+			TextBoxes.Add(_Text2_106.Register, new NsRegisterDisplay.RegisterDisplay(_Text2_106, _Label1_11, null));
 			_Text2_108.Register = AFR201Regs.INTERFACE_LSS_UPPER;
 			TextBoxes.Add(_Text2_108.Register, new NsRegisterDisplay.RegisterDisplay(_Text2_108, label10, label7));
 			_Text2_109.Register = AFR201Regs.INTERFACE_LSS_LOWER;
 			TextBoxes.Add(_Text2_109.Register, new NsRegisterDisplay.RegisterDisplay(_Text2_109, label6, label3));
 			_Text2_111.Register = AFR201Regs.INTERFACE_FILTER_SAMPLES;
-			TextBoxes.Add(_Text2_111.Register, new NsRegisterDisplay.RegisterDisplay(_Text2_111, _Label1_12, (System.Windows.Forms.Label)null));
+			TextBoxes.Add(_Text2_111.Register, new NsRegisterDisplay.RegisterDisplay(_Text2_111, _Label1_12, null));
 			_Text2_113.Register = AFR201Regs.INTERFACE_CURRENT_SETTINGS;
 			TextBoxes.Add(_Text2_113.Register, new NsRegisterDisplay.RegisterDisplay(_Text2_113, label2, label1));
 			_Text2_114.Register = AFR201Regs.INTERFACE_CURRENT_READ;
@@ -1073,7 +1073,7 @@ namespace SmartVuEC
 			CheckBoxesSpecial.Add(7, cbSpecialFunct7);
 			foreach (var item in CheckBoxesSpecial)
 			{
-				if (item.Value is object)
+				if (item.Value != null)
 					item.Value.CheckedChanged += CheckBoxesSpecial_CheckedChanged;
 			}
 
@@ -1082,7 +1082,7 @@ namespace SmartVuEC
 			CheckBoxesLSS.Add(2, cbLSSFunc2);
 			foreach (var item in CheckBoxesLSS)
 			{
-				if (item.Value is object)
+				if (item.Value != null)
 					item.Value.CheckedChanged += CheckBoxesLSS_CheckedChanged;
 			}
 
@@ -1092,7 +1092,7 @@ namespace SmartVuEC
 			CheckBoxesGovFlags.Add(3, cbGovFlags2);
 			foreach (var item in CheckBoxesGovFlags)
 			{
-				if (item.Value is object)
+				if (item.Value != null)
 					item.Value.CheckedChanged += CheckBoxesGovFlags_CheckedChanged;
 			}
 
@@ -1170,7 +1170,6 @@ namespace SmartVuEC
 				turnMeOFF();
 				StatusBar1.Items[0].Text = "0000";
 				StatusBar1.Items[2].Text = "Unknown problem - please restart";
-				StackTrace st = new StackTrace(true);
 				NsCommon.Common.show_error("Timer1_Timer, a modbus error occured " + ex.ToString(), this);
 				MakeUIEventHandlersActive(true);
 			}
@@ -1234,36 +1233,36 @@ namespace SmartVuEC
 
 		private void InitCheckBoxes()
 		{
-			ushort DispByte = 0;
-			DispByte = NsCommon.Common.DeviceComm.ReadRegister(AFR201Regs.INTERFACE_SPECIAL_FUNCTION_REG);
+			ushort flags = 0;
+			flags = NsCommon.Common.DeviceComm.ReadRegister(AFR201Regs.INTERFACE_SPECIAL_FUNCTION_REG);
 			startUp = true;
 			short index = 0;
 			foreach (var checkboxEntry in CheckBoxesSpecial)
 			{
-				if (checkboxEntry.Value is object)
-					checkboxEntry.Value.Checked = (DispByte & (1 << index)) > 0;
+				if (checkboxEntry.Value != null)
+					checkboxEntry.Value.Checked = (flags & (1 << index)) > 0;
 				index += 1;
 			}
 
-			DispByte = 0;
-			DispByte = NsCommon.Common.DeviceComm.ReadRegister(AFR201Regs.INTERFACE_LSS_FUNC);
+			flags = 0;
+			flags = NsCommon.Common.DeviceComm.ReadRegister(AFR201Regs.INTERFACE_LSS_FUNC);
 			startUp = true;
 			index = 0;
 			foreach (var checkboxEntry in CheckBoxesLSS)
 			{
-				if (checkboxEntry.Value is object)
-					checkboxEntry.Value.Checked = (DispByte & (1 << index)) > 0;
+				if (checkboxEntry.Value != null)
+					checkboxEntry.Value.Checked = (flags & (1 << index)) > 0;
 				index += 1;
 			}
 
-			DispByte = NsCommon.Common.DeviceComm.ReadRegister(AFR201Regs.INTERFACE_GOVERNOR_FLAGS);
+			flags = NsCommon.Common.DeviceComm.ReadRegister(AFR201Regs.INTERFACE_GOVERNOR_FLAGS);
 			startUp = true;
 			index = 0;
 			foreach (var checkboxEntry in CheckBoxesGovFlags)
 			{
-				if (checkboxEntry.Value is object)
+				if (checkboxEntry.Value != null)
 				{
-					checkboxEntry.Value.Checked = (DispByte & (1 << index)) > 0;
+					checkboxEntry.Value.Checked = (flags & (1 << index)) > 0;
 				}
 
 				index += 1;
@@ -1292,7 +1291,7 @@ namespace SmartVuEC
 				return;
 			}
 
-			if (theSender.Checked == true)
+			if (theSender.Checked)
 			{
 				NsCommon.Common.Write_Bit(AFR201Regs.INTERFACE_SPECIAL_FUNCTION_REG, Index, true);
 			}
@@ -1323,7 +1322,7 @@ namespace SmartVuEC
 				return;
 			}
 
-			if (theSender.Checked == true)
+			if (theSender.Checked)
 			{
 				NsCommon.Common.Write_Bit(AFR201Regs.INTERFACE_GOVERNOR_FLAGS, Index, true);
 			}
@@ -1377,7 +1376,7 @@ namespace SmartVuEC
 		private bool SaveTextBoxValue(NsRegTextBox.RegTextBox sender)
 		{
 			Timer1.Enabled = false;
-			CYNOREN_RS232.BaseComm.eCommStats status = SaveValueToUnit(sender.Register, (ushort)MyRegs.Register(sender.Register).ConvertToRaw(Conversions.ToDouble(sender.Value)));
+			CYNOREN_RS232.BaseComm.eCommStats status = SaveValueToUnit(sender.Register, (ushort)MyRegs.Register(sender.Register).ConvertToRaw(sender.Value));
 			Text1.Focus();
 			Timer1.Enabled = true;
 			return status == CYNOREN_RS232.BaseComm.eCommStats.OK;
@@ -1398,7 +1397,7 @@ namespace SmartVuEC
 				// seems to write a configuration register sometime takes up to 0.7 of second.
 				do
 				{
-					Verification = (ushort)NsCommon.Common.DeviceComm.ReadRegister(Register);
+					Verification = NsCommon.Common.DeviceComm.ReadRegister(Register);
 				}
 				while (Verification != Value && AttemptVerification-- > 0);
 			}
@@ -1424,40 +1423,40 @@ namespace SmartVuEC
 		{
 			try
 			{
-				var tmpRM = new System.Resources.ResourceManager("SmartVuEC.AFR_Registers", typeof(frmAdvancedSettings).Assembly);
-				string nullableResource = null;
+				var resManager = new System.Resources.ResourceManager("SmartVuEC.AFR_Registers", typeof(frmAdvancedSettings).Assembly);
+				string translated = null;
 				foreach (var item in TextBoxes)
 				{
 					if (item.Value.RegisterVal is NsRegTextBox.RegTextBox)
 					{
-						NsRegTextBox.RegTextBox newregister = (NsRegTextBox.RegTextBox)item.Value.RegisterVal;
-						if (item.Value.Description is object)
+						NsRegTextBox.RegTextBox registerTextBox = (NsRegTextBox.RegTextBox)item.Value.RegisterVal;
+						if (item.Value.Description != null)
 						{
-							nullableResource = tmpRM.GetString(MyRegs.Register(newregister.Register).Description, culture);
-							if (nullableResource is object)
+							translated = resManager.GetString(MyRegs.Register(registerTextBox.Register).Description, culture);
+							if (translated != null)
 							{
-								item.Value.Description.Text = nullableResource;
+								item.Value.Description.Text = translated;
 							}
 							else
 							{
-								item.Value.Description.Text = MyRegs.Register(newregister.Register).Description;
+								item.Value.Description.Text = MyRegs.Register(registerTextBox.Register).Description;
 							}
 						}
 					}
 
 					if (item.Value.RegisterVal is NsRegLabel.RegLabel)
 					{
-						NsRegLabel.RegLabel newregister = (NsRegLabel.RegLabel)item.Value.RegisterVal;
-						if (item.Value.Description is object)
+						NsRegLabel.RegLabel registerLabel = (NsRegLabel.RegLabel)item.Value.RegisterVal;
+						if (item.Value.Description != null)
 						{
-							nullableResource = tmpRM.GetString(MyRegs.Register(newregister.Register).Description, culture);
-							if (nullableResource is object)
+							translated = resManager.GetString(MyRegs.Register(registerLabel.Register).Description, culture);
+							if (translated != null)
 							{
-								item.Value.Description.Text = nullableResource;
+								item.Value.Description.Text = translated;
 							}
 							else
 							{
-								item.Value.Description.Text = MyRegs.Register(newregister.Register).Description;
+								item.Value.Description.Text = MyRegs.Register(registerLabel.Register).Description;
 							}
 						}
 					}
