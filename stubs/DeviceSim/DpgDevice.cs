@@ -1,6 +1,6 @@
 // Stand-in for the DPG digital governor (register map src/PGRegs.cs, DPGRegs), with plain made-up starting values;
 // not a copy of any firmware. The DPG does not speak Modbus: DpgLink serves the byte exchange written down at the top
-// of src/SmartVu/DPGComm.cs. Speed, duty cycle and actuator current follow the engine speed.
+// of src/NsDPGComm/DPGComm.cs. Speed, duty cycle and actuator current follow the engine speed.
 using System;
 using System.IO.Ports;
 
@@ -103,7 +103,7 @@ namespace DeviceSim
         }
     }
 
-    /// <summary>The DPG's side of its serial link (the exchange at the top of src/SmartVu/DPGComm.cs).</summary>
+    /// <summary>The DPG's side of its serial link (the exchange at the top of src/NsDPGComm/DPGComm.cs).</summary>
     public class DpgLink
     {
         private const int IdleReadMs = 500;
