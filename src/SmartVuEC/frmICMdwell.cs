@@ -88,18 +88,18 @@ namespace SmartVuEC
             TextBoxes.Add(11, _Text2_20);
 			DefaultLabelColor = TextBoxes[12].BackColor;
 			
-			Labels.Add((short) 0, _L1_0);
-			Labels.Add((short) 1, _L1_1);
-			Labels.Add((short) 2, _L1_2);
-			Labels.Add((short) 3, _L1_3);
-			Labels.Add((short) 4, _L1_4);
-			Labels.Add((short) 5, _L1_5);
-			Labels.Add((short) 6, _L1_6);
-			Labels.Add((short) 7, _L1_7);
-			Labels.Add((short) 8, _L1_8);
-			Labels.Add((short) 9, _L1_9);
-			Labels.Add((short) 10, _L1_10);
-            Labels.Add((short) 11, _L1_11);
+			Labels.Add(0, _L1_0);
+			Labels.Add(1, _L1_1);
+			Labels.Add(2, _L1_2);
+			Labels.Add(3, _L1_3);
+			Labels.Add(4, _L1_4);
+			Labels.Add(5, _L1_5);
+			Labels.Add(6, _L1_6);
+			Labels.Add(7, _L1_7);
+			Labels.Add(8, _L1_8);
+			Labels.Add(9, _L1_9);
+			Labels.Add(10, _L1_10);
+            Labels.Add(11, _L1_11);
 			
 			EnableFields(Common.ICMCylinderCount);
 		}
@@ -119,15 +119,13 @@ namespace SmartVuEC
             }
 		    try
             {
-                int tempForEndVar = 11;
-                for (i = 0; i <= tempForEndVar; i++)
+                for (i = 0; i <= 11; i++)
 				{
 				    Labels[i].Enabled = false;
 				    TextBoxes[i].Enabled = false;
 				    TextBoxes[i].BackColor = Color.Transparent;
 				}
-                int tempForEndVar2 = wNumOfCylinders - 1;
-                for (i = 0; i <= tempForEndVar2; i++)
+                for (i = 0; i <= wNumOfCylinders - 1; i++)
 				{
 				    Labels[i].Enabled = true;
 				    TextBoxes[i].Enabled = true;
