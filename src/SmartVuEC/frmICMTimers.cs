@@ -123,42 +123,42 @@ namespace SmartVuEC
 		private void DiaplayTimers()
 		{
 			
-			int Burner1ETO = 0;
-			int Burner21ETO = 0;
-			int Burner1ETH;
-			int Burner21ETH;
+			int highPart = 0;
+			int lowPart = 0;
+			int engineSeconds;
+			int icmSeconds;
 			List<ushort> RegisterList;
 			RegisterList = Common.DeviceComm.ReadMultiRegisters((ushort) AFR210Regs.ePRegister.PGesLowEngTm, 4);
 			
-			Burner1ETO = ConvToLong(RegisterList[3]) * 65536;
-			Burner21ETO = ConvToLong(RegisterList[2]);
-			Burner1ETH = Burner1ETO + Burner21ETO;
+			highPart = ConvToLong(RegisterList[3]) * 65536;
+			lowPart = ConvToLong(RegisterList[2]);
+			engineSeconds = highPart + lowPart;
 			
-			Burner1ETO = ConvToLong(RegisterList[1]);
-			Burner1ETO = Burner1ETO * 65536;
-			Burner21ETO = ConvToLong(RegisterList[0]);
-			Burner21ETH = Burner1ETO + Burner21ETO;
+			highPart = ConvToLong(RegisterList[1]);
+			highPart = highPart * 65536;
+			lowPart = ConvToLong(RegisterList[0]);
+			icmSeconds = highPart + lowPart;
 
-			TimeSpan delta = TimeSpan.FromSeconds(Burner1ETH);
+			TimeSpan delta = TimeSpan.FromSeconds(engineSeconds);
 			lblENGHM.Text = delta.Hours.ToString("00") + ":" + delta.Minutes.ToString("00");
 			lblENGDY.Text = (delta.Days % 365).ToString("00");
-			lblENGYR.Text = Convert.ToInt16(Burner1ETH / 31536000).ToString("00");
+			lblENGYR.Text = Convert.ToInt16(engineSeconds / 31536000).ToString("00");
 
-			delta = TimeSpan.FromSeconds(Burner21ETH);
+			delta = TimeSpan.FromSeconds(icmSeconds);
 			lblO21HM.Text = delta.Hours.ToString("00") + ":" + delta.Minutes.ToString("00");
 			lblO21DY.Text = (delta.Days % 365).ToString("00");
-			lblO21YR.Text = Convert.ToInt16(Burner21ETH / 31536000).ToString("00");
+			lblO21YR.Text = Convert.ToInt16(icmSeconds / 31536000).ToString("00");
 
 		}
 		
-		private int ConvToLong(ushort myint)
+		private int ConvToLong(ushort word)
 		{
-			int myval = myint & 32767;  //ConvToLong will clear high bit before converting
-			if ((myint & 32768) != 0)  //Get High Bit and use as + 32768)
+			int value = word & 32767;  //ConvToLong will clear high bit before converting
+			if ((word & 32768) != 0)  //Get High Bit and use as + 32768)
 			{
-				myval = 32768 + myval;
+				value = 32768 + value;
 			}
-			return myval;
+			return value;
 		}
 		public void mnuExit_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
@@ -200,8 +200,8 @@ namespace SmartVuEC
 		public void mnuAbout_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
 
-			frmAbout frmCAbout2 = new frmAbout();
-			frmCAbout2.ShowDialog(this);
+			frmAbout aboutBox = new frmAbout();
+			aboutBox.ShowDialog(this);
 		}
 		public void frmICMTimers_KeyPress(System.Object eventSender, KeyPressEventArgs eventArgs)
 		{
@@ -216,7 +216,7 @@ namespace SmartVuEC
 				eventArgs.Handled = true;
 			}
 		}
-		private void frmICMTimers_FormClosed_1(object sender, FormClosedEventArgs e)
+		private void frmICMTimers_FormClosed(object sender, FormClosedEventArgs e)
 		{
 			Timers.Enabled = false;
 			frmICM.Default.Show();
@@ -569,7 +569,7 @@ namespace SmartVuEC
 			this.StartPosition = FormStartPosition.CenterScreen;
 			this.Text = "Timers";
 			this.Load += new EventHandler(this.frmICMTimers_Load);
-			this.FormClosed += new FormClosedEventHandler(this.frmICMTimers_FormClosed_1);
+			this.FormClosed += new FormClosedEventHandler(this.frmICMTimers_FormClosed);
 			this.KeyPress += new KeyPressEventHandler(this.frmICMTimers_KeyPress);
 			this.MainMenu1.ResumeLayout(false);
 			this.MainMenu1.PerformLayout();
