@@ -142,12 +142,12 @@ namespace SmartVuEC
 			TimeSpan delta = TimeSpan.FromSeconds(engineSeconds);
 			lblENGHM.Text = delta.Hours.ToString("00") + ":" + delta.Minutes.ToString("00");
 			lblENGDY.Text = (delta.Days % 365).ToString("00");
-			lblENGYR.Text = Convert.ToInt16(engineSeconds / 31536000).ToString("00");
+			lblENGYR.Text = (engineSeconds / 31536000).ToString("00");
 
 			delta = TimeSpan.FromSeconds(icmSeconds);
 			lblO21HM.Text = delta.Hours.ToString("00") + ":" + delta.Minutes.ToString("00");
 			lblO21DY.Text = (delta.Days % 365).ToString("00");
-			lblO21YR.Text = Convert.ToInt16(icmSeconds / 31536000).ToString("00");
+			lblO21YR.Text = (icmSeconds / 31536000).ToString("00");
 
 		}
 		
@@ -173,7 +173,7 @@ namespace SmartVuEC
 				RegistersList = Common.DeviceComm.ReadMultiRegisters((ushort) AFR210Regs.ePRegister.PGesLowEngTm, 4);				
 				if (Common.UpdateStatusBarCommStatus(StatusBar1) == 0)
 				{
-					if (ImShutDown == true)
+					if (ImShutDown)
 					{
 						turnUsON();
 					}
