@@ -587,11 +587,11 @@ namespace SmartVuDPG
             TextBoxes[register].RegisterVal.Focus();
         }
 
-        private void ChangeValueUpDownBox(short value)
+        private void ChangeValueUpDownBox(short step)
         {
             ushort register = Common.currentTextBox;
             short newValue = Convert.ToInt16(TextBoxes[register].RegisterVal.Text);
-            newValue = (short)(newValue + value);
+            newValue = (short)(newValue + step);
             RegTextBox textBox = (RegTextBox)TextBoxes[register].RegisterVal;
             textBox.Value = newValue;
             SaveTextBoxValue((RegTextBox)TextBoxes[Common.currentTextBox].RegisterVal);
@@ -599,26 +599,26 @@ namespace SmartVuDPG
             UpDateProgress(register);
         }
 
-        private void UpDateProgress(ushort index)
+        private void UpDateProgress(ushort register)
         {
-            if (DPGRegs.GAIN_REGISTER == index)
+            if (DPGRegs.GAIN_REGISTER == register)
             {
-                ProgBarG.Value = Convert.ToInt32(TextBoxes[index].RegisterVal.Text);
+                ProgBarG.Value = Convert.ToInt32(TextBoxes[register].RegisterVal.Text);
             }
-            if (DPGRegs.DEADTIME_REGISTER == index)
+            if (DPGRegs.DEADTIME_REGISTER == register)
             {
-                ProgBarD.Value = Convert.ToInt32(TextBoxes[index].RegisterVal.Text);
+                ProgBarD.Value = Convert.ToInt32(TextBoxes[register].RegisterVal.Text);
             }
-            if (DPGRegs.STABILITY_REGISTER == index)
+            if (DPGRegs.STABILITY_REGISTER == register)
             {
-                ProgBarS.Value = Convert.ToInt32(TextBoxes[index].RegisterVal.Text);
+                ProgBarS.Value = Convert.ToInt32(TextBoxes[register].RegisterVal.Text);
             }
         }
 
-        private void UpDnEnable(bool index1, bool index2)
+        private void UpDnEnable(bool enabled, bool index2)
         {
-            cmdDN1[0].Enabled = index1;
-            cmdUP1[0].Enabled = index1;
+            cmdDN1[0].Enabled = enabled;
+            cmdUP1[0].Enabled = enabled;
         }
 
         public void UpdateStatusBarCommStatus()
