@@ -455,7 +455,7 @@ namespace SmartVuDPG
 
         private bool SaveTextBoxValue(RegTextBox sender)
         {
-            BaseComm.eCommStats result = SaveValueToUnit(sender.Register, (ushort)MyRegs.Register(sender.Register).ConvertToRaw(Convert.ToDouble(sender.Value)));
+            BaseComm.eCommStats result = SaveValueToUnit(sender.Register, (ushort)MyRegs.Register(sender.Register).ConvertToRaw(sender.Value));
             TempBox.Focus();
             return result == BaseComm.eCommStats.OK;
         }
@@ -511,7 +511,7 @@ namespace SmartVuDPG
 
         private BaseComm.eCommStats SaveTextBoxValue(global::RegCheckBoxListBox.RegCheckBoxListBox sender)
         {
-            return SaveValueToUnit(sender.Register, Convert.ToUInt16(MyRegs.Register(sender.Register).ConvertToRaw(Convert.ToDouble(sender.Value))));
+            return SaveValueToUnit(sender.Register, Convert.ToUInt16(MyRegs.Register(sender.Register).ConvertToRaw(sender.Value)));
         }
 
         public void InitChart()
