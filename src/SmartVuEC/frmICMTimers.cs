@@ -169,8 +169,7 @@ namespace SmartVuEC
 			
 			try
 			{
-				List<ushort> RegistersList;
-				RegistersList = Common.DeviceComm.ReadMultiRegisters((ushort) AFR210Regs.ePRegister.PGesLowEngTm, 4);				
+				Common.DeviceComm.ReadMultiRegisters((ushort) AFR210Regs.ePRegister.PGesLowEngTm, 4);				
 				if (Common.UpdateStatusBarCommStatus(StatusBar1) == 0)
 				{
 					if (ImShutDown)
