@@ -756,7 +756,7 @@ namespace SmartVuEC
             Thread.Sleep(1000);
             Timer1.Enabled = true;
 
-            TempVar++;
+            ShownCount++;
 
         }
 

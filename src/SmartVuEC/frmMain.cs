@@ -67,7 +67,7 @@ namespace SmartVuEC
 
         private ePotCalState PotCalState = ePotCalState.IDLE;
 
-        private int TempVar = 0;
+        private int ShownCount = 0;
         private int DefaultTimerInterval = 1000;
         private int UpDownTimeHeld = 0;
 
@@ -176,8 +176,6 @@ namespace SmartVuEC
 
         public void menuSpeedMon_Click(System.Object eventSender, EventArgs eventArgs)
         {
-            var saveTextBox = Common.currentTextBox;
-
             frmScreen.Default.Top = Top;
             frmScreen.Default.Left = Left;
             CloseMain();
@@ -261,8 +259,7 @@ namespace SmartVuEC
             {
                 if (rd.Value.RegisterVal is RegTextBox)
                 {
-                    RegTextBox t2 = (RegTextBox)rd.Value.RegisterVal;
-                    t2.Enabled = Enable;
+                    rd.Value.RegisterVal.Enabled = Enable;
                 }
 
 
@@ -273,11 +270,11 @@ namespace SmartVuEC
         {
             try
             {
-                foreach (UInt16 x in this.TextBoxes.Keys)
+                foreach (UInt16 register in this.TextBoxes.Keys)
                 {
-                    this.TextBoxes[x].RegisterVal.Text = 0.ToString();
+                    this.TextBoxes[register].RegisterVal.Text = "0";
 
-                    Common.currentTextVal = 0.ToString();
+                    Common.currentTextVal = "0";
                 }
 
                 ProgBarG.Value = 0;
@@ -303,7 +300,7 @@ namespace SmartVuEC
 
         public void MakeUIEventHandlersActive(bool active)
         {
-            if (active == true)
+            if (active)
             {
                 this.numMap.SaveHandler -= this.SaveMapSensorType;
                 this.numMap.SaveHandler += this.SaveMapSensorType;
@@ -313,54 +310,54 @@ namespace SmartVuEC
                     if (rd.Value.RegisterVal is RegTextBox)
                     {
 
-                        RegTextBox t2 = (RegTextBox)rd.Value.RegisterVal;
-                        t2.SaveHandler -= this.SaveTextBoxValue;
-                        t2.SaveHandler += this.SaveTextBoxValue;
+                        RegTextBox textBox = (RegTextBox)rd.Value.RegisterVal;
+                        textBox.SaveHandler -= this.SaveTextBoxValue;
+                        textBox.SaveHandler += this.SaveTextBoxValue;
 
 
-                        t2.Enter -= this.Text2_Enter;
-                        t2.Enter += this.Text2_Enter;
+                        textBox.Enter -= this.Text2_Enter;
+                        textBox.Enter += this.Text2_Enter;
 
                         if (rd.Value.Units != null)
                         {
-                            rd.Value.Units.Text = Common.GetStringValue(MyRegs.Register(t2.Register).unitTypeDisplay);
+                            rd.Value.Units.Text = Common.GetStringValue(MyRegs.Register(textBox.Register).unitTypeDisplay);
                         }
-                        t2.MaxValue = MyRegs.Register(t2.Register).maxValue;
-                        t2.MinValue = MyRegs.Register(t2.Register).minValue;
-                        t2.DisplayFormat = MyRegs.Register(t2.Register).displayformat;
+                        textBox.MaxValue = MyRegs.Register(textBox.Register).maxValue;
+                        textBox.MinValue = MyRegs.Register(textBox.Register).minValue;
+                        textBox.DisplayFormat = MyRegs.Register(textBox.Register).displayformat;
                     }
 
                     if (rd.Value.RegisterVal is RegLabel)
                     {
-                        RegLabel t2 = (RegLabel)rd.Value.RegisterVal;
+                        RegLabel label = (RegLabel)rd.Value.RegisterVal;
                         if (rd.Value.Units != null)
                         {
-                            rd.Value.Units.Text = Common.GetStringValue(MyRegs.Register(t2.Register).unitTypeDisplay);
+                            rd.Value.Units.Text = Common.GetStringValue(MyRegs.Register(label.Register).unitTypeDisplay);
                         }
 
                     }
 
                 }
 
-                foreach (Button n in cmdDN1)
+                foreach (Button button in cmdDN1)
                 {
-                    if (n != null)
+                    if (button != null)
                     {
-                        n.MouseDown -= this.cmdUP_MouseDown;
-                        n.MouseUp -= this.cmdUP_MouseUp;
-                        n.MouseDown += this.cmdUP_MouseDown;
-                        n.MouseUp += this.cmdUP_MouseUp;
+                        button.MouseDown -= this.cmdUP_MouseDown;
+                        button.MouseUp -= this.cmdUP_MouseUp;
+                        button.MouseDown += this.cmdUP_MouseDown;
+                        button.MouseUp += this.cmdUP_MouseUp;
                     }
                 }
 
-                foreach (Button n in cmdUP1)
+                foreach (Button button in cmdUP1)
                 {
-                    if (n != null)
+                    if (button != null)
                     {
-                        n.MouseDown -= this.cmdUP_MouseDown;
-                        n.MouseUp -= this.cmdUP_MouseUp;
-                        n.MouseDown += this.cmdUP_MouseDown;
-                        n.MouseUp += this.cmdUP_MouseUp;
+                        button.MouseDown -= this.cmdUP_MouseDown;
+                        button.MouseUp -= this.cmdUP_MouseUp;
+                        button.MouseDown += this.cmdUP_MouseDown;
+                        button.MouseUp += this.cmdUP_MouseUp;
                     }
                 }
             }
@@ -372,27 +369,27 @@ namespace SmartVuEC
                 {
                     if (rd.Value.RegisterVal is RegTextBox)
                     {
-                        RegTextBox t2 = (RegTextBox)rd.Value.RegisterVal;
-                        t2.SaveHandler -= this.SaveTextBoxValue;
-                        t2.Enter -= this.Text2_Enter;
+                        RegTextBox textBox = (RegTextBox)rd.Value.RegisterVal;
+                        textBox.SaveHandler -= this.SaveTextBoxValue;
+                        textBox.Enter -= this.Text2_Enter;
                     }
                 }
 
-                foreach (Button n in cmdDN1)
+                foreach (Button button in cmdDN1)
                 {
-                    if (n != null)
+                    if (button != null)
                     {
-                        n.MouseDown -= this.cmdUP_MouseDown;
-                        n.MouseUp -= this.cmdUP_MouseUp;
+                        button.MouseDown -= this.cmdUP_MouseDown;
+                        button.MouseUp -= this.cmdUP_MouseUp;
                     }
                 }
 
-                foreach (Button n in cmdUP1)
+                foreach (Button button in cmdUP1)
                 {
-                    if (n != null)
+                    if (button != null)
                     {
-                        n.MouseDown -= this.cmdUP_MouseDown;
-                        n.MouseUp -= this.cmdUP_MouseUp;
+                        button.MouseDown -= this.cmdUP_MouseDown;
+                        button.MouseUp -= this.cmdUP_MouseUp;
                     }
                 }
             }
@@ -749,17 +746,17 @@ namespace SmartVuEC
 
         public void SaveToSDG(AFR201Regs.ePingVal value)
         {
-            int tempInterval;
+            int stepDelay;
             Timer1.Enabled = false;
 
 
             Common.SaveToAPing(value);
-            tempInterval = UpDownTimeHeldStep2;
+            stepDelay = UpDownTimeHeldStep2;
 
             if (value == AFR201Regs.ePingVal.SAVE)
             {
 
-                tempInterval = 650;
+                stepDelay = 650;
                 frmProgress.Default.Text = @"Saving Data to this device";
             }
 
@@ -769,10 +766,10 @@ namespace SmartVuEC
             }
 
             frmProgress.Default.Show(this);
-            for (short tempVar = 0; tempVar <= 22; tempVar++)
+            for (short step = 0; step <= 22; step++)
             {
-                frmProgress.Default.ProgressBar1.Value = tempVar;
-                Thread.Sleep(tempInterval);
+                frmProgress.Default.ProgressBar1.Value = step;
+                Thread.Sleep(stepDelay);
                 Application.DoEvents();
             }
             frmProgress.Default.Close();
