@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace SmartVuEC
@@ -21,8 +20,7 @@ namespace SmartVuEC
 
         public void cmdSpeedPot_Click(System.Object eventSender, System.EventArgs eventArgs)
         {
-            bool ConnectMode = (StatusBar1.Items[1].Text == "Connected");
-            if (ConnectMode == true)
+            if (StatusBar1.Items[1].Text == "Connected")
             {
                 if (PotCalState == ePotCalState.IDLE)
                 {
@@ -109,7 +107,7 @@ namespace SmartVuEC
         public void mnuReload_Click(System.Object eventSender, System.EventArgs eventArgs)
         {
             Timer1.Enabled = true;
-            DialogResult result1;
+            DialogResult answer;
             if (NsCommon.Common.myName != "EDG6000")
             {
                 if (NsCommon.Common.Password != NsCommon.Common.PASSWORD1)
@@ -119,8 +117,8 @@ namespace SmartVuEC
                 if (NsCommon.Common.Password == NsCommon.Common.PASSWORD1)
                 {
                     Timer1.Enabled = false;
-                    result1 = MessageBox.Show("Are you sure you want to reload the system default parameters. This is permanent!", "Reload System Default?", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
-                    if (result1 == DialogResult.No)
+                    answer = MessageBox.Show("Are you sure you want to reload the system default parameters. This is permanent!", "Reload System Default?", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+                    if (answer == DialogResult.No)
                     {
                         Timer1.Enabled = true;
                         return;
@@ -149,8 +147,6 @@ namespace SmartVuEC
         }
         public void mnuDiag_Click(System.Object eventSender, System.EventArgs eventArgs)
         {
-            ushort str;
-            str = NsCommon.Common.currentTextBox;
             frmTimers.Default.Top = this.Top;
             frmTimers.Default.Left = this.Left;
             CloseMain();
@@ -173,38 +169,37 @@ namespace SmartVuEC
         public void cmdUP_MouseDown(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
             Timer1.Enabled = false;
-            short Button = (short)((int)eventArgs.Button >> 20); // VB6's code: 1 left, 2 right, 4 middle
-            ushort index = 0;
-            System.Windows.Forms.Button eventSenderT = (System.Windows.Forms.Button)eventSender;
-            index = NsCommon.Common.GetIndex(cmdUP1, eventSenderT);
-            ushort str;
+            short mouseButton = (short)((int)eventArgs.Button >> 20); // VB6's code: 1 left, 2 right, 4 middle
+            Button pressed = (Button)eventSender;
+            ushort index = NsCommon.Common.GetIndex(cmdUP1, pressed);
+            ushort register;
             short newValue;
-            if (Button <= 1)
+            if (mouseButton <= 1)
             {
-                str = NsCommon.Common.currentTextBox;
+                register = NsCommon.Common.currentTextBox;
 
-                if (index == (ushort)0 && (!(str == AFR201Regs.XA_GainID || str == AFR201Regs.XA_DerivativeID || str == AFR201Regs.XA_StabilityID) || MyRegs.Register(str).dValueScaled >= MyRegs.Register(str).maxValue))
+                if (index == 0 && (!(register == AFR201Regs.XA_GainID || register == AFR201Regs.XA_DerivativeID || register == AFR201Regs.XA_StabilityID) || MyRegs.Register(register).dValueScaled >= MyRegs.Register(register).maxValue))
                 {
                     return;
                 }
-                if (index == (ushort)1 && (!(str == AFR201Regs.XA_GainID || str == AFR201Regs.XA_DerivativeID || str == AFR201Regs.XA_StabilityID) || MyRegs.Register(str).dValueScaled <= MyRegs.Register(str).minValue))
+                if (index == 1 && (!(register == AFR201Regs.XA_GainID || register == AFR201Regs.XA_DerivativeID || register == AFR201Regs.XA_StabilityID) || MyRegs.Register(register).dValueScaled <= MyRegs.Register(register).minValue))
                 {
                     return;
                 }
 
-                newValue = System.Convert.ToInt16(TextBoxes[str].RegisterVal.Text);
-                if (index == (ushort)0)
+                newValue = System.Convert.ToInt16(TextBoxes[register].RegisterVal.Text);
+                if (index == 0)
                 {
                     tmrPIDup.Enabled = true;
-                    ChangeValueUpDownBox((short)1);
+                    ChangeValueUpDownBox(1);
                 }
                 else
                 {
                     tmrPIDdown.Enabled = true;
-                    ChangeValueUpDownBox((short)-1);
+                    ChangeValueUpDownBox(-1);
                 }
 
-                this.TextBoxes[str].RegisterVal.Focus();
+                this.TextBoxes[register].RegisterVal.Focus();
             }
         }
         private void UpDateProgress(ushort index)
@@ -242,19 +237,18 @@ namespace SmartVuEC
         {
             if (TextBoxes == null)
                 return;
-            ushort val;
+            ushort register;
             NsRegTextBox.RegTextBox currentBox = (NsRegTextBox.RegTextBox)sender;
-            var dic = new Dictionary<short, NsRegisterDisplay.RegisterDisplay>();
-            val = currentBox.Register;
-            if (AFR201Regs.XA_GainID == val)
+            register = currentBox.Register;
+            if (AFR201Regs.XA_GainID == register)
             {
                 UpDnEnable(true, false);
             }
-            if (AFR201Regs.XA_StabilityID == val || AFR201Regs.XA_DerivativeID == val)
+            if (AFR201Regs.XA_StabilityID == register || AFR201Regs.XA_DerivativeID == register)
             {
                 UpDnEnable(true, false);
             }
-            if (AFR201Regs.AFR_PID_P == val || AFR201Regs.AFR_PID_I == val)
+            if (AFR201Regs.AFR_PID_P == register || AFR201Regs.AFR_PID_I == register)
             {
                 UpDnEnable(false, true);
             }
@@ -264,15 +258,15 @@ namespace SmartVuEC
             }
             else
             {
-                NsCommon.Common.currentTextBox = val;
+                NsCommon.Common.currentTextBox = register;
                 NsCommon.Common.currentTextVal = TextBoxes[NsCommon.Common.currentTextBox].RegisterVal.Text;
             }
             return;
         }
-        private void UpDnEnable(bool index1, bool index2)
+        private void UpDnEnable(bool governorButtons, bool fuelButtons)
         {
-            cmdDN1[0].Enabled = index1;
-            cmdUP1[0].Enabled = index1;
+            cmdDN1[0].Enabled = governorButtons;
+            cmdUP1[0].Enabled = governorButtons;
 
         }
         public void AdjustScaling()
@@ -315,7 +309,7 @@ namespace SmartVuEC
             }
             else
             {
-                NsCommon.Common.OxygenSensorScaling = 0.97656250;
+                NsCommon.Common.OxygenSensorScaling = NsCommon.Common.OxygenSensorNoScaling;
             }
             MyRegs.Register(AFR201Regs.INTERFACE_O2_UPPER_LIMIT).scaling.gain = NsCommon.Common.OxygenSensorScaling;
             MyRegs.Register(AFR201Regs.INTERFACE_O2_LOWER_LIMIT).scaling.gain = NsCommon.Common.OxygenSensorScaling;
@@ -327,9 +321,9 @@ namespace SmartVuEC
             MyRegs.Register(AFR201Regs.INTERFACE_GRAPH_PRE_O2).scaling.gain = NsCommon.Common.OxygenSensorScaling;
 
             //--MAP RELATED
-            ushort val;
-            val = (ushort)((MyRegs.Register(AFR201Regs.INTERFACE_TABLE_ADJUST_FLAGS).uValueRaw >> 8) & 0x3);
-            NsCommon.Common.ConverionVal = NsCommon.Common.MapScaling[val + 1];
+            ushort mapType;
+            mapType = (ushort)((MyRegs.Register(AFR201Regs.INTERFACE_TABLE_ADJUST_FLAGS).uValueRaw >> 8) & 0x3);
+            NsCommon.Common.ConverionVal = NsCommon.Common.MapScaling[mapType + 1];
 
             NsCommon.Common.KPAMAX = System.Convert.ToInt16((5d + NsCommon.Common.ConverionVal.offset) / NsCommon.Common.ConverionVal.gain);
             MyRegs.Register(AFR201Regs.INTERFACE_LOAD_CUTT_OFF).scaling = NsCommon.Common.ConverionVal;
