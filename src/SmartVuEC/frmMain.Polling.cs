@@ -26,13 +26,13 @@ namespace SmartVuEC
         /// </summary>
         public void UpdateTextBoxesALL()
         {
-            short result;
-            double result1;
+            short o2Value;
+            double scaledValue;
             CYNOREN_RS232.BaseComm.eCommStats commResult = CYNOREN_RS232.BaseComm.eCommStats.OK;
             try
             {
                 //Update the register structure.
-                if (Common.NeedToUpdateAll == true)
+                if (Common.NeedToUpdateAll)
                 {
                     commResult = Common.UpdateRegisters(0, 59, false);
 
@@ -67,9 +67,6 @@ namespace SmartVuEC
                 //We are online now since the modbus work fine.
                 OnLineEnable(true);
                 Common.SysTeeth = (UInt16)MyRegs.Register(AFR201Regs.XA_TeethID).uValueRaw;
-
-                //Note, sometimes an int16 equal 65535 causes bad things.
-                List<Int16> data = new List<Int16>();
 
                 //Convert To F
                 if (optF.Checked)
@@ -127,33 +124,33 @@ namespace SmartVuEC
                 }
                 if (Common.myName == "AFR2X0" || Common.myName == "AFR2X1")
                 {
-                    result1 = MyRegs.Register(AFR201Regs.XA_Stepper_Value).dValueScaled;
+                    scaledValue = MyRegs.Register(AFR201Regs.XA_Stepper_Value).dValueScaled;
                     TextBoxes[AFR201Regs.XA_Stepper_Value].RegisterVal.Text = MyRegs.Register(AFR201Regs.XA_Stepper_Value).sValueScaled;
-                    if ((result1 > ProgBarSTEP.Minimum) && (result1 < ProgBarSTEP.Maximum))
+                    if ((scaledValue > ProgBarSTEP.Minimum) && (scaledValue < ProgBarSTEP.Maximum))
                     {
-                        ProgBarSTEP.Value = (int)result1;
+                        ProgBarSTEP.Value = (int)scaledValue;
                     }
                     TextBoxes[AFR201Regs.O2_SENSOR_LOCATION].RegisterVal.Text = MyRegs.Register(AFR201Regs.O2_SENSOR_LOCATION).sValueScaled;
                     TextBoxes[AFR201Regs.POST_O2_SENSOR].RegisterVal.Text = MyRegs.Register(AFR201Regs.POST_O2_SENSOR).sValueScaled;
-                    result = Convert.ToInt16(MyRegs.Register(AFR201Regs.O2_SENSOR_LOCATION).dValueScaled);
-                    if (result < 450)
+                    o2Value = Convert.ToInt16(MyRegs.Register(AFR201Regs.O2_SENSOR_LOCATION).dValueScaled);
+                    if (o2Value < 450)
                     {
                         O2Label.BackColor = System.Drawing.ColorTranslator.FromOle(0x80C0FF);
                         O2Label.Text = " LEAN ";
                     }
-                    if (result > 500)
+                    if (o2Value > 500)
                     {
                         O2Label.BackColor = System.Drawing.Color.LawnGreen;
                         O2Label.Text = " RICH ";
                     }
-                    if ((result >= 450) && (result <= 500))
+                    if ((o2Value >= 450) && (o2Value <= 500))
                     {
                         O2Label.BackColor = System.Drawing.ColorTranslator.FromOle(0xFFFF);
                         O2Label.Text = "Stoich";
                     }
-                    result1 = MyRegs.Register(AFR201Regs.MAP_SENSOR_LOCATION).dValueScaled;
+                    scaledValue = MyRegs.Register(AFR201Regs.MAP_SENSOR_LOCATION).dValueScaled;
                     TextBoxes[AFR201Regs.MAP_SENSOR_LOCATION].RegisterVal.Text = MyRegs.Register(AFR201Regs.MAP_SENSOR_LOCATION).sValueScaled;
-                    _Text2_31.Text = Math.Round((result1 * 204.6 + Common.ConverionVal.offset) * Common.ConverionVal.gain).ToString();
+                    _Text2_31.Text = Math.Round((scaledValue * 204.6 + Common.ConverionVal.offset) * Common.ConverionVal.gain).ToString();
 
                     TextBoxes[AFR201Regs.AFR_Total_Steps].RegisterVal.Text = MyRegs.Register(AFR201Regs.AFR_Total_Steps).sValueScaled;
                     try
@@ -361,7 +358,7 @@ namespace SmartVuEC
         private void frmMain_FormClosed(object sender, FormClosedEventArgs e)
         {
 
-            if (Common.quitTemp == false)
+            if (!Common.quitTemp)
             {
                 Application.Exit();
             }
@@ -372,7 +369,7 @@ namespace SmartVuEC
 
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (Common.quitTemp == false)
+            if (!Common.quitTemp)
             {
                 DialogResult response = MessageBoxEx.Show(this, "Are you sure you want to quit SmartVU? Saving to a configuation file may be important.", "Quit SmartVU?", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                 if (response == DialogResult.No)
@@ -439,7 +436,7 @@ namespace SmartVuEC
                 DeviceCloner DevClone = new DeviceCloner(Common.CommPort, Common.CommSetup, this);
                 OK = DevClone.OpenPort();
 
-                if (OK == false)
+                if (!OK)
                 {
                     MessageBox.Show("Failure " + Environment.NewLine + EnumUtils.stringValueOf(DevClone.Error), "ERROR");
                     Common.setupSystem();
@@ -447,7 +444,7 @@ namespace SmartVuEC
                 }
 
                 OK = DevClone.DumpWrite(int16Data);
-                if (OK == false)
+                if (!OK)
                 {
                     MessageBox.Show("Failure " + Environment.NewLine + EnumUtils.stringValueOf(DevClone.Error), "ERROR");
                     DevClone.FinishDump();
@@ -456,7 +453,7 @@ namespace SmartVuEC
                 }
 
                 OK = DevClone.FinishDump();
-                if (OK == false)
+                if (!OK)
                 {
                     MessageBox.Show("Failure. Your might have to reset Controller " + Environment.NewLine + EnumUtils.stringValueOf(DevClone.Error), "ERROR");
                     Common.setupSystem();
@@ -482,13 +479,13 @@ namespace SmartVuEC
 
             bool ok = false;
 
-            SaveFileDialog ofd = new SaveFileDialog();
-            ofd.Filter = "Configuration Files (*.cfg)|*.cfg";
-            ofd.Title = "Save Configuration Files";
-            ofd.FileName = "";
+            SaveFileDialog sfd = new SaveFileDialog();
+            sfd.Filter = "Configuration Files (*.cfg)|*.cfg";
+            sfd.Title = "Save Configuration Files";
+            sfd.FileName = "";
 
-            ofd.ShowDialog();
-            if (ofd.FileName == "")
+            sfd.ShowDialog();
+            if (sfd.FileName == "")
             {
                 return false;
             }
@@ -505,14 +502,14 @@ namespace SmartVuEC
                 Common.DeviceComm.CloseDriver();
 
                 ok = DevClone.OpenPort();
-                if (ok == false)
+                if (!ok)
                 {
                     MessageBox.Show("Failure " + Environment.NewLine + EnumUtils.stringValueOf(DevClone.Error), "ERROR");
                     Common.setupSystem();
                     return ok;
                 }
                 ok = DevClone.DumpRead();
-                if (ok == false)
+                if (!ok)
                 {
                     MessageBox.Show("Failure " + Environment.NewLine + EnumUtils.stringValueOf(DevClone.Error), "ERROR");
                     DevClone.FinishDump();
@@ -521,14 +518,14 @@ namespace SmartVuEC
                 }
 
                 ok = DevClone.FinishDump();
-                if (ok == false)
+                if (!ok)
                 {
                     MessageBox.Show("Failure. Your might have to reset Controller " + Environment.NewLine + EnumUtils.stringValueOf(DevClone.Error), "ERROR");
                     Common.setupSystem();
                     return ok;
                 }
 
-                DevClone.SaveDumpToFile(ofd.FileName);
+                DevClone.SaveDumpToFile(sfd.FileName);
                 Common.setupSystem();
                 return ok;
             }
@@ -542,7 +539,7 @@ namespace SmartVuEC
         List<Int16> LoadDumpFromFile()
         {
             //Meh I should not need another datastructure.
-            System.Collections.Generic.List<Int16> int16Data = new System.Collections.Generic.List<Int16>();
+            List<Int16> int16Data = new List<Int16>();
 
             try
             {
@@ -590,7 +587,7 @@ namespace SmartVuEC
         //Toggle the end of the times
         private void optCF_CheckedChanged(System.Object eventSender, System.EventArgs eventArgs)
         {
-            if (optC.Checked == true)
+            if (optC.Checked)
             {
                 Common.TempUnits = Common.eTempUnit.eC;
             }
@@ -599,7 +596,7 @@ namespace SmartVuEC
                 Common.TempUnits = Common.eTempUnit.eF;
             }
 
-            if (optF.Checked == true)
+            if (optF.Checked)
             {
                 Common.TempUnits = Common.eTempUnit.eF;
             }
@@ -629,7 +626,7 @@ namespace SmartVuEC
                 Configuration cfg = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
 
                 cfg.AppSettings.File = "C:\\temp1\\ProgCongig.xml";
-                string oldCert = cfg.AppSettings.Settings["HELLO"]?.Value;
+                string oldValue = cfg.AppSettings.Settings["HELLO"]?.Value;
 
                 cfg.AppSettings.Settings.Add("HELLO", "WORLD");
                 cfg.Save(ConfigurationSaveMode.Modified);
@@ -667,33 +664,33 @@ namespace SmartVuEC
                 {
                     if (item.Value.RegisterVal is NsRegTextBox.RegTextBox)
                     {
-                        NsRegTextBox.RegTextBox temp = (NsRegTextBox.RegTextBox)item.Value.RegisterVal;
+                        NsRegTextBox.RegTextBox textBox = (NsRegTextBox.RegTextBox)item.Value.RegisterVal;
                         if (item.Value.Description != null)
                         {
-                            newValue = resManager.GetString(MyRegs.Register(temp.Register).Description, culture);
+                            newValue = resManager.GetString(MyRegs.Register(textBox.Register).Description, culture);
                             if (newValue != null)
                             {
                                 item.Value.Description.Text = newValue;
                             }
                             else
                             {
-                                item.Value.Description.Text = MyRegs.Register(temp.Register).Description;
+                                item.Value.Description.Text = MyRegs.Register(textBox.Register).Description;
                             }
                         }
                     }
                     if (item.Value.RegisterVal is NsRegLabel.RegLabel)
                     {
-                        NsRegLabel.RegLabel temp = (NsRegLabel.RegLabel)item.Value.RegisterVal;
+                        NsRegLabel.RegLabel label = (NsRegLabel.RegLabel)item.Value.RegisterVal;
                         if (item.Value.Description != null)
                         {
-                            newValue = resManager.GetString(MyRegs.Register(temp.Register).Description, culture);
+                            newValue = resManager.GetString(MyRegs.Register(label.Register).Description, culture);
                             if (newValue != null)
                             {
                                 item.Value.Description.Text = newValue;
                             }
                             else
                             {
-                                item.Value.Description.Text = MyRegs.Register(temp.Register).Description;
+                                item.Value.Description.Text = MyRegs.Register(label.Register).Description;
                             }
                         }
                     }
@@ -716,16 +713,12 @@ namespace SmartVuEC
                 /* Loop through all the register boxes / labels and set them to what we want.*/
                 foreach (var item in TextBoxes)
                 {
-                    if (item.Value.RegisterVal is NsRegTextBox.RegTextBox)
-                    {
-                        NsRegTextBox.RegTextBox temp = (NsRegTextBox.RegTextBox)item.Value.RegisterVal;
-                    }
                     if (item.Value.RegisterVal is NsRegLabel.RegLabel)
                     {
-                        NsRegLabel.RegLabel temp = (NsRegLabel.RegLabel)item.Value.RegisterVal;
+                        NsRegLabel.RegLabel label = (NsRegLabel.RegLabel)item.Value.RegisterVal;
                         if (item.Value.Description != null)
                         {
-                            newValue = MyRegs.Register(temp.Register).Description;
+                            newValue = MyRegs.Register(label.Register).Description;
                         }
 
                         sw.WriteLine("<data name=\"" + newValue + "\" xml:space=\"preserve\"><value>abcde</value> </data>");

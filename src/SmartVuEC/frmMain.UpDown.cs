@@ -30,7 +30,7 @@ namespace SmartVuEC
                     ChangeValueUpDownBox(100);
                     UpDownTimeHeld = UpDownTimeHeldStep2;
                 }
-                else if (UpDownTimeHeld > 5)
+                else if (UpDownTimeHeld > UpDownTimeHeldStep1)
                 {
                     ChangeValueUpDownBox(10);
                 }
@@ -58,7 +58,7 @@ namespace SmartVuEC
                     ChangeValueUpDownBox(-100);
                     UpDownTimeHeld = UpDownTimeHeldStep2;
                 }
-                else if (UpDownTimeHeld > 5)
+                else if (UpDownTimeHeld > UpDownTimeHeldStep1)
                 {
                     ChangeValueUpDownBox(-10);
                 }
