@@ -300,23 +300,23 @@ namespace SmartVuEC
             this.StatusBar1.SuspendLayout();
             this.numMap.BeginInit();
             base.SuspendLayout();
-            ToolStripItemCollection items = this.MainMenu1.Items;
-            ToolStripItem[] array = new ToolStripItem[3];
-            array[0] = this.menuFile;
-            array[1] = this.menuConf;
-            array[2] = this.menuOpt;
-            items.AddRange(array);
+            this.MainMenu1.Items.AddRange(new ToolStripItem[]
+            {
+                this.menuFile,
+                this.menuConf,
+                this.menuOpt
+            });
             componentResourceManager.ApplyResources(this.MainMenu1, "MainMenu1");
             this.MainMenu1.Name = "MainMenu1";
-            ToolStripItemCollection items2 = this.menuFile.DropDownItems;
-            array = new ToolStripItem[6];
-            array[0] = this.mnuFileOpen;
-            array[1] = this.mnuSaveAs;
-            array[2] = this.mnubarline4;
-            array[3] = this.mnuPrint;
-            array[4] = this.mnubarline;
-            array[5] = this.mnuExit;
-            items2.AddRange(array);
+            this.menuFile.DropDownItems.AddRange(new ToolStripItem[]
+            {
+                this.mnuFileOpen,
+                this.mnuSaveAs,
+                this.mnubarline4,
+                this.mnuPrint,
+                this.mnubarline,
+                this.mnuExit
+            });
             this.menuFile.Name = "menuFile";
             componentResourceManager.ApplyResources(this.menuFile, "menuFile");
             this.mnuFileOpen.Name = "mnuFileOpen";
@@ -335,12 +335,12 @@ namespace SmartVuEC
             this.mnuExit.Name = "mnuExit";
             componentResourceManager.ApplyResources(this.mnuExit, "mnuExit");
             this.mnuExit.Click += new EventHandler(this.mnuExit_Click);
-            ToolStripItemCollection items3 = this.menuConf.DropDownItems;
-            array = new ToolStripItem[3];
-            array[0] = this.mnuSaveData;
-            array[1] = this.menuComm;
-            array[2] = this.languageToolStripMenuItem;
-            items3.AddRange(array);
+            this.menuConf.DropDownItems.AddRange(new ToolStripItem[]
+            {
+                this.mnuSaveData,
+                this.menuComm,
+                this.languageToolStripMenuItem
+            });
             this.menuConf.Name = "menuConf";
             componentResourceManager.ApplyResources(this.menuConf, "menuConf");
             this.mnuSaveData.Name = "mnuSaveData";
@@ -349,11 +349,11 @@ namespace SmartVuEC
             this.menuComm.Name = "menuComm";
             componentResourceManager.ApplyResources(this.menuComm, "menuComm");
             this.menuComm.Click += new EventHandler(this.menuComm_Click);
-            ToolStripItemCollection dropDownItems = this.languageToolStripMenuItem.DropDownItems;
-            array = new ToolStripItem[2];
-            array[0] = this.englishToolStripMenuItem;
-            array[1] = this.chineseToolStripMenuItem;
-            dropDownItems.AddRange(array);
+            this.languageToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[]
+            {
+                this.englishToolStripMenuItem,
+                this.chineseToolStripMenuItem
+            });
             this.languageToolStripMenuItem.Name = "languageToolStripMenuItem";
             componentResourceManager.ApplyResources(this.languageToolStripMenuItem, "languageToolStripMenuItem");
             this.englishToolStripMenuItem.Name = "englishToolStripMenuItem";
@@ -363,37 +363,37 @@ namespace SmartVuEC
             componentResourceManager.ApplyResources(this.chineseToolStripMenuItem, "chineseToolStripMenuItem");
             this.chineseToolStripMenuItem.Click += new EventHandler(this.chineseToolStripMenuItem_Click);
             this.menuOpt.BackColor = SystemColors.Control;
-            ToolStripItemCollection dropDownItems2 = this.menuOpt.DropDownItems;
-            array = new ToolStripItem[10];
-            array[0] = this.menuSpeedMon;
-            array[1] = this.mnuTune;
-            array[2] = this.mnuAdvancedSettings;
-            array[3] = this.governorFunctionsToolStripMenuItem;
-            array[4] = this.mnuDiag;
-            array[5] = this.mnuReload;
-            array[6] = this.mnuDisablePass;
-            array[7] = this.mnuPass;
-            array[8] = this.mnubarline5;
-            array[9] = this.mnuAbout;
-            dropDownItems2.AddRange(array);
+            this.menuOpt.DropDownItems.AddRange(new ToolStripItem[]
+            {
+                this.menuSpeedMon,
+                this.mnuTune,
+                this.mnuAdvancedSettings,
+                this.governorFunctionsToolStripMenuItem,
+                this.mnuDiag,
+                this.mnuReload,
+                this.mnuDisablePass,
+                this.mnuPass,
+                this.mnubarline5,
+                this.mnuAbout
+            });
             this.menuOpt.Name = "menuOpt";
             componentResourceManager.ApplyResources(this.menuOpt, "menuOpt");
             this.menuSpeedMon.Name = "menuSpeedMon";
             componentResourceManager.ApplyResources(this.menuSpeedMon, "menuSpeedMon");
             this.menuSpeedMon.Click += new EventHandler(this.menuSpeedMon_Click);
-            ToolStripItemCollection dropDownItems3 = this.mnuTune.DropDownItems;
-            array = new ToolStripItem[2];
-            array[0] = this.mnuGov;
-            array[1] = this.mnuFuel;
-            dropDownItems3.AddRange(array);
+            this.mnuTune.DropDownItems.AddRange(new ToolStripItem[]
+            {
+                this.mnuGov,
+                this.mnuFuel
+            });
             this.mnuTune.Name = "mnuTune";
             componentResourceManager.ApplyResources(this.mnuTune, "mnuTune");
-            ToolStripItemCollection dropDownItems4 = this.mnuGov.DropDownItems;
-            array = new ToolStripItem[3];
-            array[0] = this.mnuGovP;
-            array[1] = this.mnuGovI;
-            array[2] = this.mnuGovD;
-            dropDownItems4.AddRange(array);
+            this.mnuGov.DropDownItems.AddRange(new ToolStripItem[]
+            {
+                this.mnuGovP,
+                this.mnuGovI,
+                this.mnuGovD
+            });
             this.mnuGov.Name = "mnuGov";
             componentResourceManager.ApplyResources(this.mnuGov, "mnuGov");
             this.mnuGovP.Name = "mnuGovP";
@@ -405,13 +405,13 @@ namespace SmartVuEC
             this.mnuGovD.Name = "mnuGovD";
             componentResourceManager.ApplyResources(this.mnuGovD, "mnuGovD");
             this.mnuGovD.Click += new EventHandler(this.mnuGovD_Click);
-            ToolStripItemCollection dropDownItems5 = this.mnuFuel.DropDownItems;
-            array = new ToolStripItem[4];
-            array[0] = this.mnuGain;
-            array[1] = this.mnuStability;
-            array[2] = this.mnuStepper;
-            array[3] = this.mnuRequest1;
-            dropDownItems5.AddRange(array);
+            this.mnuFuel.DropDownItems.AddRange(new ToolStripItem[]
+            {
+                this.mnuGain,
+                this.mnuStability,
+                this.mnuStepper,
+                this.mnuRequest1
+            });
             this.mnuFuel.Name = "mnuFuel";
             componentResourceManager.ApplyResources(this.mnuFuel, "mnuFuel");
             this.mnuGain.Name = "mnuGain";
@@ -1436,12 +1436,12 @@ namespace SmartVuEC
             this.Label24.ForeColor = SystemColors.ControlText;
             this.Label24.Name = "Label24";
             componentResourceManager.ApplyResources(this.StatusBar1, "StatusBar1");
-            ToolStripItemCollection items4 = this.StatusBar1.Items;
-            array = new ToolStripItem[3];
-            array[0] = this._StatusBar1_Panel1;
-            array[1] = this._StatusBar1_Panel2;
-            array[2] = this._StatusBar1_Panel3;
-            items4.AddRange(array);
+            this.StatusBar1.Items.AddRange(new ToolStripItem[]
+            {
+                this._StatusBar1_Panel1,
+                this._StatusBar1_Panel2,
+                this._StatusBar1_Panel3
+            });
             this.StatusBar1.Name = "StatusBar1";
             componentResourceManager.ApplyResources(this._StatusBar1_Panel1, "_StatusBar1_Panel1");
             this._StatusBar1_Panel1.BorderSides = ToolStripStatusLabelBorderSides.All;
