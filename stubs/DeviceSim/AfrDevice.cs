@@ -1,5 +1,5 @@
 // Stand-in for the AFR2X0 / AFR2X1 / EDG6000 controllers (one shared register map, see
-// src/SmartVu/rts/AFR201Regs.cs), with plain made-up starting values; not a copy of any firmware.
+// src/AFR201Regs.cs), with plain made-up starting values; not a copy of any firmware.
 // Besides the engine speed it simulates the speed pot (SimDevice.HoldPot).
 using System;
 

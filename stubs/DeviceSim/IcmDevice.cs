@@ -1,4 +1,4 @@
-// Stand-in for the ICM200 ignition module (registers src/SmartVu/rts/AFR210Regs.cs and the numbers Common uses for
+// Stand-in for the ICM200 ignition module (registers src/AFR210Regs.cs and the numbers Common uses for
 // the ICM200), with plain made-up starting values; not a copy of any firmware.
 //   0-6    software version x100, device id, build date (Common.ReadDevInfo's ICM200 layout: firmware below 2.00)
 //   10     cylinder count (stored; the program may write it)
