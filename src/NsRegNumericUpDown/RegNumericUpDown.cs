@@ -57,7 +57,7 @@ namespace NsRegNumericUpDown
         private bool m_valueOk;
         private bool m_allowNegative;
         private bool m_valueDirty;
-        private string dispalyformat;
+        private string displayFormat;
         private string m_nameTag;
         private decimal minValue;
         private decimal maxValue;
@@ -75,7 +75,7 @@ namespace NsRegNumericUpDown
         private System.ComponentModel.IContainer components;
 
 
-        #region Proerties Public Access
+        #region Properties Public Access
         [Category("RegNumericUpDown"),
         Browsable(true),
         Description("Units of value")]
@@ -97,8 +97,8 @@ namespace NsRegNumericUpDown
         Description("How to display it ToString(..)")]
         public string DisplayFormat
         {
-            get { return dispalyformat; }
-            set { dispalyformat = value; }
+            get { return displayFormat; }
+            set { displayFormat = value; }
         }
 
 
@@ -285,7 +285,7 @@ namespace NsRegNumericUpDown
             this.m_allowNegative = true;
             this.m_valueDirty = true;
 
-            this.dispalyformat = "F2";
+            this.displayFormat = "F2";
             this.m_nameTag = "";
 
             this.minValue = decimal.MinValue;
@@ -371,8 +371,6 @@ namespace NsRegNumericUpDown
         // On Enter: checks the value against min and max, saves it and moves to the next control
         private void OnKeyPress(object sender, KeyPressEventArgs e)
         {
-            RegNumericUpDown control = (RegNumericUpDown)sender;
-
             if (e.KeyChar == '\r')
             {
                 ReturnKeyPressed = true;
