@@ -73,14 +73,14 @@ namespace NsRegTextBox
             set { m_unit = value; }
         }
 
-        private string dispalyformat = "F2";
+        private string displayFormat = "F2";
 
         [Browsable(true), Category("RegTextBox"),
          Description("How to display it ToString(..)")]
         public string DisplayFormat
         {
-            get { return dispalyformat; }
-            set { dispalyformat = value; }
+            get { return displayFormat; }
+            set { displayFormat = value; }
         }
 
         private double minValue = double.MinValue;
@@ -235,16 +235,16 @@ namespace NsRegTextBox
         {
             get
             {
-                bool t;
+                bool ok;
                 if (CheckMinMax)
                 {
-                    t = !ValueAboveMax(false) && !ValueBelowMin(false);
+                    ok = !ValueAboveMax(false) && !ValueBelowMin(false);
                 }
                 else
                 {
-                    t = true;
+                    ok = true;
                 }
-                return t;
+                return ok;
             }
             private set { m_valueOk = value; }
         }
@@ -306,7 +306,7 @@ namespace NsRegTextBox
 
         private void OnKeyPress(object sender, KeyPressEventArgs e)
         {
-            RegTextBox t = (RegTextBox) sender;
+            RegTextBox textBox = (RegTextBox) sender;
             if (e.KeyChar == '\r')
             {
                 ReturnKeyPressed = true;
@@ -329,10 +329,10 @@ namespace NsRegTextBox
             switch (m_mask)
             {
                 case Mask.Decimal:
-                    t.MaskDecimal(e);
+                    textBox.MaskDecimal(e);
                     break;
                 case Mask.Digit:
-                    t.MaskDigit(e);
+                    textBox.MaskDigit(e);
                     break;
             }
         }
@@ -469,7 +469,7 @@ namespace NsRegTextBox
 
         private void MaskDecimal(KeyPressEventArgs e)
         {
-            int m_count = Text.Length;
+            int textLength = Text.Length;
             if (e.KeyChar == '\r')
             {
                 e.Handled = true;
@@ -488,7 +488,7 @@ namespace NsRegTextBox
                         base.Text = null;
                     }
                 }
-                else if (ReplaceSelectionOrInsert(e, m_count))
+                else if (ReplaceSelectionOrInsert(e, textLength))
                 {
                     return;
                 }
