@@ -196,7 +196,7 @@ namespace RegCheckBoxListBox
             regItems = new RegItemsCollection();
             InitializeComponent();
 
-            regItems.AddItmeHandler += new RegItemsCollection.OnAddItemHandler(addItemToListBox);
+            regItems.AddItemHandler += new RegItemsCollection.OnAddItemHandler(addItemToListBox);
         }
 
         protected override void Dispose(bool disposing)
@@ -261,14 +261,14 @@ namespace RegCheckBoxListBox
             }
         }
 
-        public void addItem(RegItem m_item)
+        public void addItem(RegItem item)
         {
-            this.RegItems.Add(m_item);
+            this.RegItems.Add(item);
         }
 
-        public void addItemToListBox(RegItem m_item)
+        public void addItemToListBox(RegItem item)
         {
-            Items.Add(m_item.Text);
+            Items.Add(item.Text);
         }
 
         private bool ValueBelowMin(bool ShowError)
@@ -309,8 +309,7 @@ namespace RegCheckBoxListBox
             {
                 NewValue = Utils.Utils.ClearBit((short)Value, (short)regItems[e.Index].MyBit);
             }
-            Value = Convert.ToDouble(NewValue);
-            RegCheckBoxListBox curBox = (RegCheckBoxListBox)sender;
+            Value = NewValue;
             if (!(ValueAboveMax(true) || ValueBelowMin(true)))
             {
                 OnSave(this);
@@ -367,13 +366,13 @@ namespace RegCheckBoxListBox
         public RegItem()
         {
         }
-        public RegItem(uint m_bit)
-            : this(m_bit, null, null, false)
+        public RegItem(uint bit)
+            : this(bit, null, null, false)
         {
         }
-        public RegItem(uint m_bit, string t_name, string t_text, bool t_value)
+        public RegItem(uint bit, string t_name, string t_text, bool t_value)
         {
-            this.MyBit = m_bit;
+            this.MyBit = bit;
             this.Name = t_name;
             this.Value = t_value;
             this.Text = t_text;
@@ -433,7 +432,7 @@ namespace RegCheckBoxListBox
     public class RegItemsCollection : System.Collections.CollectionBase
     {
         public delegate void OnAddItemHandler(RegItem sender);
-        public event OnAddItemHandler AddItmeHandler;
+        public event OnAddItemHandler AddItemHandler;
         public RegItem this[int index]
         {
             get
@@ -453,9 +452,9 @@ namespace RegCheckBoxListBox
         }
         public void OnAddItem(RegItem sender)
         {
-            if (AddItmeHandler != null)
+            if (AddItemHandler != null)
             {
-                AddItmeHandler(sender);
+                AddItemHandler(sender);
             }
         }
     }
