@@ -48,11 +48,11 @@ namespace NsRegLabel
         [Description("How to display it ToString(..)")]
         public string DisplayFormat
         {
-            get { return dispalyformat; }
-            set { dispalyformat = value; }
+            get { return displayFormat; }
+            set { displayFormat = value; }
         }
         #endregion
-        private string dispalyformat = "F2";
+        private string displayFormat = "F2";
 
         #region
         [Category("RegLabel")]
