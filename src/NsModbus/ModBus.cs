@@ -7,7 +7,7 @@ namespace NsModbus
         private static volatile ModBus instance=null;
         private static object syncRoot = new Object();
 
-        private ModBus(ushort my_address) : base(my_address)
+        private ModBus(ushort address) : base(address)
         {
         
         }
