@@ -1,6 +1,5 @@
 using System.Linq.Expressions;
 using System;
-using NsCommon;
 
 
 namespace Param
@@ -71,7 +70,6 @@ namespace Param
             unitTypeDisplay = unitTypeDefault;
             ToolTipText = "";
             dataType = DefaultDataType;
-            string tmpString = Common.GetStringValue(Units.Amps);
 
         }
 
