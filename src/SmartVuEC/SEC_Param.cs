@@ -83,8 +83,7 @@ namespace SEC_Param
 
       private double ConvertToScaled()
         {
-            double val = (Convert.ToDouble(uvalueRaw) + scaling.offset) * scaling.gain;
-            return (val);
+            return (uvalueRaw + scaling.offset) * scaling.gain;
         }
 
       private UInt16 ConvertToRaw(double dValueScaled)
