@@ -6,36 +6,35 @@ public class DPGRegs : Param.BaseRegs
     public DPGRegs()
     {
 
-        DPGRegs public_sub = this;
-        System.Collections.Generic.List<Param.CParam> List = new System.Collections.Generic.List<Param.CParam>();
-        List.Add(new Param.CParam(() => SPEED_HZ_REGISTER, Param.CParam.ParamAccess.ReadOnly, Param.CParam.Units.RPM, new Param.CParam.Scaling(0, 1), 0, 9999, "F0", "Speed", Param.CParam.DataType.UShort));
-        List.Add(new Param.CParam(() => DUTY_CYCLE_REGISTER, Param.CParam.ParamAccess.ReadOnly, Param.CParam.Units.Per, new Param.CParam.Scaling(0, 1), 0, 9999, "F0", "Duty Cycle", Param.CParam.DataType.UShort));
-        List.Add(new Param.CParam(() => CURRENT_REGISTER, Param.CParam.ParamAccess.ReadOnly, Param.CParam.Units.Amps, new Param.CParam.Scaling(0, .01), 0, 9999, "F2", "Current", Param.CParam.DataType.UShort));
-        List.Add(new Param.CParam(() => SPEED_RAMP_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.RPMperS, new Param.CParam.Scaling(0, 1), 0, 2500, "F0", "Ramp", Param.CParam.DataType.UShort));
-        List.Add(new Param.CParam(() => VARIABLE_SPEED_PERCENT_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 0, 9999, "F0", "Variable Speed Percent", Param.CParam.DataType.UShort));
-        List.Add(new Param.CParam(() => LOCKED_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 0, 1, "F0", "Lock", Param.CParam.DataType.UChar));
-        List.Add(new Param.CParam(() => STARTING_FUEL_START_POINT_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.Per, new Param.CParam.Scaling(0, 1), 0, 100, "F0", "Throttle Begin Point", Param.CParam.DataType.UShort));
-        List.Add(new Param.CParam(() => STARTING_FUEL_RAMP_TIME_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.PercPerSec, new Param.CParam.Scaling(0, 1), 0, 9999, "F0", "Throttle Ramp Time", Param.CParam.DataType.UShort));
-        List.Add(new Param.CParam(() => DROOP_1_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.RPM, new Param.CParam.Scaling(0, 0.1), 0, 250, "F1", "Droop"));
-        List.Add(new Param.CParam(() => OVERSPEED_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.RPM, new Param.CParam.Scaling(0, 1), 500, 9999, "F0", "Overspeed", Param.CParam.DataType.UShort));
-        List.Add(new Param.CParam(() => FUEL_LIMIT_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 0, 1000, "F0", "Fuel Limit", Param.CParam.DataType.UShort));
-        List.Add(new Param.CParam(() => CRANK_TERMINATION_RMP_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.RPM, new Param.CParam.Scaling(0, 1), 0, 500, "F0", "Crank termination", Param.CParam.DataType.UShort));
-        List.Add(new Param.CParam(() => FIXED_SPEED_1_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.RPM, new Param.CParam.Scaling(0, 1), 0, 9999, "F0", "Speed"));
-        List.Add(new Param.CParam(() => IDLE_RPM_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.PercPerSec, new Param.CParam.Scaling(0, 1), 0, 100, "F0", "Idle speed", Param.CParam.DataType.UShort));
-        List.Add(new Param.CParam(() => FLYWHEEL_TEETH_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 50, 255, "F0", "Teeth", Param.CParam.DataType.UChar));
-        List.Add(new Param.CParam(() => GAIN_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 0, 100, "F0", "Gain", Param.CParam.DataType.UShort));
-        List.Add(new Param.CParam(() => STABILITY_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 0, 100, "F0", "Stability", Param.CParam.DataType.UShort));
-        List.Add(new Param.CParam(() => DEADTIME_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 0, 100, "F0", "Derivative", Param.CParam.DataType.UShort));
-        List.Add(new Param.CParam(() => PID_LOOP_TIME_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 4, 250, "F0", "PID Loop Time", Param.CParam.DataType.UShort));
-        List.Add(new Param.CParam(() => FILTER_SAMPLES_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.RPM, new Param.CParam.Scaling(0, 1), 0, 64, "F0", "Filter Samples", Param.CParam.DataType.UChar));
-        List.Add(new Param.CParam(() => K_DITHER_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 0, 10, "F0", "K_Dither", Param.CParam.DataType.UChar));
-        List.Add(new Param.CParam(() => SPECIAL_FUNCTION_FLAGS_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 0, 65535, "F1", "Flags", Param.CParam.DataType.UChar));
-        List.Add(new Param.CParam(() => SPEED_P_ADJUST_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 1, 21, "F0", "P", Param.CParam.DataType.UChar));
-        List.Add(new Param.CParam(() => SPEED_I_ADJUST_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 1, 21, "F0", "I", Param.CParam.DataType.UChar));
-        List.Add(new Param.CParam(() => SPEED_D_ADJUST_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 1, 21, "F0", "D", Param.CParam.DataType.UChar));
-        List.Add(new Param.CParam(() => DROOP_RANGE_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.Per, new Param.CParam.Scaling(0, 1), 1, 100, "F0", "Droop Range", Param.CParam.DataType.UShort));
-        List.Add(new Param.CParam(() => DROOP_SPEED_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.Per, new Param.CParam.Scaling(0, 1), 1, 100, "F0", "Droop Speed", Param.CParam.DataType.UShort));
-        public_sub.Register = List;
+        System.Collections.Generic.List<Param.CParam> registers = new System.Collections.Generic.List<Param.CParam>();
+        registers.Add(new Param.CParam(() => SPEED_HZ_REGISTER, Param.CParam.ParamAccess.ReadOnly, Param.CParam.Units.RPM, new Param.CParam.Scaling(0, 1), 0, 9999, "F0", "Speed", Param.CParam.DataType.UShort));
+        registers.Add(new Param.CParam(() => DUTY_CYCLE_REGISTER, Param.CParam.ParamAccess.ReadOnly, Param.CParam.Units.Per, new Param.CParam.Scaling(0, 1), 0, 9999, "F0", "Duty Cycle", Param.CParam.DataType.UShort));
+        registers.Add(new Param.CParam(() => CURRENT_REGISTER, Param.CParam.ParamAccess.ReadOnly, Param.CParam.Units.Amps, new Param.CParam.Scaling(0, .01), 0, 9999, "F2", "Current", Param.CParam.DataType.UShort));
+        registers.Add(new Param.CParam(() => SPEED_RAMP_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.RPMperS, new Param.CParam.Scaling(0, 1), 0, 2500, "F0", "Ramp", Param.CParam.DataType.UShort));
+        registers.Add(new Param.CParam(() => VARIABLE_SPEED_PERCENT_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 0, 9999, "F0", "Variable Speed Percent", Param.CParam.DataType.UShort));
+        registers.Add(new Param.CParam(() => LOCKED_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 0, 1, "F0", "Lock", Param.CParam.DataType.UChar));
+        registers.Add(new Param.CParam(() => STARTING_FUEL_START_POINT_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.Per, new Param.CParam.Scaling(0, 1), 0, 100, "F0", "Throttle Begin Point", Param.CParam.DataType.UShort));
+        registers.Add(new Param.CParam(() => STARTING_FUEL_RAMP_TIME_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.PercPerSec, new Param.CParam.Scaling(0, 1), 0, 9999, "F0", "Throttle Ramp Time", Param.CParam.DataType.UShort));
+        registers.Add(new Param.CParam(() => DROOP_1_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.RPM, new Param.CParam.Scaling(0, 0.1), 0, 250, "F1", "Droop"));
+        registers.Add(new Param.CParam(() => OVERSPEED_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.RPM, new Param.CParam.Scaling(0, 1), 500, 9999, "F0", "Overspeed", Param.CParam.DataType.UShort));
+        registers.Add(new Param.CParam(() => FUEL_LIMIT_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 0, 1000, "F0", "Fuel Limit", Param.CParam.DataType.UShort));
+        registers.Add(new Param.CParam(() => CRANK_TERMINATION_RMP_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.RPM, new Param.CParam.Scaling(0, 1), 0, 500, "F0", "Crank termination", Param.CParam.DataType.UShort));
+        registers.Add(new Param.CParam(() => FIXED_SPEED_1_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.RPM, new Param.CParam.Scaling(0, 1), 0, 9999, "F0", "Speed"));
+        registers.Add(new Param.CParam(() => IDLE_RPM_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.PercPerSec, new Param.CParam.Scaling(0, 1), 0, 100, "F0", "Idle speed", Param.CParam.DataType.UShort));
+        registers.Add(new Param.CParam(() => FLYWHEEL_TEETH_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 50, 255, "F0", "Teeth", Param.CParam.DataType.UChar));
+        registers.Add(new Param.CParam(() => GAIN_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 0, 100, "F0", "Gain", Param.CParam.DataType.UShort));
+        registers.Add(new Param.CParam(() => STABILITY_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 0, 100, "F0", "Stability", Param.CParam.DataType.UShort));
+        registers.Add(new Param.CParam(() => DEADTIME_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 0, 100, "F0", "Derivative", Param.CParam.DataType.UShort));
+        registers.Add(new Param.CParam(() => PID_LOOP_TIME_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 4, 250, "F0", "PID Loop Time", Param.CParam.DataType.UShort));
+        registers.Add(new Param.CParam(() => FILTER_SAMPLES_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.RPM, new Param.CParam.Scaling(0, 1), 0, 64, "F0", "Filter Samples", Param.CParam.DataType.UChar));
+        registers.Add(new Param.CParam(() => K_DITHER_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 0, 10, "F0", "K_Dither", Param.CParam.DataType.UChar));
+        registers.Add(new Param.CParam(() => SPECIAL_FUNCTION_FLAGS_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 0, 65535, "F1", "Flags", Param.CParam.DataType.UChar));
+        registers.Add(new Param.CParam(() => SPEED_P_ADJUST_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 1, 21, "F0", "P", Param.CParam.DataType.UChar));
+        registers.Add(new Param.CParam(() => SPEED_I_ADJUST_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 1, 21, "F0", "I", Param.CParam.DataType.UChar));
+        registers.Add(new Param.CParam(() => SPEED_D_ADJUST_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.none, new Param.CParam.Scaling(0, 1), 1, 21, "F0", "D", Param.CParam.DataType.UChar));
+        registers.Add(new Param.CParam(() => DROOP_RANGE_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.Per, new Param.CParam.Scaling(0, 1), 1, 100, "F0", "Droop Range", Param.CParam.DataType.UShort));
+        registers.Add(new Param.CParam(() => DROOP_SPEED_REGISTER, Param.CParam.ParamAccess.ReadWrite, Param.CParam.Units.Per, new Param.CParam.Scaling(0, 1), 1, 100, "F0", "Droop Speed", Param.CParam.DataType.UShort));
+        Register = registers;
         CreateDictionaryofRegisters();
 
     }
