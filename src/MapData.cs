@@ -34,7 +34,7 @@ namespace NsMapClass
 
         public MapTable(int Rows, int Columns, Common.ePing _pingType) : this(Rows, Columns)
         {
-            TabelType = _pingType;
+            TableType = _pingType;
         }
 
 
@@ -62,7 +62,7 @@ namespace NsMapClass
 
         }
 
-        public Common.ePing TabelType
+        public Common.ePing TableType
         {
             get { return PingType; }
             set { PingType = value; }
@@ -81,7 +81,7 @@ namespace NsMapClass
     public class MapData<K, T> : Dictionary<K, List<T>>
     {
 
-        public MapData(int Rows, int Collumns)
+        public MapData(int Rows, int Columns)
         { }
 
 

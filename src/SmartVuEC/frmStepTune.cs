@@ -141,7 +141,7 @@ namespace SmartVuEC
             Refresh();
 
             Common.ActiveTable = TableFor(Common.optsets);
-            Common.ActiveTable.TabelType = Common.optsets;
+            Common.ActiveTable.TableType = Common.optsets;
             Cursor.Current = Cursors.WaitCursor;
             if (!ReadTable(Common.ActiveTable))
             {
@@ -157,7 +157,7 @@ namespace SmartVuEC
         {
             Table.NeedsUpdating = true;
 
-            Common.SaveToAPing((ushort)Table.TabelType);
+            Common.SaveToAPing((ushort)Table.TableType);
             Common.SaveToAPing(AFR201Regs.ePingVal.DISPLAY_LOAD_INDEX);
             for (int row = 0; row < Common.TOTALROWS; row++)
             {
@@ -178,7 +178,7 @@ namespace SmartVuEC
                     return false;
                 }
             }
-            Common.SaveToAPing((ushort)Table.TabelType);
+            Common.SaveToAPing((ushort)Table.TableType);
             for (int row = 0; row < Common.TOTALROWS; row++)
             {
                 for (int col = 0; col < Common.TOTALCOLS; col++)

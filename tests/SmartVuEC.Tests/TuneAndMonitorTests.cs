@@ -47,7 +47,7 @@ namespace SmartVuEC.Tests
                 frmStepTune tune = OpenTable(() => main.mnuGovP_Click(main.mnuGovP, null));
                 MapTable table = Common.ActiveTable;
                 Assert.Same(Common.tuneGovPArray, table);
-                Assert.Equal(Common.ePing.AFR_GOV_P, table.TabelType);
+                Assert.Equal(Common.ePing.AFR_GOV_P, table.TableType);
                 Assert.False(table.NeedsUpdating);
                 Assert.Equal(30 + 10 * 2 + 5, table.Data[2][5]);
                 Assert.Equal(new[] { "19", "28", "37", "47", "56", "65", "74", "83" }, RowHeaders(tune.MapDataGrid));
@@ -114,7 +114,7 @@ namespace SmartVuEC.Tests
                 {
                     frmStepTune tune = OpenTable(() => open.Item3(main));
                     Assert.Same(frmStepTune.TableFor(open.Item1), Common.ActiveTable);
-                    Assert.Equal(open.Item1, Common.ActiveTable.TabelType);
+                    Assert.Equal(open.Item1, Common.ActiveTable.TableType);
                     Assert.Equal(open.Item2 + 10 * 7 + 6, Common.ActiveTable.Data[7][6]);
                     main = Back(tune);
                 }
