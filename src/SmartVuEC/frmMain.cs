@@ -751,7 +751,7 @@ namespace SmartVuEC
 
 
             Common.SaveToAPing(value);
-            stepDelay = UpDownTimeHeldStep2;
+            stepDelay = 10;
 
             if (value == AFR201Regs.ePingVal.SAVE)
             {
